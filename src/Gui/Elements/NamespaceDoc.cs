@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Alterel.Gui.Elements
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Alterel.Nongui
+{
+    /// <summary>
+    /// Holds the namespace documentation only.
+    /// </summary>
+    class NamespaceDoc
+    {
+    }
+}
