@@ -2,26 +2,10 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using DatenbankZugriff;
 namespace Alterel.Berichte
 {
 	public partial class UltimateBericht
 	{
-		public static string bericht = "";
-		public static int startPage = 0;
-		public static int maxPageNumber = 0;
-		public static float oben = 0;
-		protected static Graphics g;
-		protected static RectangleF rectf;
-		protected static PrintPageEventArgs ppea;
-		protected static int pageNumber = 0;
-		protected static int thisPageNumber = 0;
-		protected static Graphics og;
-		static Spalten spalten = new Spalten();
-		static int echteSpalten = 0;
-		public static bool kgZuerst = false;
-		static bool noborder = false;
-		static bool notranslation = false;
 
 		/// <summary>
 		/// Prints one table cell at the row top rectf.Y. xpro and widthpro are percentages of

@@ -7,7 +7,7 @@ namespace Alterel.Berichte {
     /// Report modes for the front sheet; the values are used as a plain switch, so adding one needs
     /// every switch on it to handle the new case.
     /// </summary>
-    public class UltimateBericht {
+    public partial class UltimateBericht {
         private enum AuswerteblattWEA_Front_Modus { NORMAL, KAPITALDIENST, KOPFTEIL }
     }
 }

@@ -6,14 +6,12 @@ using System.Drawing.Printing;
 
 namespace Alterel.Berichte
 {
-    public class UltimateBericht
+    public partial class UltimateBericht
     {
         /// <summary>
         /// Must be set before textBox is called with the cost caption.
         /// </summary>
         public static Projekt curProjekt;
-        protected static Graphics g;
-        protected static RectangleF rectf;
         #region printText
         /// <summary>
         /// Draws s in one report cell at the current row rectf.Y and returns a height for placing

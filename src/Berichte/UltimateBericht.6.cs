@@ -1,4 +1,3 @@
-using Fennozo.CE.UltimateBericht;
 using System;
 using System.Text;
 using System.Drawing;

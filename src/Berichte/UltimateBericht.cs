@@ -12,7 +12,7 @@ namespace Alterel.Berichte
         /// <summary>
         /// All printing state is static and shared, so only one report can be laid out at a time.
         /// </summary>
-        public static string bericht;
+        public static string bericht = "";
         public static Energie energie;
         public static int seite;
         public static int startPage;
@@ -22,7 +22,6 @@ namespace Alterel.Berichte
         public static Hausstation hausstation;
         public static System.Collections.ArrayList begründungenWH;
         public static float oben;
-        public static Projekt curProjekt;
 
         protected static Graphics g;
         protected static RectangleF rectf;
@@ -31,7 +30,7 @@ namespace Alterel.Berichte
         protected static int thisPageNumber;
         protected static Graphics og;
 
-        private static Spalten spalten;
+        private static Spalten spalten = new Spalten();
 
         public static StringBuilder htmlCode;
 
@@ -51,12 +50,8 @@ namespace Alterel.Berichte
         public static Hausstation curWH;
         public static int curWHI;
 
-        public static bool fossil;
 
-        protected static float fmm;
 
-        public static int fixPageNumber;
-        public static int fixMaxPageNumber;
 
         /// <summary>
         /// bericht is static, so creating an instance changes the report name used by all printing

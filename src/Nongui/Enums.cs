@@ -6,6 +6,9 @@ namespace Alterel.Nongui  {
     public enum Lager { NONE, VWLager, GFKHochsilo, Gewebetank }
 
     // Wertarten
-    public enum Wert { MPL, BUber, BUein, Pseudo }
+    public enum Wert { MPL, BUber, BUein, Pseudo, Keine }
+
+    // Auswahl des TWW-Verfahrens
+    public enum Auswahl { Nein }
 
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Alterel.Nongui.Kis;
-using Tellenex.Iotam.System;
 
 
 namespace Alterel.Nongui
@@ -125,9 +123,7 @@ namespace Alterel.Nongui
 				if (Double.IsNaN(mn.mplHPeEG)) mn.mplHPeEG = 0;
 			}
 			else if (kg == "548_LHPE") { //Lagerbehaelter Heiz.-Öl und o. WP-Heizöl
-				// The HEL field is computed when energie is Atransbed, not HEL, so a call with
-				// Energie.HEL leaves mplHEL unchanged in this branch.
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenLagerbehälter(Energie.HEL, true, "548");
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -164,7 +160,7 @@ namespace Alterel.Nongui
 				mn.mplHPePossible = mn.mplHPeHELPossible =  mn.mplHPeEGPossible = true;
 			}
 			else if (kg == "548_LHEL") { //Lagerbehaelter Heiz.-Öl
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenLagerbehälter(Energie.HEL, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -193,7 +189,7 @@ namespace Alterel.Nongui
 				mn.mplHPeHELPossible = true;
 			}
 			else if (kg == "548_") { //Lagerbehaelter
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenLagerbehälter(Energie.HEL, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -231,7 +227,7 @@ namespace Alterel.Nongui
 				mn.mplHPePossible = mn.mplHPeHELPossible =  mn.mplHPeEGPossible = true;
 			}
 			else if (kg == "310_") { //Baukonstruktion
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenBaukonstruktion(Energie.HEL, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -283,7 +279,7 @@ namespace Alterel.Nongui
 				mn.mplHPePossible = mn.mplHPeHELPossible =  mn.mplHPeEGPossible = true;
 			}
 			else if (kg == "310W_") { //Baukonstruktion neu
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenBaukonstruktion(Energie.HEL, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -350,7 +346,7 @@ namespace Alterel.Nongui
 				mn.mplHPePossible = mn.mplHPeHELPossible =  mn.mplHPeEGPossible = true;
 			}
 			else if (kg == "411_") { //Wasserinstallation inkl. BHKW
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenWasserInklBHKW(Energie.HEL, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -392,7 +388,7 @@ namespace Alterel.Nongui
 				mn.mplHPePossible = mn.mplHPeHELPossible =  mn.mplHPeEGPossible = true;
 			}
 			else if (kg == "444_") { //Elektroinstallation inkl. BHKW
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenElektrotechnikInklBHKW(Energie.HEL, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -432,7 +428,7 @@ namespace Alterel.Nongui
 				mn.mplHPePossible = mn.mplHPeHELPossible =  mn.mplHPeEGPossible = true;
 			}
 			else if (kg == "481_") { //Gebäudeautomatisierung
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					// The building automation cost is the general GA cost plus the GA share for
 					// pumps of the same variant. A NaN in either part yields NaN, stored as 0
 					// below.
@@ -469,7 +465,7 @@ namespace Alterel.Nongui
 			}
 
 			else if (kg.StartsWith("730_")) { //WEA
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holePlanungskostenWEA(Energie.HEL, 1, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -503,7 +499,7 @@ namespace Alterel.Nongui
 			else if (kg.StartsWith("771_1")) { //Planung
 				// The last argument selects the part of holeKostenPGA: 1 here, 2 for the 771_2
 				// groups and 3 for the 771_3 groups.
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenPGA(Energie.HEL, true, 1);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -535,7 +531,7 @@ namespace Alterel.Nongui
 				mn.mplHPePossible = mn.mplHPeHELPossible =  mn.mplHPeEGPossible = true;
 			}
 			else if (kg.StartsWith("771_2")) { //Inbetriebnahme
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenPGA(Energie.HEL, true, 2);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -569,7 +565,7 @@ namespace Alterel.Nongui
 			else if (kg.StartsWith("771_3")) { //Entsorgung
 				// The conventional variants have no cost in this group, so their fields are set to
 				// 0 and flagged not possible below; only the three pellet variants are computed.
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = 0;
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -607,7 +603,7 @@ namespace Alterel.Nongui
 				// "421L_TS3" gives index 2. A non-digit last character makes Convert.ToInt32 throw
 				// a FormatException.
 				int pufferspicherag = Convert.ToInt32(kg.Substring(kg.Length - 1, 1)) - 1;
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = 0;
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -642,7 +638,7 @@ namespace Alterel.Nongui
 				mn.mplHPePossible = mn.mplHPeHELPossible =  mn.mplHPeEGPossible = true;
 			}
 			else if (kg == "421L_L") { //Lagerkosten
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = 0;
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -688,7 +684,7 @@ namespace Alterel.Nongui
 				// 421M_A node. The restore is only reached if none of the calls below throws.
 				bool mitAbgasschalldämpfer = abgasschalldämpfer;
 				abgasschalldämpfer = false;
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenWärmeerzeuger(knotenindex - 1, Energie.HEL, false, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -722,7 +718,7 @@ namespace Alterel.Nongui
 			}
 			else if (kg.StartsWith("421M_F")) { //Feuerung
 				int knotenindex = Convert.ToInt32(kg.Substring(kg.Length - 1, 1));
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenFeuerungsanlage(knotenindex - 1, Energie.HEL, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -756,7 +752,7 @@ namespace Alterel.Nongui
 			}
 			else if (kg.StartsWith("421M_A")) { //Abgasschalldämpfer
 				int knotenindex= Convert.ToInt32(kg.Substring(kg.Length - 1, 1));
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenAbgasschalldämpfer(knotenindex - 1, true, Energie.HEL);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -788,7 +784,7 @@ namespace Alterel.Nongui
 			}
 			else if (kg.StartsWith("421M_E")) { //Elektrofilteranlage
 				int knotenindex = Convert.ToInt32(kg.Substring(kg.Length - 1, 1));
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenElektrofilteranlage(knotenindex - 1, true, Energie.HEL);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -816,7 +812,7 @@ namespace Alterel.Nongui
 				mn.mplHPePossible = mn.mplHPeHELPossible =  mn.mplHPeEGPossible = true;
 			}
 			else if (kg.StartsWith("421M_DH")) { //Druckhalteanlage
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenDruckhaltung(Energie.HEL, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -848,7 +844,7 @@ namespace Alterel.Nongui
 				mn.mplHPePossible = mn.mplHPeHELPossible =  mn.mplHPeEGPossible = true;
 			}
 			else if (kg == "421M_Wä") { //Wärmespeicher
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = 0;
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -879,7 +875,7 @@ namespace Alterel.Nongui
 				mn.mplHPePossible = mn.mplHPeHELPossible =  mn.mplHPeEGPossible = true;
 			}
 			else if (kg.StartsWith("421M_SW")) { //Speisewasser?
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenSpeisewasser(Energie.HEL, false, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -927,7 +923,7 @@ namespace Alterel.Nongui
 				mn.mplFWPossible = true;
 			}
 			else if (kg.StartsWith("421M_SA")) { //Schornsteinanlage
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenSchornsteinanlage(Energie.HEL, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -963,7 +959,7 @@ namespace Alterel.Nongui
 				}
 			}
 			else if (kg.StartsWith("421M_KV")) {
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenVerrohrung(Energie.HEL, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -999,7 +995,7 @@ namespace Alterel.Nongui
 				// The last character of kg is the compact distributor number, counted from 1. For
 				// example, "421P_KV1" gives index 0.
 				int kvnr = Convert.ToInt32(kg.Substring(kg.Length - 1, 1));
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenKompaktverteiler(kvnr - 1, Energie.HEL, true);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -1067,7 +1063,7 @@ namespace Alterel.Nongui
 			else if (kg.StartsWith("421P_RN")) { //Pumpenrohrsystem
 				// The last character of kg is the pipe network number, counted from 1.
 				int rni = Convert.ToInt32(kg.Substring(kg.Length - 1, 1));
-				if (energie == Energie.NONE || energie == Energie.Atransbed) {
+				if (energie == Energie.NONE || energie == Energie.HEL) {
 					mn.mplHEL = holeKostenPumpenrohrleitungsnetz(rni - 1, true, Energie.HEL);
 				}
 				if (energie == Energie.NONE || energie == Energie.EG) {
@@ -1108,7 +1104,7 @@ namespace Alterel.Nongui
 					int.TryParse(kg.Substring(kg.Length - 1, 1), out pumpennr);
 				// A one-digit number addresses the pump of compact distributor number pumpennr.
 				if (pumpennr < 10) { //kompaktverteilerpumpe
-					if (energie == Energie.NONE || energie == Energie.Atransbed) {
+					if (energie == Energie.NONE || energie == Energie.HEL) {
 						mn.mplHEL = kompaktverteiler[pumpennr - 1].holeKostenPumpe(Energie.HEL, true);
 					}
 					if (energie == Energie.NONE || energie == Energie.EG) {
@@ -1142,7 +1138,7 @@ namespace Alterel.Nongui
 					// rg 2 of distributor 4, which means indices 3 and 1.
 					int rg = pumpennr % 10;
 					pumpennr /= 10;
-					if (energie == Energie.NONE || energie == Energie.Atransbed) {
+					if (energie == Energie.NONE || energie == Energie.HEL) {
 						mn.mplHEL = kompaktverteiler[pumpennr - 1].verteilerstränge[rg - 1].holeKostenPumpe(Energie.HEL, true);
 					}
 					if (energie == Energie.NONE || energie == Energie.EG) {

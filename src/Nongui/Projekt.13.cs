@@ -6,8 +6,7 @@ using System.Xml.Serialization;
 
 namespace Alterel.Nongui
 {
-    [Serializable]
-    public class Projekt
+    public partial class Projekt
     {
         /// <summary>
         /// Adds the cost-group entries for one mode to the tree. Mode 3 covers the heat

@@ -329,7 +329,7 @@ namespace Alterel.Nongui
             kosten += holeKostenGebäudeeinführungen(2, MPL, bu);
             kosten += holeKostenGebäudeeinführungen(3, MPL, bu);
             kosten += holeKostenObjAnpassungWVN(bu);
-            kosten += holeKostenStörmelder(MPL ? Wert.MPL : Wert.aus, bu);
+            kosten += holeKostenStörmelder(MPL ? Wert.MPL : Wert.BUein, bu);
             kosten += holeTrassenkosten(MPL, bu);
             kosten += holeKostenFeuchteüberwachungMessdosen(MPL, bu);
             kosten += holeKostenFeuchteüberwachungZentralgerät(MPL, bu);
@@ -861,7 +861,7 @@ namespace Alterel.Nongui
 
         public double holePlanungskostenWEA(Energie energie, int seite, bool MPL)
         {
-            return holePlanungskostenWEA(energie, seite, MPL ? Wert.MPL : Wert.aus, this.bauunterlage);
+            return holePlanungskostenWEA(energie, seite, MPL ? Wert.MPL : Wert.BUein, this.bauunterlage);
         }
 
         public double holePlanungskostenWEA(Energie energie, int seite, Wert MPL)
@@ -943,7 +943,7 @@ namespace Alterel.Nongui
 
             if (energie == Energie.HPe || energie == Energie.HPeHEL || energie == Energie.HPeEG)
             {
-                temp = holeKostenPelletsförderanlage(0, energie, MPL ? Wert.MPL : Wert.aus);
+                temp = holeKostenPelletsförderanlage(0, energie, MPL ? Wert.MPL : Wert.BUein);
                 if (!double.IsNaN(temp))
                     kosten += temp;
             }
@@ -955,13 +955,13 @@ namespace Alterel.Nongui
             // Extra conveyors for units 1 and 2 are added only for pure pellet plants (HPe).
             if (AnzahlWE >= 2 && energie == Energie.HPe)
             {
-                temp = holeKostenPelletsförderanlage(1, energie, MPL ? Wert.MPL : Wert.aus);
+                temp = holeKostenPelletsförderanlage(1, energie, MPL ? Wert.MPL : Wert.BUein);
                 if (!double.IsNaN(temp))
                     kosten += temp;
             }
             if (AnzahlWE >= 3 && energie == Energie.HPe)
             {
-                temp = holeKostenPelletsförderanlage(2, energie, MPL ? Wert.MPL : Wert.aus);
+                temp = holeKostenPelletsförderanlage(2, energie, MPL ? Wert.MPL : Wert.BUein);
                 if (!double.IsNaN(temp))
                     kosten += temp;
             }

@@ -31,7 +31,7 @@ namespace Alterel.Nongui {
 
         public double holeKostenLagerbehälter(Energie energie, bool MPL, TextZahlContainer bu, Energie energieTeil, string kg) {
             // For a fossil energy source, the pellet share of the tank never costs anything.
-            if (this.IsEnergieFossil(energie) && energieTeil == Energie.HPe) {
+            if (IsEnergieFossil(energie) && energieTeil == Energie.HPe) {
                 return 0;
             }
 

@@ -1,5 +1,3 @@
-using Alterel.Nongui.Report;
-using Alterel.Nongui.ReportElement;
 using System;
 using System.Resources;
 using System.Windows;
@@ -43,12 +41,12 @@ namespace Alterel.Nongui
             double breite = 0, laenge = 0, hoehe = 0;
             // Outer dimensions give the building size. The second call with the extra true flag
             // gives the volume that selects the price tier.
-            getGebäudemaße2011(energie, out breite, out laenge, out hoehe, (MPL == Wert.MPL) ? Wert.Vorschlagswert : Wert.Erfahrungswert);
+            getGebäudemaße2011(energie, out breite, out laenge, out hoehe, (MPL == Wert.MPL) ? Wert.MPL : Wert.BUber);
 
             double volumen = 0;
             double kubikmeterpreis;
             double breit = 0, lang = 0, hoch = 0;
-            getGebäudemaße2011(energie, out breit, out lang, out hoch, (MPL == Wert.MPL) ? Wert.Vorschlagswert : Wert.Erfahrungswert, true);
+            getGebäudemaße2011(energie, out breit, out lang, out hoch, (MPL == Wert.MPL) ? Wert.MPL : Wert.BUber, true);
             volumen = breit * lang * hoch;
             kubikmeterpreis = 0;
             switch (energie)
@@ -147,7 +145,7 @@ namespace Alterel.Nongui
                 wert = 0;
             }
             double breite, laenge, hoehe;
-            getGebäudemaße2011(energie, out breite, out laenge, out hoehe, (MPL == true) ? Wert.Vorschlagswert : Wert.Erfahrungswert);
+            getGebäudemaße2011(energie, out breite, out laenge, out hoehe, (MPL == true) ? Wert.MPL : Wert.BUber);
             double a;
             a = getWertebereich("Elektroinstallation")[1];
             if (!MPL && !Double.IsNaN(get("Elektroinstallation", energie)))
@@ -192,7 +190,7 @@ namespace Alterel.Nongui
                 wert = 0;
             }
             double breite, laenge, hoehe;
-            getGebäudemaße2011(energie, out breite, out laenge, out hoehe, (MPL == true) ? Wert.Vorschlagswert : Wert.Erfahrungswert, true);
+            getGebäudemaße2011(energie, out breite, out laenge, out hoehe, (MPL == true) ? Wert.MPL : Wert.BUber, true);
             double a;
             a = getWertebereich("Elektroinstallation")[1];
             if (!MPL && !Double.IsNaN(get("Elektroinstallation", energie)))
@@ -268,7 +266,7 @@ namespace Alterel.Nongui
                 wert = 0;
             }
             double breite, laenge, hoehe;
-            getGebäudemaße2011(energie, out breite, out laenge, out hoehe, (MPL == true) ? Wert.Vorschlagswert : Wert.Erfahrungswert, true);
+            getGebäudemaße2011(energie, out breite, out laenge, out hoehe, (MPL == true) ? Wert.MPL : Wert.BUber, true);
             double a = 0;
             // The default rate applies only from WasserAbwasserAb upward or for non-fossil energy.
             // Otherwise a is 0, which gives a cost of 0.
@@ -312,7 +310,7 @@ namespace Alterel.Nongui
             // b is the BHKW width. It is taken from BreiteBHKWZuAb outside MPL, otherwise derived
             // from BHKW power in kW times 1000 and divided by 1000. The cost below never uses it.
             double breite, laenge, hoehe, b = double.NaN;
-            getGebäudemaße2011(energie, out breite, out laenge, out hoehe, (MPL == true) ? Wert.Vorschlagswert : Wert.Erfahrungswert);
+            getGebäudemaße2011(energie, out breite, out laenge, out hoehe, (MPL == true) ? Wert.MPL : Wert.BUber);
 
             if (MPL == false)
                 b = get("BreiteBHKWZuAb", energie);

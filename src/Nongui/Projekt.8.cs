@@ -476,7 +476,7 @@ namespace Alterel.Nongui
             }
             // In manual planning mode the calculated value is used. Otherwise the value entered in
             // the construction documents is used.
-            hilf = holeKostenBaukonstruktion(energie, (MPL == true) ? Wert.BERECHNET : Wert.EINGESETZT, bu);
+            hilf = holeKostenBaukonstruktion(energie, (MPL == true) ? Wert.MPL : Wert.BUein, bu);
             investitionskosten += hilf;
 
             switch (energie)

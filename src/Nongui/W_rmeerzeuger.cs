@@ -1,5 +1,4 @@
 using System;
-using Prolib_v_5._1;
 
 namespace Alterel.Nongui
 {

@@ -3,15 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Alterel.Gui.Elements;
-using Alterel.Daten;
-using Alterel.Daten.Berechnung;
-using Alterel.Daten.Berechnung.Kosten;
-using Alterel.Daten.Berechnung.Kosten.Baukonstruktion;
-using Alterel.Daten.Berechnung.Kosten.Haustechnik;
-using Alterel.Daten.Berechnung.Kosten.Baukonstruktion2006;
-using Alterel.Daten.Berechnung.Kosten.Haustechnik2006;
-using Alterel.Daten.Berechnung.Gebäude;
-using Alterel.Daten.Berechnung.Gebäude.Wärmebedarf;
 
 namespace Alterel.Gui.Forms
 {

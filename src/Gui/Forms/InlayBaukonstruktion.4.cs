@@ -3,7 +3,6 @@ namespace Alterel.Gui.Forms {
   using System;
   using System.Drawing;
   using System.Windows.Forms;
-  using Alterel.Gui.UserControls;
 
   public partial class InlayBaukonstruktion : InlayDialogVorlage {
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Alterel.Gui.Elements;
-using Alterel.Core;
 using Alterel.Nongui;
 
 namespace Alterel.Gui.Forms

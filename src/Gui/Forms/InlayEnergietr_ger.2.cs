@@ -1,6 +1,5 @@
 using Alterel.Gui.Elements;
 using Alterel.Nongui;
-using Alterel.Nongui.Elements;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using Alterel.Gui.Elements;
-using Alterel.Gui.Forms.Properties;
 using Alterel.Nongui;
 using System.Linq;
 using System.Windows.Forms;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Alterel.Nongui;
-using Alterel.Nongui.Extensions;
 using Alterel.Gui;
 using Alterel.Gui.Elements;
 

@@ -5,7 +5,6 @@ namespace Alterel.Gui.Forms {
     using System.Drawing;
 
     using Alterel.Nongui;
-    using Alterel.Gui.Tools;
 
     public class SubformularBerichteZdG:Alterel.Berichte.SubformularVorlage {
         #region Steuerelement-Variablen

@@ -5,7 +5,6 @@ namespace Alterel.Gui.Forms {
 
 	
 	using Alterel.Nongui;
-	using Alterel.Gui.Tools;
 	using Alterel.Berichte;
 
 	public class SubformularBerichteZdG2:Alterel.Berichte.SubformularVorlage {
