@@ -36,7 +36,7 @@ namespace Alterel.Berichte
    			sw.WriteLine(Stammdaten.toHTML("<tr><td>- Kesseltyp</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("KKVkesseltyp")+"</b></td><td>-</td><td align=\"right\"><b>"+daten+"</b></td><td>-</td></tr>"));
    			sw.WriteLine(Stammdaten.toHTML("<tr><td>- Brennstoff/Feuerungsart</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("KKVbrennstoff")+"</b></td><td>-</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("KKbrennstoff")+"</b></td><td>-</td></tr>"));
    			daten = "";
-   			if(energie==Energie.WP || energie==Energie.KO) daten = curProjekt.begründungen.holeBegründung("KKlagerbauart")+"/"+curProjekt.begründungen.holeBegründung("KKlagerkapazität");
+   			if(energie==Energie.HEL || energie==Energie.KO) daten = curProjekt.begründungen.holeBegründung("KKlagerbauart")+"/"+curProjekt.begründungen.holeBegründung("KKlagerkapazität");
    			sw.WriteLine(Stammdaten.toHTML("<tr><td>- Lagerbauart/Lagerkapazität</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("KKVlagerbauart")+"</b></td><td>-/m<sup>3</sup></td><td align=\"right\"><b>"+daten+"</b></td><td>-/m<sup>3</sup></td></tr>"));
    			sw.WriteLine(Stammdaten.toHTML("<tr><td colspan=5><small>weitere Beschreibung: (z.B. Lafettenbauweise, Einbringung on vorh. Gebäude, Demontagearbeiten, objektspez. Anpassungen usw.)</small></td></tr>"));
    			sw.WriteLine(Stammdaten.toHTML("<tr><td colspan=5>"+curProjekt.begründungen.holeBegründung("KKbeschreibungWEA")+"</td></tr>"));

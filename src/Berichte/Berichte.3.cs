@@ -20,7 +20,7 @@ namespace Alterel.Berichte
 			// generators gives "(BWT, konv., konv.)".
 			if (pr.AnzahlWE >= 1 && pr.AnzahlWE <= 3)	{
 				txt = "WEA: ";
-				if (energie == Energie.keine)	{
+				if (energie == Energie.HEL)	{
 					txt += "Heizöl-EL";
 				}
 				if (energie == Energie.EG)	{
@@ -150,7 +150,7 @@ namespace Alterel.Berichte
 
 			if (pr.AnzahlWE >= 1 && pr.AnzahlWE <= 3)	{
 				txt = "WEA: ";
-				if (energie == Energie.keine)	{
+				if (energie == Energie.HEL)	{
 					txt += "Heizöl-EL";
 				}
 				if (energie == Energie.EG)	{
@@ -574,7 +574,7 @@ namespace Alterel.Berichte
 			System.Windows.Forms.RichTextBox txt = new System.Windows.Forms.RichTextBox();
 
 			if (form.curBereich=="wea")	{
-				if (form.energie == Energie.keine)	{
+				if (form.energie == Energie.HEL)	{
 					txt.Text = "Erläuterungsbericht WEA, Heizöl-EL";
 				}
 				if (form.energie == Energie.EG)	{
@@ -600,7 +600,7 @@ namespace Alterel.Berichte
 				txt.Text = "Erläuterungsbericht Wärmetechnische Hausstationen";
 			}
 			if (form.curBereich=="son")	{
-				if (form.energie == Energie.keine)	{
+				if (form.energie == Energie.HEL)	{
 					txt.Text = "Erläuterungsbericht Sonstiges, Heizöl-EL";
 				}
 				if (form.energie == Energie.EG)	{
@@ -643,7 +643,7 @@ namespace Alterel.Berichte
 			string	dn=starten(9);
 
 			if (form.curBereich=="wea")	{
-				if (form.energie == Energie.keine)	{
+				if (form.energie == Energie.HEL)	{
 					sw.WriteLine(Stammdaten.toHTML("<h1>Erläuterungsbericht WEA, Heizöl-EL</h1>"));
 				}
 				if (form.energie == Energie.EG)	{
@@ -669,7 +669,7 @@ namespace Alterel.Berichte
 				sw.WriteLine(Stammdaten.toHTML("<h1>Erläuterungsbericht Wärmetechnische Hausstationen</h1>"));
 			}
 			if (form.curBereich=="son")	{
-				if (form.energie == Energie.keine)	{
+				if (form.energie == Energie.HEL)	{
 					sw.WriteLine(Stammdaten.toHTML("<h1>Erläuterungsbericht Sonstiges, Heizöl-EL</h1>"));
 				}
 				if (form.energie == Energie.EG)	{

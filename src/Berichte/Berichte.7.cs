@@ -11,7 +11,7 @@ namespace Alterel.Berichte
         /// <summary>
         /// Writes the calculation protocol comparing model planning with the building documents.
         /// The static fields are assigned first because starten and printPageHeader run afterwards
-        /// in the same static context. For "alle" and FW, only the local parameter seite is set to
+        /// in the same static context. For NONE (alle Energieträger) and FW, only the local parameter seite is set to
         /// 1; Berichte.seite keeps the caller's value.
         /// </summary>
         static public void BerechnungsprotokollWEA(Projekt pr, Energie energie, int seite)
@@ -19,7 +19,7 @@ namespace Alterel.Berichte
             curProjekt = pr;
             Berichte.energie = energie;
             Berichte.seite = seite;
-            if (energie == Energie.alle || energie == Energie.FW)
+            if (energie == Energie.NONE || energie == Energie.FW)
             {
                 seite = 1;
             }

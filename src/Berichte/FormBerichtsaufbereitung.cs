@@ -1790,7 +1790,7 @@ namespace Alterel.Berichte {
 				}
 				this.Cursor = Cursors.WaitCursor;
 				Stammdaten.getTree(myTree, WH);
-				curProjekt.expandTree(myTree, WH);
+				curProjekt.expandTree(myTree, WH, null);
 				curProjekt.fillTreeMPL((MyNode)myTree.Nodes[0], WH);
 				this.modus = WH;
 				int whi = 0;
@@ -1825,7 +1825,7 @@ namespace Alterel.Berichte {
 				}
 				myTree.Nodes.Clear();
 				myTree.Nodes.Add(tmp);
-				curProjekt.expandTree(myTree, modus);
+				curProjekt.expandTree(myTree, modus, null);
 				for (int i = 0; i < myTree.Nodes.Count; i++)
 					curProjekt.fillTreeMPL((MyNode)myTree.Nodes[i], modus);
 				foreach (MyNode mn in myTree.Nodes) {
@@ -1840,7 +1840,7 @@ namespace Alterel.Berichte {
 						bu.Add(curProjekt.bauunterlage[i]);
 					myTree.Nodes.Clear();
 					Stammdaten.getTree(myTree, modus);
-					curProjekt.expandTree(myTree, modus);
+					curProjekt.expandTree(myTree, modus, null);
 					for (int i = 0; i < myTree.Nodes.Count; i++) 
 						curProjekt.fillTreeMPL((MyNode)myTree.Nodes[i], modus);
 					// allNodes still points to myTree.Nodes, so this picks the root's child named
@@ -1871,7 +1871,7 @@ namespace Alterel.Berichte {
 				}
 				myTree.Nodes.Clear();
 				myTree.Nodes.Add(tmp);
-				curProjekt.expandTree(myTree, modus);
+				curProjekt.expandTree(myTree, modus, null);
 				for (int i = 0; i < myTree.Nodes.Count; i++)
 					curProjekt.fillTreeMPL((MyNode)myTree.Nodes[i], modus);
 				foreach (MyNode mn in myTree.Nodes) {
@@ -1882,7 +1882,7 @@ namespace Alterel.Berichte {
 			if (curBereich == "wh") {
 				this.modus = WH;
 				Stammdaten.getTree(myTree, WH);
-				curProjekt.expandTree(myTree, WH);
+				curProjekt.expandTree(myTree, WH, null);
 				curProjekt.fillTreeMPL((MyNode)myTree.Nodes[0], 2);
 				int whi = 0;
 
@@ -1993,7 +1993,7 @@ namespace Alterel.Berichte {
 					be.Add(curProjekt.begründungen[i]);
 				myTree.Nodes.Clear();
 				Stammdaten.getTree(myTree, modus);
-				curProjekt.expandTree(myTree, modus);
+				curProjekt.expandTree(myTree, modus, null);
 				for (int i = 0; i < myTree.Nodes.Count; i++)
 					curProjekt.fillTreeMPL((MyNode)myTree.Nodes[i], modus);
 

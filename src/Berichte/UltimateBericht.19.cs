@@ -691,7 +691,7 @@ namespace Alterel.Berichte
 
                 for (int i = 0; i < hs.heizkreise.Count; i++)
                 {
-                    Heizkreis hk = hs.heizkreise[i];
+                    Heizkreis hk = (Heizkreis)hs.heizkreise[i];
                     // Circuits whose type starts with "HKS" use the lookup that takes t1t4 as
                     // well.
                     if (hk.baugruppeTyp.StartsWith("HKS"))

@@ -586,7 +586,7 @@ namespace Alterel.Berichte {
                 if (AnzahlenWEA.Length != 0) {
                     // The default output of a generator is computed with default values. The first
                     // one again loses the BHKW total output.
-                    value1 = curProjekt.getLeistungWE(j, regenerativ ? Alterel.Nongui.Energie.HPe : Alterel.Nongui.Energie.Gas, true);
+                    value1 = curProjekt.getLeistungWE(j, regenerativ ? Alterel.Nongui.Energie.HPe : Alterel.Nongui.Energie.EG, true);
                     if (j == 0 && curProjekt.BHKW) {
                         value1 -= curProjekt.getBHKWGesamtleistung();
                     }
@@ -665,7 +665,7 @@ namespace Alterel.Berichte {
 
             AnzahlenWEA = Stammdaten.getWEAAnzahlen(curProjekt.getGesamtanlagenleistung(true));
             Alterel.Nongui.Energie energie;
-            energie = regenerativ ? Alterel.Nongui.Energie.HPe : Alterel.Nongui.Energie.Gas;
+            energie = regenerativ ? Alterel.Nongui.Energie.HPe : Alterel.Nongui.Energie.EG;
             for (int j = 0; j < n; j++) {
                 Wärmeerzeuger we;
                 we = curProjekt.wärmeerzeuger[j];
@@ -688,7 +688,7 @@ namespace Alterel.Berichte {
                 jw2 = curProjekt.getJahresWärmemenge(j, energie, false);
                 value5 = curProjekt.getLeistungWE(j, energie, false);
                 double value6, value7;
-                value6 = curProjekt.getLeistungWE(j, regenerativ ? Alterel.Nongui.Energie.HPe : Alterel.Nongui.Energie.Gas, true);
+                value6 = curProjekt.getLeistungWE(j, regenerativ ? Alterel.Nongui.Energie.HPe : Alterel.Nongui.Energie.EG, true);
                 if (j == 0 && curProjekt.BHKW) {
                     // The BHKW output is subtracted from the first generator's output so that its
                     // full-load hours refer to boiler output only.

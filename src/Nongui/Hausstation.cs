@@ -306,7 +306,7 @@ namespace Alterel.Nongui {
         /// <summary>
         /// MemberwiseClone replaces the freshly built object, so the constructor's work is
         /// discarded; the lists below are then rebuilt so the copy does not share heating circuits,
-        /// reasons or cost entries with the original. TWWSysteme and duschbereiche stay shared.
+        /// reasons, cost entries or hot-water systems with the original.
         /// </summary>
         public virtual Object Clone() {
             Hausstation hs = new Hausstation(gebnr, whnr, gebbez, curProjekt);
@@ -331,6 +331,10 @@ namespace Alterel.Nongui {
             hs.bauunterlageTemp = new TextZahlContainer();
             foreach (Preisfaktor pf in this.bauunterlageTemp)
                 hs.bauunterlageTemp.Add((Preisfaktor)pf.Clone());
+
+            hs.TWWSysteme = new List<ParamTWWdirekteBestimmung>();
+            foreach (ParamTWWdirekteBestimmung tww in this.TWWSysteme)
+                hs.TWWSysteme.Add(tww.Clone());
 
             return hs;
         }
@@ -1055,6 +1059,18 @@ namespace Alterel.Nongui {
             public double datenpunkteTWW;
             public ArrayList duschbereiche = new ArrayList();
             public System.Guid id = System.Guid.NewGuid();
+
+            /// <summary>
+            /// Copy with its own list of shower areas; the id is kept, so the copied cost entries
+            /// (keyed by the id) still belong to it.
+            /// </summary>
+            public ParamTWWdirekteBestimmung Clone() {
+                ParamTWWdirekteBestimmung p = (ParamTWWdirekteBestimmung)MemberwiseClone();
+                p.duschbereiche = new ArrayList();
+                foreach (Duschbereich db in duschbereiche)
+                    p.duschbereiche.Add(db.Clone());
+                return p;
+            }
         }
     }
 

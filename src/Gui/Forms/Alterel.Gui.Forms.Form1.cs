@@ -580,7 +580,7 @@ namespace Alterel.Gui.Forms
                 // This keeps the folder of the chosen file, so "C:\\Proj\\a.diwaerme" becomes
                 // "C:\\Proj" for the next dialog.
                 string str = (string)want.FileName.Clone();
-                str = str.Substring(0, str.LastIndexOf("\\"));
+                str = str.Substring(0, str.LastIndexOf(Path.DirectorySeparatorChar));
                 setLastPath(str);
             }
         }
@@ -614,7 +614,7 @@ namespace Alterel.Gui.Forms
             if (x != "")
             {
                 string str = x;
-                str = str.Substring(0, str.LastIndexOf("\\"));
+                str = str.Substring(0, str.LastIndexOf(Path.DirectorySeparatorChar));
                 setLastPath(str);
                 ActiveMdiChild.Text = x;
             }
@@ -627,7 +627,7 @@ namespace Alterel.Gui.Forms
             if (x != "")
             {
                 string str = x;
-                str = str.Substring(0, str.LastIndexOf("\\"));
+                str = str.Substring(0, str.LastIndexOf(Path.DirectorySeparatorChar));
                 setLastPath(str);
                 ActiveMdiChild.Text = x;
             }

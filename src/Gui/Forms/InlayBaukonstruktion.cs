@@ -1244,5 +1244,16 @@ namespace Alterel.Gui.Forms {
         /// check for null first.
         /// </summary>
         private System.ComponentModel.Container components;
+        
+        /// <summary>
+        /// Erstellt den Dialog für die Baukonstruktion der Wärmeerzeugungsanlage des Projekts.
+        /// </summary>
+        /// <param name="pr">Das zu bearbeitende Projekt.</param>
+        public InlayBaukonstruktion(Alterel.Nongui.Projekt pr)
+        {
+            // Das Projekt wird vor dem Aufbau der Steuerelemente gesetzt, damit Load es vorfindet.
+            this.curProjekt = pr;
+            InitializeComponent();
+        }
     }
 }

@@ -823,9 +823,9 @@ namespace Alterel.Gui.Forms
 
         private void buttonFWBetriebskosten_Click(object sender, EventArgs e)
         {
-            // Direct district heating uses Energie.FWt for the cost dialog, and every other mode
+            // Direct district heating uses Energie.FWD for the cost dialog, and every other mode
             // uses Energie.FW.
-            SubformularBetriebskosten h = new SubformularBetriebskosten(curProjekt, radioButtonFWDirekt.Checked ? Energie.FWt : Energie.FW);
+            SubformularBetriebskosten h = new SubformularBetriebskosten(curProjekt, radioButtonFWDirekt.Checked ? Energie.FWD : Energie.FW);
 
             h.Text = "Jährliche Betriebskosten - Fernwärme";
             h.curProjekt = curProjekt;

@@ -286,20 +286,20 @@ namespace Alterel.Gui.Forms
             // and the defaults set. NaN means "not stored" and leaves the field unchanged.
             this.checkBoxHELignore.Checked = prj.HELignore;
             if (!Double.IsNaN(prj.heizwert[Energie.HEL])) this.textBoxHELHeizwert.Text = prj.heizwert[Energie.HEL].ToString();
-            // Lager.undef means no storage type is stored, so the master-data default stays.
-            if (prj.lagerbauart[Energie.HPe] != Lager.undef)
+            // Lager.NONE means no storage type is stored, so the master-data default stays.
+            if (prj.lagerbauart[Energie.HPe] != Lager.NONE)
             {
                 this.radioButtonHPeVWLager.Checked = prj.lagerbauart[Energie.HPe] == Lager.VWLager;
                 this.radioButtonHPeGFKHochsilo.Checked = prj.lagerbauart[Energie.HPe] == Lager.GFKHochsilo;
                 this.radioButtonHPeGewebetank.Checked = prj.lagerbauart[Energie.HPe] == Lager.Gewebetank;
             }
-            if (prj.lagerbauart[Energie.HPeHEL] != Lager.undef)
+            if (prj.lagerbauart[Energie.HPeHEL] != Lager.NONE)
             {
                 this.radioButtonHPeHELVWLager.Checked = prj.lagerbauart[Energie.HPeHEL] == Lager.VWLager;
                 this.radioButtonHPeHELGFKHochsilo.Checked = prj.lagerbauart[Energie.HPeHEL] == Lager.GFKHochsilo;
                 this.radioButtonHPeHELGewebetank.Checked = prj.lagerbauart[Energie.HPeHEL] == Lager.Gewebetank;
             }
-            if (prj.lagerbauart[Energie.HPeEG] != Lager.undef)
+            if (prj.lagerbauart[Energie.HPeEG] != Lager.NONE)
             {
                 this.radioButtonHPeEGVWLager.Checked = prj.lagerbauart[Energie.HPeEG] == Lager.VWLager;
                 this.radioButtonHPeEGGFKHochsilo.Checked = prj.lagerbauart[Energie.HPeEG] == Lager.GFKHochsilo;

@@ -1657,6 +1657,7 @@ namespace Alterel.Gui.Forms
             this.radioButtonVorhandenSA.TabStop = true;
             this.radioButtonVorhandenSA.Text = "vorhanden";
             this.radioButtonVorhandenSA.UseVisualStyleBackColor = true;
+            this.radioButtonVorhandenSA.CheckedChanged += new System.EventHandler(this.radioButtonVorhandenSA_CheckedChanged);
             // 
             // checkBoxNeuSA
             // 
@@ -1734,6 +1735,7 @@ namespace Alterel.Gui.Forms
             this.radioButtonVorhanden.TabStop = true;
             this.radioButtonVorhanden.Text = "vorhanden";
             this.radioButtonVorhanden.UseVisualStyleBackColor = true;
+            this.radioButtonVorhanden.CheckedChanged += new System.EventHandler(this.radioButtonVorhanden_CheckedChanged);
             // 
             // label23
             // 

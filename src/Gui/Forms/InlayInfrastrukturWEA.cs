@@ -438,6 +438,8 @@ namespace Alterel.Gui.Forms
 			bt=new Alterel.Nongui.Begründungen();
 			bt.Clear();
 			for (int i=0;i<curProjekt.begründungen.Count;i++) bt.Add(curProjekt.begründungen[i]);
+			// Die WHen werden in ihren Temp-Listen bearbeitet; OK schreibt sie zurück (bauunterlageNachFest).
+			if (modus==2) curProjekt.hausstationen.bauunterlageNachTemp();
 
 			treeView.Nodes.Clear();
 			toOpen=Alterel.Nongui.Stammdaten.getTree(treeView,modus);
@@ -726,8 +728,8 @@ namespace Alterel.Gui.Forms
 			{
 				try 
 				{
-					double temp=((Alterel.Nongui.MyNode)(treeView.SelectedNode)).mpl;
-					textBoxMPL.Text=temp.ToString();
+					double tempMpl=((Alterel.Nongui.MyNode)(treeView.SelectedNode)).mpl;
+					textBoxMPL.Text=tempMpl.ToString();
 				} 
         catch (Exception) {}
 
@@ -1169,10 +1171,10 @@ namespace Alterel.Gui.Forms
 			{
 				if (checkBoxSperren.Checked) 
                     bu.sperreWEA(label2.Text, 
-                        (Alterel.Nongui.Energie)Enum.Parse(typeof(Alterel.Nongui.Energie),listBox.SelectedItem.ToString(),true));
+                        Alterel.Nongui.Projekt.ParseEnergie(listBox.SelectedItem.ToString()));
 				else 
                     bu.öffneWEA(label2.Text, 
-                        (Alterel.Nongui.Energie)Enum.Parse(typeof(Alterel.Nongui.Energie),listBox.SelectedItem.ToString(),true));
+                        Alterel.Nongui.Projekt.ParseEnergie(listBox.SelectedItem.ToString()));
 			}
 			
 			if (modus==2 && !ignore) 

@@ -472,7 +472,7 @@ namespace Alterel.Gui.Forms
 
 		public void loadHausstation(string gebnr, int whnr)
 		{
-			HausstationList hsList = ((MdiProjekt)ParentForm).projekt.hausstationen;
+			Hausstationen hsList = ((MdiProjekt)ParentForm).projekt.hausstationen;
 			Hausstation h = hsList.getWH(gebnr,whnr);
 
 			dt = new DataTable("Richtwerte");
@@ -537,7 +537,7 @@ namespace Alterel.Gui.Forms
 		{
 			textBoxGebNr.Text = gebnr;
 			textBoxWHNr.Text = whnr.ToString();
-			HausstationList listHausstationen = ((MdiProjekt)ParentForm).projekt.hausstationen;
+			Hausstationen listHausstationen = ((MdiProjekt)ParentForm).projekt.hausstationen;
 
 			for(int i=0;i<listHausstationen.Count;i++)
 			{

@@ -141,7 +141,7 @@ namespace Alterel.Gui.Forms {
 					if(sbv.DialogResult == DialogResult.OK) {
                         Alterel.Berichte.Berichte.curBericht = "ZdGGesamt";
 						MyPrintDialog ppddl = new Alterel.Berichte.MyPrintDialog(this.curProjekt, sbv.energieträger, sbv.seite);
-                        System.Drawing.Printing.PrintDocument ppddts = ((Form1)this.TopLevelControl).printDoc;
+                        System.Drawing.Printing.PrintDocument ppddts = this.pd;
 						ppddl.Document = ppddts;
 						UltimateBericht.curProjekt = curProjekt;
 						UltimateBericht.energie = sbv.energieträger;

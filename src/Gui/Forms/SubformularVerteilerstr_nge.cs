@@ -99,6 +99,7 @@ namespace Alterel.Gui.Forms
         private TextBoxNurKommazahl textBoxSummeMW;
         private Label label41;
 		private Boolean pumpeVorKV;
+		private bool stay = false;
 
 		public SubformularVerteilerstränge( Nongui.Projekt p, int nr, double l, Boolean pvk )
 		{					

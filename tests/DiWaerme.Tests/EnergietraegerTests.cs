@@ -1,0 +1,200 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Alterel.Gui.Elements;
+using Alterel.Gui.Forms;
+using Alterel.Nongui;
+using Xunit;
+
+namespace DiWaerme.Tests
+{
+    /// <summary>
+    /// WEA-Energieträger (InlayEnergieträger), wie die Auswahl (Hub) sie öffnet: Werte ändern, OK,
+    /// Speichern und Wiederöffnen; die Wahl der Heizöl-Lagerbehälter; das Hilfsformular Q(h,d).
+    /// </summary>
+    public class EnergietraegerTests : IDisposable
+    {
+        private const BindingFlags Alle = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        private readonly string ordner = Path.Combine(Path.GetTempPath(), "et-" + Guid.NewGuid().ToString("N"));
+        private readonly Timer meldungen = new Timer { Interval = 50 };
+        private MdiProjekt fenster;
+        private string meldung;
+
+        public EnergietraegerTests()
+        {
+            Umgebung.Einrichten();
+            Directory.CreateDirectory(ordner);
+            // Notbremse: eine Meldung wird notiert und geschlossen, damit kein Test hängt.
+            meldungen.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "MessageBoxForm");
+                if (f != null) { meldung = f.Text; f.Close(); }
+            };
+            meldungen.Start();
+        }
+
+        public void Dispose()
+        {
+            meldungen.Stop();
+            if (fenster != null)
+            {
+                fenster.projekt.beenden();
+                fenster.Dispose();
+            }
+            Directory.Delete(ordner, true);
+        }
+
+        /// <summary>Ein fossiles Projekt mit 1,2 MW Normwärmebedarf und einem Wärmeerzeuger.</summary>
+        private static Projekt fossilesProjekt()
+        {
+            Projekt pr = new Projekt();
+            pr.fossil = true;
+            pr.liegenschaft.QN = 1.2;
+            pr.liegenschaft.g1 = 1;
+            pr.anzahlWE = 1;
+            pr.anzahlWEReg = 0;
+            pr.wärmeerzeuger[0] = new Wärmeerzeuger();
+            return pr;
+        }
+
+        private static object aufruf(object ziel, string methode, params object[] argumente)
+        {
+            object r = ziel.GetType().GetMethod(methode, Alle).Invoke(ziel, argumente);
+            Application.DoEvents();
+            return r;
+        }
+
+        private static object klick(object ziel, string handler)
+        {
+            return aufruf(ziel, handler, null, EventArgs.Empty);
+        }
+
+        private static T feld<T>(object ziel, string name)
+        {
+            return (T)ziel.GetType().GetField(name, Alle).GetValue(ziel);
+        }
+
+        /// <summary>Öffnet ein Projektfenster mit der Auswahl und darüber die Energieträger.</summary>
+        private InlayEnergieträger öffne(Projekt pr)
+        {
+            if (fenster != null)
+            {
+                fenster.projekt.beenden();
+                fenster.Dispose();
+            }
+            fenster = new MdiProjekt();
+            fenster.projekt = pr;
+            InlayAuswahl hub = new InlayAuswahl();
+            hub.Size = fenster.panel1.Size;
+            hub.Dock = DockStyle.Bottom;
+            fenster.panel1.Controls.Add(hub);
+            fenster.Show();
+            Application.DoEvents();
+            klick(hub, "buttonEnergieträger_Click");
+            return fenster.panel1.Controls.OfType<InlayEnergieträger>().Single();
+        }
+
+        [Fact]
+        public void PreiseÜberDieAuswahlÄndernSpeichernUndWiederÖffnen()
+        {
+            InlayEnergieträger inlay = öffne(fossilesProjekt());
+            Projekt pr = fenster.projekt;
+            feld<CheckBox>(inlay, "checkBoxFWIgnore").Checked = true;
+            feld<TextBoxNurKommazahl>(inlay, "textBoxHELBrennstoffpreisHeizöl").Text = "0,912";
+            feld<TextBoxNurKommazahl>(inlay, "textBoxEGArbeitspreis").Text = "0,0612";
+            feld<RadioButton>(inlay, "radioButtonFWDirekt").Checked = true;
+            klick(inlay, "buttonOk_Click");
+
+            Assert.Null(meldung);
+            Assert.True(inlay.IsDisposed);
+            Assert.Equal(0.912, pr.get("BrennstoffpreisHeizöl", Energie.HEL), 6);
+            Assert.Equal(0.0612, pr.arbeitspreis[Energie.EG], 6);
+            Assert.True(pr.FWanschlussartDirekt);
+            Assert.True(pr.FWignore);
+            Assert.True(pr.Modified);
+
+            string datei = Path.Combine(ordner, "energie.diwaerme");
+            pr.filename = datei;
+            pr.save(ordner);
+            pr.beenden();
+            Projekt geladen = Projekt.load(datei);
+
+            inlay = öffne(geladen);
+            Assert.Equal("0,912", feld<TextBoxNurKommazahl>(inlay, "textBoxHELBrennstoffpreisHeizöl").Text);
+            Assert.Equal("0,0612", feld<TextBoxNurKommazahl>(inlay, "textBoxEGArbeitspreis").Text);
+            Assert.True(feld<RadioButton>(inlay, "radioButtonFWDirekt").Checked);
+            Assert.True(feld<CheckBox>(inlay, "checkBoxFWIgnore").Checked);
+        }
+
+        /// <summary>
+        /// Der erste Eintrag der Lagerungsliste (Anzahl x Inhalt), der den um die Lagertoleranz
+        /// verminderten Vorgabebedarf deckt, wird genommen; der Prozentwert bezieht sich auf den
+        /// unverminderten Jahresverbrauch.
+        /// </summary>
+        [Fact]
+        public void HeizöllagerNimmtDenErstenPassendenBehälter()
+        {
+            InlayEnergieträger inlay = öffne(fossilesProjekt());
+            Projekt pr = fenster.projekt;
+            feld<RadioButton>(inlay, "radioButtonHELOberirdisch").Checked = true;
+            feld<TextBoxNurKommazahl>(inlay, "textBoxHELHeizwert").Text = "10";
+            feld<TextBoxNurKommazahl>(inlay, "textBoxHELohne").Text = "0,8";
+            TextBoxNurKommazahl vorgabe = feld<TextBoxNurKommazahl>(inlay, "textBoxHELVorgabe");
+            TextBox behälter = feld<TextBox>(inlay, "textBoxHELLagerkapazität");
+            TextBoxNurKommazahl berechnung = feld<TextBoxNurKommazahl>(inlay, "textBoxHELBerechnung");
+
+            double verbrauch = (pr.getJahreswärmebedarf() - pr.getBHKWJahreswärmemenge()) / (10 * 0.8);
+            double toleranz = Stammdaten.getVorschlagswert("LagerToleranz");
+            ArrayList lagerungen = Stammdaten.getLagerungen(true);
+            foreach (double prozent in new double[] { 10, 100 })
+            {
+                vorgabe.Text = prozent.ToString();
+                aufruf(inlay, "calc");
+                double bedarf = verbrauch * prozent / 100;
+                bedarf -= bedarf * toleranz / 100;
+                string erwartet = lagerungen.Cast<string>().First(l => produkt(l) >= bedarf);
+                Assert.Equal(erwartet, behälter.Text);
+                Assert.Equal(Math.Round(produkt(erwartet) / verbrauch * 100).ToString("#,##0"), berechnung.Text);
+            }
+        }
+
+        private static double produkt(string lagerung)
+        {
+            string[] teile = lagerung.Split('x');
+            return Convert.ToDouble(teile[0]) * Convert.ToDouble(teile[1]);
+        }
+
+        /// <summary>
+        /// Q(h,d) = WE-Leistung / max. Kesselwirkungsgrad * Brennwert/Heizwert * Volllaststunden * 1000;
+        /// der Wert geht über OnVChanged in das Feld des Inlays, Wirkungsgrad und Volllaststunden ins
+        /// Projekt. Das OK des Inlays erkennt den so berechneten Wert und legt NaN ab.
+        /// </summary>
+        [Fact]
+        public void StundenTagesleistungRechnetUndMeldetZurück()
+        {
+            InlayEnergieträger inlay = öffne(fossilesProjekt());
+            Projekt pr = fenster.projekt;
+            feld<CheckBox>(inlay, "checkBoxFWIgnore").Checked = true;
+            feld<TextBoxNurKommazahl>(inlay, "textBoxEGHeizwert").Text = "10";
+            feld<TextBoxNurKommazahl>(inlay, "textBoxEGBrennwert").Text = "11";
+
+            HilfsformularStundenTagesleistung h = new HilfsformularStundenTagesleistung(pr, Energie.EG, 10, 11);
+            h.OnVChanged += (s, wert) => aufruf(inlay, "stundentagesleistungEGgeändert", s, wert);
+            feld<TextBoxNurKommazahl>(h, "textBoxWirkungsgrad").Text = "0,87";
+            feld<TextBoxNurKommazahl>(h, "textBoxVolllaststunden").Text = "1234";
+            klick(h, "buttonOk_Click");
+
+            double erwartet = pr.getWeLeistung(false) / 0.87 * (11.0 / 10.0) * 1234 * 1000;
+            Assert.Equal(erwartet, Convert.ToDouble(feld<TextBoxNurKommazahl>(inlay, "textBoxEGQhd").Text), 2);
+            Assert.Equal(0.87, pr.maxKesselwirkungsgrad[Energie.EG], 6);
+            Assert.Equal(1234, pr.kesselvolllaststunden[Energie.EG], 6);
+
+            klick(inlay, "buttonOk_Click");
+            Assert.Null(meldung);
+            Assert.Equal(erwartet, pr.EGQhd, 2);
+        }
+    }
+}

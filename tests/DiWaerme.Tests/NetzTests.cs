@@ -1,0 +1,261 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Alterel.Gui.Elements;
+using Alterel.Gui.Forms;
+using Alterel.Nongui;
+using Xunit;
+
+namespace DiWaerme.Tests
+{
+    /// <summary>
+    /// Wärmeverteilnetz, Verteilerstränge, Preisfaktoren und Kostengruppen, geöffnet über die
+    /// Knöpfe der Auswahl (InlayAuswahl) eines Projektfensters unter Xvfb. Modale Dialoge werden
+    /// von einem Timer der Nachrichtenschleife bedient.
+    /// </summary>
+    public class NetzTests : IDisposable
+    {
+        private const BindingFlags Privat = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly string ordner = Path.Combine(Path.GetTempPath(), "netz-" + Guid.NewGuid().ToString("N"));
+        private readonly Projekt pr;
+        private readonly MdiProjekt fenster;
+        private readonly InlayAuswahl auswahl;
+
+        public NetzTests()
+        {
+            Umgebung.Einrichten();
+            Directory.CreateDirectory(ordner);
+            pr = new Projekt();
+            fenster = new MdiProjekt();
+            auswahl = new InlayAuswahl { Size = fenster.panel1.Size, Dock = DockStyle.Bottom };
+            fenster.panel1.Controls.Add(auswahl);
+            fenster.projekt = pr;
+        }
+
+        public void Dispose()
+        {
+            fenster.projekt = null;     // keine Rückfrage nach ungespeicherten Änderungen
+            fenster.Dispose();
+            pr.beenden();
+            Directory.Delete(ordner, true);
+        }
+
+        private static object feld(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Privat | BindingFlags.Public);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        private static void klick(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, Privat).Invoke(o, new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>Klickt einen Knopf der Auswahl und gibt das geöffnete Inlay zurück.</summary>
+        private T öffne<T>(string knopf) where T : InlayVorlage
+        {
+            fenster.Show();
+            Application.DoEvents();
+            Assert.True(((Button)feld(auswahl, knopf)).Enabled, knopf);
+            klick(auswahl, knopf + "_Click");
+            return fenster.panel1.Controls.OfType<T>().Single();
+        }
+
+        /// <summary>
+        /// Führt start aus; jeder Schritt bedient der Reihe nach das erste sichtbare Fenster, auf
+        /// das er passt. Die Bedienung läuft über BeginInvoke, damit ein weiterer modaler Dialog
+        /// den Timer nicht aufhält.
+        /// </summary>
+        private static void mitDialogen(Action start, params Tuple<Func<Form, bool>, Action<Form>>[] schritte)
+        {
+            int schritt = 0, ticks = 0;
+            Exception fehler = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
+                if ((++ticks > 100 || fehler != null) && f != null) { f.Close(); return; }   // Notbremse
+                if (schritt >= schritte.Length || f == null || !schritte[schritt].Item1(f)) return;
+                Action<Form> bedienen = schritte[schritt++].Item2;
+                f.BeginInvoke(new Action(() =>
+                {
+                    try { bedienen(f); }
+                    catch (Exception x) { fehler = x is TargetInvocationException ? x.InnerException : x; }
+                }));
+            };
+            timer.Start();
+            try { start(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            if (fehler != null) throw new Exception("im Dialog", fehler);
+            Assert.Equal(schritte.Length, schritt);
+        }
+
+        private static Tuple<Func<Form, bool>, Action<Form>> bei<T>(Action<T> bedienen) where T : Form
+        {
+            return Tuple.Create<Func<Form, bool>, Action<Form>>(f => f is T, f => bedienen((T)f));
+        }
+
+        private Projekt speichernUndLaden()
+        {
+            pr.filename = Path.Combine(ordner, "netz.diwaerme");
+            pr.save(ordner);
+            pr.beenden();
+            Projekt wieder = Projekt.load(pr.filename);
+            wieder.beenden();
+            return wieder;
+        }
+
+        private Hausstation neueHausstation()
+        {
+            Hausstation hs = new Hausstation("12", 1, "Stabsgebäude", pr);
+            hs.qGeb = 150;
+            pr.hausstationen.Add(hs);
+            return hs;
+        }
+
+        [Fact]
+        public void StrangMitZweiTeilstreckenUndDruckverlust()
+        {
+            Hausstation hs = neueHausstation();
+            WVNStrang strang = pr.wvn.stränge[0];
+            strang.inaktiv = false;
+            strang.bez = "Nord";
+            WVNTeilstrecke anschluss = new WVNTeilstrecke { nr = 2, art = "A (Anschlussleitung)", typ = "Fernheizkabel/NEU-KMR", neubau = true, hs = hs, imErdreich = 30 };
+            WVNTeilstrecke haupt = new WVNTeilstrecke { nr = 1, art = "H (Hauptleitung)", typ = "Fernheizkabel/NEU-KMR", neubau = true, tsA = anschluss, imErdreich = 80 };
+            strang.teilstrecken.Add(haupt);
+            strang.teilstrecken.Add(anschluss);
+            pr.wvn.buskabel = "ohne";
+
+            InlayNetzdaten netz = öffne<InlayNetzdaten>("buttonNetzdaten");
+
+            // Druckverluststrecke des markierten Strangs 1: beide Teilstrecken anhaken.
+            klick(netz, "button1_Click");
+            InlayDruckverlust druckverlust = fenster.panel1.Controls.OfType<InlayDruckverlust>().Single();
+            Application.DoEvents();
+            ListView liste = (ListView)druckverlust.Controls.Find("liste", true)[0];
+            Assert.Equal(new[] { "1 001", "1 002" }, liste.Items.Cast<ListViewItem>().Select(i => i.Text));
+            foreach (ListViewItem i in liste.Items) i.Checked = true;
+            klick(druckverlust, "buttonOk_Click");
+            Assert.True(druckverlust.IsDisposed);
+
+            // Der Strangdruckverlust ist die Summe der Druckverluste je Trassenmeter mal Trassenmeter.
+            int dt = Convert.ToInt32(strang.dt);
+            double erwartet = Stammdaten.getDruckverlust(2, haupt.getQTS(), dt, double.NaN) * haupt.getTrassenmeter()
+                + Stammdaten.getDruckverlust(1, anschluss.getQTS(), dt, double.NaN) * anschluss.getTrassenmeter();
+            Assert.True(erwartet > 0);
+            Assert.Equal(erwartet, Convert.ToDouble(((TextBox)feld(netz, "textBoxDruckverlustS1")).Text), 0);
+
+            // Begründung des Längenzuschlags über den Begründungstext (SubformularBegründung).
+            Begründungstext zuschlag = (Begründungstext)feld(netz, "begründungstextZuschlag");
+            mitDialogen(() => klick(zuschlag, "labelAnzahlBegründung_Click"),
+                bei<SubformularBegründung>(f => { f.textBoxBegründung.Text = "Trasse durch den Exerzierplatz"; f.DialogResult = DialogResult.OK; }));
+            Assert.Equal("Trasse durch den Exerzierplatz", pr.begründungen.holeBegründung("Zuschlag"));
+
+            klick(netz, "buttonOk_Click");
+            Assert.True(netz.IsDisposed);
+            Projekt wieder = speichernUndLaden();
+            Assert.All(wieder.wvn.stränge[0].teilstrecken.Cast<WVNTeilstrecke>(), t => Assert.True(t.verlust));
+            Assert.Equal("Trasse durch den Exerzierplatz", wieder.begründungen.holeBegründung("Zuschlag"));
+        }
+        private SubformularVerteilerstränge verteilerstränge(Action<SubformularVerteilerstränge> bedienen, params Tuple<Func<Form, bool>, Action<Form>>[] weitere)
+        {
+            pr.kompaktverteiler[0].inaktiv = false;
+            fenster.Show();
+            Application.DoEvents();
+            SubformularVerteilerstränge offen = null;
+            List<Tuple<Func<Form, bool>, Action<Form>>> schritte = new List<Tuple<Func<Form, bool>, Action<Form>>>();
+            schritte.Add(bei<SubformularVerteilerstränge>(f => { offen = f; bedienen(f); }));
+            schritte.AddRange(weitere);
+            mitDialogen(() => klick(auswahl, "buttonVerteilerstränge1_Click"), schritte.ToArray());
+            return offen;
+        }
+
+        private static void text(Control c, string name, string wert)
+        {
+            c.Controls.Find(name, true)[0].Text = wert;
+        }
+
+        [Fact]
+        public void FörderhöheEinesVerteilerstrangs()
+        {
+            neueHausstation();
+            // Doppelklick auf die Förderhöhe des Strangs 1 öffnet das Hilfsformular; sein Ergebnis
+            // H = R * L / (Dichte * g) landet im Feld und mit OK (buttonDoll) im Strang.
+            verteilerstränge(
+                f => klick(f, "textBoxFörderhöheVS1_DoubleClick"),
+                bei<HilfsformularFörderhöhe>(h =>
+                {
+                    text(h, "textBoxRohrlänge", "120");
+                    text(h, "textBoxDruckverlust", "150");
+                    text(h, "textBoxDichte", "1000");
+                    text(h, "textBoxTemperaturspreizung", "20");
+                    klick(h, "buttonOk_Click");
+                }),
+                bei<SubformularVerteilerstränge>(f =>
+                {
+                    Assert.Equal("1,83", ((TextBox)feld(f, "textBoxFörderhöheVS1")).Text);
+                    klick(f, "buttonDoll_Click");
+                }));
+
+            Verteilerstrang vs = pr.kompaktverteiler[0].verteilerstränge[0];
+            Assert.Equal(1.83, vs.förderhöhe);
+            Assert.Equal(120, vs.rohrlänge);
+            Assert.Equal(150, vs.druckverlust);
+            Assert.Equal(20, vs.temperaturspreizung);
+            Assert.Equal(1.83, speichernUndLaden().kompaktverteiler[0].verteilerstränge[0].förderhöhe);
+        }
+
+        [Fact]
+        public void VerteilerstrangMitLeistungsanteil()
+        {
+            neueHausstation();
+            double leistung = pr.kompaktverteiler[0].prozent * pr.getGesamtanlagenleistung() / 100d;
+            verteilerstränge(f =>
+            {
+                Assert.Equal(leistung, Convert.ToDouble(((TextBox)feld(f, "textBoxLeistung")).Text), 3);
+                ((ComboBox)feld(f, "comboBoxAnzahl")).Text = "2";
+                ((TextBox)feld(f, "textBoxRelLeistungVS1")).Text = "60";
+                klick(f, "textBoxRelLeistungVS1_Validated");
+                Assert.Equal(40, Convert.ToDouble(((TextBox)feld(f, "textBoxRelLeistungVS2")).Text));
+                klick(f, "buttonDoll_Click");
+            });
+
+            Kompaktverteiler kv = pr.kompaktverteiler[0];
+            Assert.Equal(2, kv.anzahlVS);
+            Assert.Equal(60, kv.verteilerstränge[0].prozent);
+            Assert.Equal(40, kv.verteilerstränge[1].prozent);
+            Assert.Equal(Stammdaten.getFörderstrom(30, 0.4 * leistung * 1000), kv.verteilerstränge[1].förderstrom, 1);
+            Projekt wieder = speichernUndLaden();
+            Assert.Equal(2, wieder.kompaktverteiler[0].anzahlVS);
+            Assert.Equal(40, wieder.kompaktverteiler[0].verteilerstränge[1].prozent);
+        }
+
+        [Fact]
+        public void GeänderterPreisfaktorMitBegründung()
+        {
+            InlayPreisfaktoren inlay = öffne<InlayPreisfaktoren>("buttonPreisfaktoren");
+            ((RadioButton)feld(inlay, "radioButtonEinzeln")).Checked = true;
+            ((TextBox)feld(inlay, "textBoxKV")).Text = "1,2";
+            klick(inlay, "textBoxWe_Validated");
+            TextBox begründung = (TextBox)feld(inlay, "textBoxBegründung");
+            Assert.True(begründung.Enabled);
+            begründung.Text = "Ballungsraum";
+            klick(inlay, "buttonOk_Click");
+
+            Assert.True(inlay.IsDisposed);
+            Assert.True(pr.Modified);
+            Assert.Equal(1.2, pr.preisfaktoren.holeFaktor("KV"));
+            Projekt wieder = speichernUndLaden();
+            Assert.Equal(1.2, wieder.preisfaktoren.holeFaktor("KV"));
+            Assert.Equal("Ballungsraum", wieder.begründungen.holeBegründung("preisfaktoren"));
+        }
+    }
+}

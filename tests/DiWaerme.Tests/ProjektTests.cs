@@ -1,0 +1,287 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Alterel.Nongui;
+using Xunit;
+
+namespace DiWaerme.Tests
+{
+    /// <summary>
+    /// Das Modell (Alterel.Nongui) wie das Programm es nutzt: Projektdatei speichern und laden,
+    /// Kostensummen aus einem eingerichteten Projekt gegen die ausgelieferten Kostentabellen.
+    /// </summary>
+    public class ProjektTests : IDisposable
+    {
+        private readonly string datei = Path.Combine(Path.GetTempPath(), "diwaerme-test-" + Guid.NewGuid().ToString("N") + ".diwaerme");
+
+        public ProjektTests()
+        {
+            Umgebung.Einrichten();
+        }
+
+        public void Dispose()
+        {
+            File.Delete(datei);
+            File.Delete(datei + ".save");
+        }
+
+        /// <summary>
+        /// Führt f aus und schließt dabei jede Meldung, die f modal zeigt (Projekt.load meldet die
+        /// abgelehnte Datei mit einer MessageBox).
+        /// </summary>
+        private static T ohneMeldung<T>(Func<T> f, out bool gemeldet)
+        {
+            return mitDialog(f, null, out gemeldet);
+        }
+
+        /// <summary>
+        /// Wie ohneMeldung, beantwortet aber einen Dateidialog mit dem Dateinamen datei
+        /// (Mono: Namensfeld ist die editierbare ComboBox, Schaltfläche "Save").
+        /// </summary>
+        private static T mitDialog<T>(Func<T> f, string datei, out bool gemeldet)
+        {
+            bool m = false;
+            Timer t = new Timer();
+            t.Interval = 200;
+            t.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (!form.Modal)
+                        continue;
+                    Button speichern = null;
+                    ComboBox name = null;
+                    foreach (Control c in form.Controls)
+                    {
+                        if (c is Button && c.Text == "Save")
+                            speichern = (Button)c;
+                        if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                            name = (ComboBox)c;
+                    }
+                    if (datei != null && speichern != null && name != null)
+                    {
+                        name.Text = datei;
+                        datei = null;
+                        speichern.PerformClick();
+                    }
+                    else
+                    {
+                        m = true;
+                        form.Close();
+                    }
+                    break;
+                }
+            };
+            t.Start();
+            try
+            {
+                return f();
+            }
+            finally
+            {
+                t.Stop();
+                t.Dispose();
+                gemeldet = m;
+            }
+        }
+
+        private static bool gesperrt(string pfad)
+        {
+            try
+            {
+                new FileStream(pfad, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+                return false;
+            }
+            catch (IOException)
+            {
+                return true;
+            }
+        }
+
+        private Projekt gespeichertesProjekt()
+        {
+            Projekt p = new Projekt();
+            p.makeSweet();
+            p.bezeichnung = "Schule Nord";
+            p.liegenschaft.QN = 0.8;
+            p.filename = datei;
+            bool gemeldet;
+            Assert.Equal(datei, ohneMeldung(() => p.save(""), out gemeldet));
+            Assert.False(gemeldet);
+            return p;
+        }
+
+        [Fact]
+        public void SpeichernUndLaden_XmlDateiMitSperreBisBeenden()
+        {
+            Projekt p = gespeichertesProjekt();
+            // Die gespeicherte Datei bleibt gesperrt, solange das Projekt offen ist.
+            Assert.True(gesperrt(datei));
+            p.beenden();
+            Assert.False(gesperrt(datei));
+
+            string xml = File.ReadAllText(datei);
+            Assert.Contains("<Projekt", xml);
+            Assert.Contains("<dateiformat>6</dateiformat>", xml);
+            Assert.Contains("<bezeichnung>Schule Nord</bezeichnung>", xml);
+
+            bool gemeldet;
+            Projekt q = ohneMeldung(() => Projekt.load(datei), out gemeldet);
+            Assert.NotNull(q);
+            Assert.Equal("Schule Nord", q.bezeichnung);
+            Assert.Equal(0.8, q.liegenschaft.QN);
+            Assert.True(gesperrt(datei));
+            q.beenden();
+            Assert.False(gesperrt(datei));
+        }
+
+        [Fact]
+        public void SpeichernUnter_NeueDateiWirdGesperrtDieAlteFrei()
+        {
+            Projekt p = gespeichertesProjekt();
+            string neu = datei + ".neu.diwaerme";
+            try
+            {
+                bool gemeldet;
+                Assert.Equal(neu, mitDialog(() => p.saveAs(Path.GetTempPath()), neu, out gemeldet));
+                Assert.False(gemeldet);
+                Assert.Equal(neu, p.filename);
+                Assert.False(gesperrt(datei));
+                Assert.True(gesperrt(neu));
+                p.beenden();
+                Assert.Contains("<bezeichnung>Schule Nord</bezeichnung>", File.ReadAllText(neu));
+            }
+            finally
+            {
+                p.beenden();
+                File.Delete(neu);
+            }
+        }
+
+        [Fact]
+        public void Laden_NeueresDateiformatWirdAbgelehnt()
+        {
+            gespeichertesProjekt().beenden();
+            File.WriteAllText(datei, File.ReadAllText(datei).Replace("<dateiformat>6</dateiformat>", "<dateiformat>7</dateiformat>"));
+
+            bool gemeldet;
+            Projekt q = ohneMeldung(() => Projekt.load(datei), out gemeldet);
+            Assert.Null(q);
+            Assert.True(gemeldet);
+            // Keine Projektinstanz hält die Datei: die Sperre ist wieder frei.
+            Assert.False(gesperrt(datei));
+        }
+
+        /// <summary>
+        /// Projekt mit 0,8 MW Gesamtanlagenleistung (Wärmebedarf 0,8 MW, Verlustfaktor 1).
+        /// </summary>
+        private static Projekt projekt08MW()
+        {
+            Projekt p = new Projekt();
+            Liegenschaft l = p.liegenschaft;
+            l.QN = 0.8;
+            l.g1 = 1;
+            l.QRLT = l.QTWW = l.QSon = 0;
+            l.g2 = l.g3 = l.g4 = 0;
+            l.f1 = 1;
+            return p;
+        }
+
+        [Fact]
+        public void KostenWEA_EinWärmeerzeugerHeizöl()
+        {
+            Projekt p = projekt08MW();
+            p.AnzahlWE = 1;
+            p.abgasschalldämpfer = false;
+            p.wärmeerzeuger[0] = new Wärmeerzeuger();
+            p.wärmeerzeuger[0].prozent = 100;
+            p.wärmeerzeuger[0].schalldämmhaube = false;
+            Assert.Equal(0.8, p.getGesamtanlagenleistung(), 9);
+
+            double summe = p.holeKostenWärmeerzeuger(0, Energie.HEL, false, true, p.bauunterlage)
+                + p.holeKostenFeuerungsanlage(0, Energie.HEL, true)
+                + p.holeKostenDruckhaltung(Energie.HEL, true);
+            // Tabellen We, F, ZA011 in der Spalte bis 1 MW.
+            Assert.Equal(45000 + 8000 + 5000, summe);
+            // Mit Wasseraufbereitung kommt der Zuschlag BWT hinzu.
+            Assert.Equal(45000 + 4500, p.holeKostenWärmeerzeuger(0, Energie.HEL, true, true, p.bauunterlage));
+        }
+
+        [Fact]
+        public void KostenWH_WärmeübergabestationUndHeizkreis()
+        {
+            Projekt p = projekt08MW();
+            Hausstation hs = new Hausstation("1", 1, "Schule", p);
+            hs.sanierungsumfang = "Erneuerung";
+            hs.typWärmeübergabestation = "Typ WSD-A";
+            hs.wmz = true;
+            hs.differenzdruckbegrenzer = false;
+            hs.DN = 32;
+            Heizkreis hk = new Heizkreis();
+            hk.nr = 1;
+            hk.dN = 25;
+            hk.baugruppeTyp = "HK";
+            hs.heizkreise.Add(hk);
+            p.hausstationen.Add(hs);
+
+            bool runden = Projekt.rounding;
+            Projekt.rounding = false;
+            try
+            {
+                // WSD-A DN 32 mit Wärmemengenzähler, Heizkreis HK DN 25.
+                double summe = hs.holeKostenWärmeübergabestation(true) + hk.holeKostenHeizkreis(true, hs);
+                Assert.Equal((3500 + 60 * 32) + (400 + 8 * 32) + (1500 + 30 * 25), summe);
+                // Ein DN ohne Kostendaten gibt NaN (der Dialog weist darauf hin).
+                hk.dN = 21;
+                Assert.True(Double.IsNaN(hk.holeKostenHeizkreis(true, hs)));
+            }
+            finally
+            {
+                Projekt.rounding = runden;
+            }
+        }
+
+        [Fact]
+        public void WVNStrang_NenndurchmesserUndWärmeverlustDerTeilstrecken()
+        {
+            Projekt p = projekt08MW();
+            Hausstation hs = new Hausstation("1", 1, "Schule", p);
+            hs.qGeb = 100;
+            WVN wvn = p.wvn;
+            wvn.dämmreihe = 1;
+            WVNStrang s = wvn.stränge[0];
+            s.inaktiv = false;
+            s.dt = 20;
+            s.teilstrecken = new System.Collections.ArrayList();
+            WVNTeilstrecke a = teilstrecke(1, "A (Anschlussleitung)", 50);
+            a.hs = hs;
+            WVNTeilstrecke h = teilstrecke(2, "H (Hauptleitung)", 100);
+            h.tsA = a;
+            s.teilstrecken.Add(a);
+            s.teilstrecken.Add(h);
+
+            // 100 kW bei 20 K: Anschlussleitung DN 32 (KMRDN101), Hauptleitung DN 40 (KMRDN102).
+            Assert.Equal(32, a.getDN(s));
+            Assert.Equal(40, h.getDN(s));
+            wvn.calcVerlustleistung();
+            // WV1, Spalte 20 K: DN 32 12 W/Trm, DN 40 13 W/Trm; Ergebnis in MW.
+            Assert.Equal((12 * 50 + 13 * 100) / 1e6, wvn.getVerlustleistung(), 9);
+        }
+
+        private static WVNTeilstrecke teilstrecke(int nr, string art, double meter)
+        {
+            WVNTeilstrecke t = new WVNTeilstrecke();
+            t.nr = nr;
+            t.art = art;
+            t.typ = "Fernheizkabel/NEU-KMR";
+            t.neubau = true;
+            t.dn = Double.NaN;
+            t.imErdreich = meter;
+            t.überErdreich = 0;
+            t.imGebäude = 0;
+            t.wasserdicht = 0;
+            t.druckwasserdicht = 0;
+            return t;
+        }
+    }
+}
