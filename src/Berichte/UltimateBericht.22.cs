@@ -73,117 +73,143 @@ namespace Alterel.Berichte
         }
 
         /// <summary>
-        /// Eine Tabellenzeile: Nummer, Bezeichnung, Einheit und die Werte nach Musterplanung (MPL)
-        /// und Bauunterlage (BU).
+        /// Eine Zeile des Berechnungsprotokolls: gedruckt und als HTML-Zeile in htmlCode, die
+        /// Berichte.BerechnungsprotokollWEA beim Export in ihre Tabelle einsetzt.
         /// </summary>
-        private static void protokollZeile(string nr, string bezeichnung, string einheit, double mpl, double bu, string format)
+        private static void protokollZeile(string nr, string lang, string kurz, double mpl, double bu, string einheit)
         {
-            float hmax = 0;
-            hmax = Math.Max(hmax, printZelle(nr, 0, 5, 5));
-            hmax = Math.Max(hmax, printZelle(bezeichnung, 5, 55, 15));
-            hmax = Math.Max(hmax, printZelle(einheit, 60, 10, 15));
-            hmax = Math.Max(hmax, printZelle(Double.IsNaN(mpl) ? "-" : mpl.ToString(format), 70, 15, 5));
-            hmax = Math.Max(hmax, printZelle(Double.IsNaN(bu) ? "-" : bu.ToString(format), 85, 15, 5));
-            rectf.Y += hmax;
-            rectf.Height -= hmax;
+            standardRow(lang, kurz, " ", mpl.ToString("#,##0.00"), "FF" + bu.ToString("#,##0.00"), einheit);
+            htmlCode.Append(Berichte.standardRow(new string[] { nr, lang, kurz, " ", Berichte.zahl(mpl, 0, 0, 1), Berichte.zahl(bu, 0, 1, 1), einheit }));
         }
 
-        private static void protokollAbschnitt(string titel)
+        private static void protokollAbschnitt(string nr, string titel)
         {
-            float hmax = 0;
-            hmax = Math.Max(hmax, printZelle(" ", 0, 5, 4));
-            hmax = Math.Max(hmax, printZelle(titel, 5, 55, 4));
-            hmax = Math.Max(hmax, printZelle("Einheit", 60, 10, 4));
-            hmax = Math.Max(hmax, printZelle("Musterplanung", 70, 15, 4));
-            hmax = Math.Max(hmax, printZelle("Bauunterlage", 85, 15, 4));
-            rectf.Y += hmax;
-            rectf.Height -= hmax;
+            standardRow("RRFF" + nr, "FF" + titel);
+            htmlCode.Append(Berichte.standardRow(new string[] { "FF" + nr, "5|FF" + titel }));
         }
 
         /// <summary>
         /// Berechnungsprotokoll WEA für den Energieträger energie (Variante seite): Bemessung,
-        /// Investitionskosten und Jahreskosten, jeweils nach Musterplanung und Bauunterlage.
+        /// Investitionskosten und Jahreskosten nach Musterplanung und Bauunterlage, im Spaltenmaß
+        /// der allgemeinen Berechnungsgrunddaten.
         /// </summary>
         public static void BerechnungsprotokollWEA()
         {
+            htmlCode = new System.Text.StringBuilder();
+            Projekt pr = curProjekt;
             printPageHeader();
             thisPageNumber = 1;
-            Projekt pr = curProjekt;
+            spalten = new Spalten();
+            spalten.Add(0f);
+            spalten.Add(4f);
+            spalten.Add(29f);
+            spalten.Add(41f);
+            spalten.Add(61f);
+            spalten.Add(74f);
+            spalten.Add(86f);
+            spalten.Add(93f);
+            spalten.Add(100f);
+            float h = 0;
+            h = Math.Max(h, printZelle("lfd.\nNr.", spalten.pos(0), spalten.breite(0), 15));
+            h = Math.Max(h, printZelle("Bezeichnung (" + Projekt.WriteEnergie(energie) + ")", spalten.pos(1), spalten.breite(1) + spalten.breite(2), 15));
+            h = Math.Max(h, printZelle("Formel", spalten.pos(3), spalten.breite(3), 15));
+            h = Math.Max(h, printZelle("Ergebnis\nMusterplanung", spalten.pos(4), spalten.breite(4), 15));
+            h = Math.Max(h, printZelle("FFErgebnis\nBauunterlage", spalten.pos(5), spalten.breite(5) + spalten.breite(6), 15));
+            h = Math.Max(h, printZelle("Auswerte-\nblatt", spalten.pos(7), spalten.breite(7), 15));
+            rectf.Y += h;
+            rectf.Height -= h;
 
-            printTextblock("Energieträger: " + Projekt.WriteEnergie(energie) + "\r\n ", 11, 1);
-
-            protokollAbschnitt("Bemessung");
-            protokollZeile("1", "Gesamtanlagenleistung", "kW", pr.getGesamtanlagenleistung(true), pr.getGesamtanlagenleistung(false), "#,##0");
-            protokollZeile("2", "Anzahl Wärmeerzeuger", "Stck", pr.AnzahlWE, pr.AnzahlWE, "0");
+            protokollAbschnitt("1", "Bemessung");
+            protokollZeile("", "Gesamtanlagenleistung", "Q{Anl}", pr.getGesamtanlagenleistung(true), pr.getGesamtanlagenleistung(false), "kW");
             for (int i = 0; i < pr.AnzahlWE && i < 3; i++)
-                protokollZeile((3 + i).ToString(), "Leistung Wärmeerzeuger " + (i + 1), "kW", pr.getLeistungWE(i, energie, true), pr.getLeistungWE(i, energie, false), "#,##0");
-            protokollZeile("6", "Lagerkapazität", "m³", pr.getLagerkapazität(energie, true), pr.getLagerkapazität(energie, false), "#,##0.0");
-
-            protokollAbschnitt("Investitionskosten K(Inv)");
-            protokollZeile("7", "Baukonstruktion (KG 300)", "€", pr.holeKostenBaukonstruktion(energie, true), pr.holeKostenBaukonstruktion(energie, false), "#,##0");
-            protokollZeile("8", "Elektrotechnik", "€", pr.holeKostenElektrotechnik(energie, true), pr.holeKostenElektrotechnik(energie, false), "#,##0");
-            protokollZeile("9", "Wasserinstallation", "€", pr.holeKostenWasser(energie, true), pr.holeKostenWasser(energie, false), "#,##0");
-            protokollZeile("10", "Prüfung und Genehmigung", "€", pr.holeKostenPGA(energie, true), pr.holeKostenPGA(energie, false), "#,##0");
-            protokollZeile("11", "Planungskosten", "€", pr.holePlanungskostenWEA(energie, seite, true), pr.holePlanungskostenWEA(energie, seite, false), "#,##0");
-            protokollZeile("12", "Investitionskosten gesamt", "€", pr.holeInvestitionskosten(energie, seite, true), pr.holeInvestitionskosten(energie, seite, false), "#,##0");
-
-            protokollAbschnitt("Jahreskosten K(a)");
-            protokollZeile("13", "Kapitaldienst Maschinentechnik", "€/a", pr.holeKapitaldienstMaschinentechnik(energie, seite, true), pr.holeKapitaldienstMaschinentechnik(energie, seite, false), "#,##0");
-            protokollZeile("14", "Kapitaldienst Baukonstruktion", "€/a", pr.holeKapitaldienstBaukonstruktion(energie, true), pr.holeKapitaldienstBaukonstruktion(energie, false), "#,##0");
-            protokollZeile("15", "Brennstoffkosten", "€/a", pr.holeKostenBrennstoff(energie, seite), pr.holeKostenBrennstoff(energie, seite), "#,##0");
-            protokollZeile("16", "Hilfsenergiekosten", "€/a", pr.holeHilfsenergiekosten(energie, true), pr.holeHilfsenergiekosten(energie, false), "#,##0");
-            protokollZeile("17", "Personalkosten", "€/a", pr.holePersonalkosten(energie, true), pr.holePersonalkosten(energie, false), "#,##0");
-            protokollZeile("18", "Instandhaltungskosten", "€/a", pr.holeKostenInstandhaltung(energie, seite, true), pr.holeKostenInstandhaltung(energie, seite, false), "#,##0");
-            protokollZeile("19", "Jahreskosten gesamt", "€/a", pr.holeJahreskosten(energie, seite, true), pr.holeJahreskosten(energie, seite, false), "#,##0");
+                protokollZeile("", "Leistung Wärmeerzeuger " + (i + 1), "Q{WE" + (i + 1) + "}", pr.getLeistungWE(i, energie, true), pr.getLeistungWE(i, energie, false), "kW");
+            protokollZeile("", "Lagerkapazität", "V{Lag}", pr.getLagerkapazität(energie, true), pr.getLagerkapazität(energie, false), "m³");
+            protokollAbschnitt("2", "Investitionskosten K(Inv)");
+            protokollZeile("", "Baukonstruktion", "K(300)", pr.holeKostenBaukonstruktion(energie, true), pr.holeKostenBaukonstruktion(energie, false), "€");
+            protokollZeile("", "Elektrotechnik", "K(Elt)", pr.holeKostenElektrotechnik(energie, true), pr.holeKostenElektrotechnik(energie, false), "€");
+            protokollZeile("", "Wasserinstallation", "K(Was)", pr.holeKostenWasser(energie, true), pr.holeKostenWasser(energie, false), "€");
+            protokollZeile("", "Prüfung und Genehmigung", "K(PGA)", pr.holeKostenPGA(energie, true), pr.holeKostenPGA(energie, false), "€");
+            protokollZeile("", "Planungskosten", "K(Pl)", pr.holePlanungskostenWEA(energie, seite, true), pr.holePlanungskostenWEA(energie, seite, false), "€");
+            protokollZeile("", "Investitionskosten gesamt", "K(Inv)", pr.holeInvestitionskosten(energie, seite, true), pr.holeInvestitionskosten(energie, seite, false), "€");
+            protokollAbschnitt("3", "Jahreskosten K(a)");
+            protokollZeile("", "Kapitaldienst Maschinentechnik", "K(KD,M)", pr.holeKapitaldienstMaschinentechnik(energie, seite, true), pr.holeKapitaldienstMaschinentechnik(energie, seite, false), "€/a");
+            protokollZeile("", "Kapitaldienst Baukonstruktion", "K(KD,B)", pr.holeKapitaldienstBaukonstruktion(energie, true), pr.holeKapitaldienstBaukonstruktion(energie, false), "€/a");
+            protokollZeile("", "Brennstoffkosten", "K(Br)", pr.holeKostenBrennstoff(energie, seite), pr.holeKostenBrennstoff(energie, seite), "€/a");
+            protokollZeile("", "Hilfsenergiekosten", "K(HE)", pr.holeHilfsenergiekosten(energie, true), pr.holeHilfsenergiekosten(energie, false), "€/a");
+            protokollZeile("", "Personalkosten", "K(Pers)", pr.holePersonalkosten(energie, true), pr.holePersonalkosten(energie, false), "€/a");
+            protokollZeile("", "Instandhaltungskosten", "K(IH)", pr.holeKostenInstandhaltung(energie, seite, true), pr.holeKostenInstandhaltung(energie, seite, false), "€/a");
+            protokollZeile("", "Jahreskosten gesamt", "K(a)", pr.holeJahreskosten(energie, seite, true), pr.holeJahreskosten(energie, seite, false), "€/a");
 
             seitenende();
         }
 
         /// <summary>
-        /// Spaltenköpfe der WH-Übersicht; printPageHeader ruft sie auf jeder Seite auf.
+        /// Spaltenköpfe der WH-Übersicht; printPageHeader ruft sie auf jeder Seite auf. Die
+        /// Spalten folgen Berichte.WHÜbersicht.
         /// </summary>
         public static void WHÜbersichtKopf()
         {
             float hmax = 0;
-            hmax = Math.Max(hmax, printZelle("Geb.-Nr.", 0, 10, 4));
-            hmax = Math.Max(hmax, printZelle("WH-Nr.", 10, 7, 4));
-            hmax = Math.Max(hmax, printZelle("Gebäudebezeichnung", 17, 35, 4));
-            hmax = Math.Max(hmax, printZelle("Q(N)\n[kW]", 52, 12, 4));
-            hmax = Math.Max(hmax, printZelle("Q(TWW)\n[kW]", 64, 12, 4));
-            hmax = Math.Max(hmax, printZelle("Q(Geb)\n[kW]", 76, 12, 4));
-            hmax = Math.Max(hmax, printZelle("Heiz-\nkreise", 88, 12, 4));
+            string[] kopf = { "Geb.\nNr.", "WH\nNr.", "Gebäude-\nBezeichnung", "Q{Ges}\nkW", "Ber.", "Q{N}\nkW", "Q{TWE}\nkW", "Q{RLT}\nkW", "Q{Son}\nkW",
+                "WSD\nTyp", "DN", "m³/h", "HK\ngeregelt", "HK\nungeregelt", "Gesamt\n€" };
+            for (int i = 0; i < kopf.Length; i++)
+                hmax = Math.Max(hmax, printZelle(kopf[i], whSpalten[i], whSpalten[i + 1] - whSpalten[i], 4));
             rectf.Y += hmax;
             rectf.Height -= hmax;
         }
 
+        private static readonly float[] whSpalten = { 0, 6, 10, 28, 35, 42, 48, 54, 60, 66, 71, 76, 82, 88, 94, 100 };
+
         /// <summary>
-        /// Übersicht aller Hausstationen mit ihren Leistungen.
+        /// Übersicht der gewählten Hausstationen, eine Zeile je Station, mit den Werten und der
+        /// Kostensumme, die Berichte.WHÜbersicht je Station ausgibt.
         /// </summary>
         public static void WHÜbersicht()
         {
             printPageHeader();
             thisPageNumber = 1;
-            double summe = 0;
-            foreach (Hausstation hs in curProjekt.hausstationen)
+            foreach (Hausstation st in curProjekt.hausstationen)
             {
+                if (!st.erwählt)
+                    continue;
+                string verfahren = "";
+                if (st.verfahrenN == 1 && st.berechnungsmethode == 1) verfahren = "spez. W. m²";
+                if (st.verfahrenN == 1 && st.berechnungsmethode == 2) verfahren = "spez. W. m³";
+                if (st.verfahrenN == 2) verfahren = "Hüllfl.";
+                if (st.verfahrenN == 3) verfahren = "DIN 4701";
+                if (st.verfahrenN == 4) verfahren = "EN 12831";
+                if (st.eingabe) verfahren = "";
+                string wsdtyp = st.typWärmeübergabestation.Contains("WSD-A") ? "A" : (st.typWärmeübergabestation.Contains("WSD-B") ? "B" : "");
+                int geregelt = 0, ungeregelt = 0;
+                double kosten = st.holeKostenWärmeübergabestation(false);
+                foreach (Heizkreis hz in st.heizkreise)
+                {
+                    if (hz.baugruppeTyp.Contains("HKB") || hz.baugruppeTyp.Contains("HKE") || hz.baugruppeTyp.Contains("HKS"))
+                        geregelt++;
+                    else if (hz.baugruppeTyp.Contains("HK"))
+                        ungeregelt++;
+                    kosten += hz.holeKostenHeizkreis(false, st);
+                }
+                // Wie in der Datei: Station, Heizkreise und Verteiler sind eine Gruppe, die bei
+                // NaN ganz entfällt; Speicher, Wärmetauscher und Mischregelung je für sich.
+                kosten += st.holeKostenVerteiler(false);
+                if (Double.IsNaN(kosten)) kosten = 0;
+                double tmp = st.holeKostenSpeicher(false); if (!Double.IsNaN(tmp)) kosten += tmp;
+                tmp = st.holeKostenWärmetauscher(false); if (!Double.IsNaN(tmp)) kosten += tmp;
+                tmp = st.holeKostenMischregelung(false); if (!Double.IsNaN(tmp)) kosten += tmp;
+                kosten += st.holeKostenDatenpunkte(false, curProjekt);
+                kosten += st.holeKostenDemontage() + st.holeKostenObjAnpassung();
+                string[] zeile = { st.gebnr, st.whnr.ToString(), st.gebbez, st.qGeb.ToString("0.00"), verfahren,
+                    Double.IsNaN(st.qN) ? "k" : st.qN.ToString("0.00"), Double.IsNaN(st.qTWW) ? "" : st.qTWW.ToString("0.00"),
+                    Double.IsNaN(st.qRLT) ? "" : st.qRLT.ToString("0.00"), Double.IsNaN(st.qSon) ? "" : st.qSon.ToString("0.00"),
+                    wsdtyp, st.DN.ToString("0"), Stammdaten.getFörderstrom(st.spreizung, st.qGeb).ToString("0.00"),
+                    geregelt.ToString(), ungeregelt.ToString(), kosten.ToString("#,##0") };
                 float hmax = 0;
-                hmax = Math.Max(hmax, printZelle(hs.gebnr, 0, 10, 15));
-                hmax = Math.Max(hmax, printZelle(hs.whnr.ToString(), 10, 7, 5));
-                hmax = Math.Max(hmax, printZelle(hs.gebbez, 17, 35, 15));
-                hmax = Math.Max(hmax, printZelle(hs.qN.ToString("#,##0.0"), 52, 12, 5));
-                hmax = Math.Max(hmax, printZelle(hs.qTWW.ToString("#,##0.0"), 64, 12, 5));
-                hmax = Math.Max(hmax, printZelle(hs.qGeb.ToString("#,##0.0"), 76, 12, 5));
-                hmax = Math.Max(hmax, printZelle(hs.heizkreise == null ? "0" : hs.heizkreise.Count.ToString(), 88, 12, 5));
+                for (int i = 0; i < zeile.Length; i++)
+                    hmax = Math.Max(hmax, printZelle(zeile[i], whSpalten[i], whSpalten[i + 1] - whSpalten[i], i == 2 || i == 4 ? 15 : 5));
                 rectf.Y += hmax;
                 rectf.Height -= hmax;
-                summe += hs.qGeb;
             }
-            float h = 0;
-            h = Math.Max(h, printZelle("Summe", 0, 76, 54));
-            h = Math.Max(h, printZelle(summe.ToString("#,##0.0"), 76, 12, 64));
-            h = Math.Max(h, printZelle(" ", 88, 12, 5));
-            rectf.Y += h;
-            rectf.Height -= h;
             seitenende();
         }
 

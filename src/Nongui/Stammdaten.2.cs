@@ -611,7 +611,7 @@ namespace Alterel.Nongui
 
         public static double getWärmespeichervolumen(double v)
         {
-            // Nächstgrößeres Speichervolumen der Tabelle Sp (Liter); NaN über der größten Größe.
+            // Nächstgrößeres Speichervolumen der Tabelle Sp (m³); NaN über der größten Größe.
             XmlElement w = bereichseintrag("Sp", null, null, "reihe", v);
             if (w == null)
                 return Double.NaN;

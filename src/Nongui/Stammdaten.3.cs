@@ -252,7 +252,7 @@ namespace Alterel.Nongui
 
         public static double holeKostenWärmespeicher(double volumen)
         {
-            // Tabelle Sp: Reihe = Speichervolumen in l (bis).
+            // Tabelle Sp: Reihe = Speichervolumen in m³ (bis).
             return eintragswert(bereichseintrag("Sp", null, null, "reihe", volumen));
         }
 

@@ -177,7 +177,9 @@ namespace Alterel.Nongui
             {
                 if (w.HasAttribute("rmin") || w.HasAttribute("rmax"))
                 {
-                    if (sucheWerte(tabelle, reihe, w.GetAttribute("spalte"), spalte).Contains(w))
+                    double min = zahl(w.GetAttribute("rmin"));
+                    double max = zahl(w.GetAttribute("rmax"));
+                    if ((Double.IsNaN(min) || spalte >= min) && (Double.IsNaN(max) || spalte <= max))
                         return zahl(w.InnerText);
                     continue;
                 }//if

@@ -81,9 +81,12 @@ namespace DiWaerme.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
-                if ((++ticks > 100 || fehler != null) && f != null) { f.Close(); return; }   // Notbremse
-                if (schritt >= schritte.Length || f == null || !schritte[schritt].Item1(f)) return;
+                List<Form> offen = Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToList();
+                if ((++ticks > 100 || fehler != null) && offen.Count > 0) { offen.Last().Close(); return; }   // Notbremse
+                if (schritt >= schritte.Length) return;
+                // Bedient wird nur der oberste Dialog: keiner seiner Eigentümer.
+                Form f = offen.FirstOrDefault(x => schritte[schritt].Item1(x) && !offen.Any(y => y != x && y.Owner == x));
+                if (f == null) return;
                 Action<Form> bedienen = schritte[schritt++].Item2;
                 f.BeginInvoke(new Action(() =>
                 {
@@ -113,6 +116,17 @@ namespace DiWaerme.Tests
             return wieder;
         }
 
+        /// <summary>Wärmebedarf der Liegenschaft 0,8 MW, Verlustfaktor 1,1: Gesamtanlagenleistung 0,88 MW.</summary>
+        private void mitLeistung()
+        {
+            Liegenschaft l = pr.liegenschaft;
+            l.QN = 0.8;
+            l.QRLT = l.QTWW = l.QSon = 0;
+            l.g1 = l.g2 = l.g3 = l.g4 = 1;
+            l.f1 = 1.1;
+            pr.verlustfaktorEingabe = true;
+        }
+
         private Hausstation neueHausstation()
         {
             Hausstation hs = new Hausstation("12", 1, "Stabsgebäude", pr);
@@ -128,11 +142,14 @@ namespace DiWaerme.Tests
             WVNStrang strang = pr.wvn.stränge[0];
             strang.inaktiv = false;
             strang.bez = "Nord";
+            strang.dt = 30;
+            strang.tvMax = 90;
             WVNTeilstrecke anschluss = new WVNTeilstrecke { nr = 2, art = "A (Anschlussleitung)", typ = "Fernheizkabel/NEU-KMR", neubau = true, hs = hs, imErdreich = 30 };
             WVNTeilstrecke haupt = new WVNTeilstrecke { nr = 1, art = "H (Hauptleitung)", typ = "Fernheizkabel/NEU-KMR", neubau = true, tsA = anschluss, imErdreich = 80 };
             strang.teilstrecken.Add(haupt);
             strang.teilstrecken.Add(anschluss);
             pr.wvn.buskabel = "ohne";
+            pr.wvn.dämmreihe = 2;       // abweichend vom Vorschlag: Begründung KMR möglich
 
             InlayNetzdaten netz = öffne<InlayNetzdaten>("buttonNetzdaten");
 
@@ -153,17 +170,18 @@ namespace DiWaerme.Tests
             Assert.True(erwartet > 0);
             Assert.Equal(erwartet, Convert.ToDouble(((TextBox)feld(netz, "textBoxDruckverlustS1")).Text), 0);
 
-            // Begründung des Längenzuschlags über den Begründungstext (SubformularBegründung).
-            Begründungstext zuschlag = (Begründungstext)feld(netz, "begründungstextZuschlag");
-            mitDialogen(() => klick(zuschlag, "labelAnzahlBegründung_Click"),
+            // Begründung der Dämmreihe über den Begründungstext (SubformularBegründung).
+            Begründungstext kmr = (Begründungstext)feld(netz, "begründungstextKMR");
+            Assert.True(kmr.Enabled);
+            mitDialogen(() => klick(kmr, "labelAnzahlBegründung_Click"),
                 bei<SubformularBegründung>(f => { f.textBoxBegründung.Text = "Trasse durch den Exerzierplatz"; f.DialogResult = DialogResult.OK; }));
-            Assert.Equal("Trasse durch den Exerzierplatz", pr.begründungen.holeBegründung("Zuschlag"));
+            Assert.Equal("Trasse durch den Exerzierplatz", pr.begründungen.holeBegründung("KMR"));
 
             klick(netz, "buttonOk_Click");
             Assert.True(netz.IsDisposed);
             Projekt wieder = speichernUndLaden();
             Assert.All(wieder.wvn.stränge[0].teilstrecken.Cast<WVNTeilstrecke>(), t => Assert.True(t.verlust));
-            Assert.Equal("Trasse durch den Exerzierplatz", wieder.begründungen.holeBegründung("Zuschlag"));
+            Assert.Equal("Trasse durch den Exerzierplatz", wieder.begründungen.holeBegründung("KMR"));
         }
         private SubformularVerteilerstränge verteilerstränge(Action<SubformularVerteilerstränge> bedienen, params Tuple<Func<Form, bool>, Action<Form>>[] weitere)
         {
@@ -186,7 +204,8 @@ namespace DiWaerme.Tests
         [Fact]
         public void FörderhöheEinesVerteilerstrangs()
         {
-            neueHausstation();
+            mitLeistung();
+            pr.pumpeVorKV = false;      // je Strang eine Pumpe
             // Doppelklick auf die Förderhöhe des Strangs 1 öffnet das Hilfsformular; sein Ergebnis
             // H = R * L / (Dichte * g) landet im Feld und mit OK (buttonDoll) im Strang.
             verteilerstränge(
@@ -216,7 +235,7 @@ namespace DiWaerme.Tests
         [Fact]
         public void VerteilerstrangMitLeistungsanteil()
         {
-            neueHausstation();
+            mitLeistung();
             double leistung = pr.kompaktverteiler[0].prozent * pr.getGesamtanlagenleistung() / 100d;
             verteilerstränge(f =>
             {

@@ -169,7 +169,7 @@ namespace DiWaerme.Tests
             Assert.Equal(130, Convert.ToDouble(werte[1]));
             Assert.Equal(20, Stammdaten.getAnschlussdimension(2));
             Assert.Equal(int.MinValue, Stammdaten.getAnschlussdimension(1000));
-            Assert.Equal(3000, Stammdaten.getWärmespeichervolumen(2500));
+            Assert.Equal(40, Stammdaten.getWärmespeichervolumen(34.4));
             Assert.True(Double.IsNaN(Stammdaten.getWärmespeichervolumen(1e9)));
         }
     }
