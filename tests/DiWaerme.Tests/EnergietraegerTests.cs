@@ -47,13 +47,19 @@ namespace DiWaerme.Tests
             Directory.Delete(ordner, true);
         }
 
-        /// <summary>Ein fossiles Projekt mit 1,2 MW Normwärmebedarf und einem Wärmeerzeuger.</summary>
+        /// <summary>Ein fossiles Projekt: 1,32 MW Anlagenleistung, 200.000 kWh/a Jahreswärmebedarf, ein Wärmeerzeuger.</summary>
         private static Projekt fossilesProjekt()
         {
             Projekt pr = new Projekt();
             pr.fossil = true;
             pr.liegenschaft.QN = 1.2;
             pr.liegenschaft.g1 = 1;
+            pr.liegenschaft.QRLT = pr.liegenschaft.QTWW = pr.liegenschaft.QSon = 0;
+            pr.liegenschaft.g2 = pr.liegenschaft.g3 = pr.liegenschaft.g4 = 1;
+            pr.verlustfaktorEingabe = true;
+            pr.liegenschaft.f1 = 1.1;
+            pr.liegenschaft.eingabe = 2;
+            pr.liegenschaft.QWa = 200000;
             pr.anzahlWE = 1;
             pr.anzahlWEReg = 0;
             pr.wärmeerzeuger[0] = new Wärmeerzeuger();
@@ -149,7 +155,7 @@ namespace DiWaerme.Tests
             double verbrauch = (pr.getJahreswärmebedarf() - pr.getBHKWJahreswärmemenge()) / (10 * 0.8);
             double toleranz = Stammdaten.getVorschlagswert("LagerToleranz");
             ArrayList lagerungen = Stammdaten.getLagerungen(true);
-            foreach (double prozent in new double[] { 10, 100 })
+            foreach (double prozent in new double[] { 30, 60 })
             {
                 vorgabe.Text = prozent.ToString();
                 aufruf(inlay, "calc");

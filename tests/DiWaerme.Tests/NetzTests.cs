@@ -276,5 +276,72 @@ namespace DiWaerme.Tests
             Assert.Equal(1.2, wieder.preisfaktoren.holeFaktor("KV"));
             Assert.Equal("Ballungsraum", wieder.begründungen.holeBegründung("preisfaktoren"));
         }
+        private static MyNode erstesBlatt(TreeNodeCollection knoten)
+        {
+            foreach (MyNode n in knoten)
+            {
+                if (n.Nodes.Count == 0 && n.kg != "730_" && n.kg != "481_") return n;
+                MyNode b = erstesBlatt(n.Nodes);
+                if (b != null) return b;
+            }
+            return null;
+        }
+
+        /// <summary>Öffnet die WH-Kosten und markiert das erste bearbeitbare Blatt des Baums.</summary>
+        private InlayInfrastrukturWEA whKosten(out MyNode blatt)
+        {
+            InlayInfrastrukturWEA inlay = öffne<InlayInfrastrukturWEA>("buttonKostenWH");
+            TreeView baum = (TreeView)feld(inlay, "treeView");
+            blatt = erstesBlatt(baum.Nodes);
+            baum.SelectedNode = blatt;
+            Application.DoEvents();
+            return inlay;
+        }
+
+        [Fact]
+        public void GesperrteKostengruppeMitBegründung()
+        {
+            Hausstation hs = neueHausstation();
+            MyNode blatt;
+            InlayInfrastrukturWEA inlay = whKosten(out blatt);
+            string kg = blatt.kg;
+            CheckBox sperren = (CheckBox)feld(inlay, "checkBoxSperren");
+            Assert.True(sperren.Enabled);
+            sperren.Checked = true;
+            ((TextBox)feld(inlay, "textBoxBU")).Text = "12345";
+            ((TextBox)feld(inlay, "textBoxBegründung")).Text = "Sonderanfertigung";
+            klick(inlay, "textBoxBegründung_Leave");
+            Assert.Equal(3, blatt.ImageIndex);      // abweichend vom Planungswert, mit Begründung
+            klick(inlay, "buttonOk_Click");
+
+            Assert.True(inlay.IsDisposed);
+            Assert.True(hs.bauunterlage.isGesperrtWH(kg));
+            Assert.Equal(12345, hs.bauunterlage.holeKostenWH(kg));
+            Assert.Equal("Sonderanfertigung", hs.begründungen.holeBegründung("WH_" + kg));
+            Hausstation wieder = (Hausstation)speichernUndLaden().hausstationen[0];
+            Assert.True(wieder.bauunterlage.isGesperrtWH(kg));
+            Assert.Equal("Sonderanfertigung", wieder.begründungen.holeBegründung("WH_" + kg));
+        }
+
+        [Fact]
+        public void SperreImBaumFolgtDemGespeichertenStand()
+        {
+            Hausstation hs = neueHausstation();
+            MyNode blatt;
+            InlayInfrastrukturWEA inlay = whKosten(out blatt);
+            ((CheckBox)feld(inlay, "checkBoxSperren")).Checked = true;
+            klick(inlay, "buttonOk_Click");
+
+            // Wieder geöffnet zeigt das Blatt die Sperre; Entsperren und Abbrechen verwirft das.
+            inlay = whKosten(out blatt);
+            CheckBox sperren = (CheckBox)feld(inlay, "checkBoxSperren");
+            Assert.True(sperren.Checked);
+            sperren.Checked = false;
+            klick(inlay, "buttonAbbrechen_Dispose");
+            Assert.True(hs.bauunterlage.isGesperrtWH(blatt.kg));
+
+            inlay = whKosten(out blatt);
+            Assert.True(((CheckBox)feld(inlay, "checkBoxSperren")).Checked);
+        }
     }
 }

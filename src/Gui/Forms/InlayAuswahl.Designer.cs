@@ -17,7 +17,6 @@ namespace Alterel.Gui.Forms
             this.buttonBerechnungsprotokollWEA = new System.Windows.Forms.Button();
             this.buttonAuswerteblattWEA = new System.Windows.Forms.Button();
             this.buttonErläuterungsberichtWEA = new System.Windows.Forms.Button();
-            this.buttonErläuterungsberichtBHKW = new System.Windows.Forms.Button();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.buttonWärmebedarf = new System.Windows.Forms.Button();
@@ -161,7 +160,6 @@ namespace Alterel.Gui.Forms
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.buttonErläuterungsberichtBHKW);
             this.groupBox2.Controls.Add(this.buttonErläuterungsberichtWEA);
             this.groupBox2.Controls.Add(this.buttonAuswerteblattWEA);
             this.groupBox2.Controls.Add(this.buttonBerechnungsprotokollWEA);
@@ -179,6 +177,7 @@ namespace Alterel.Gui.Forms
             this.buttonBerechnungsprotokollWEA.Size = new System.Drawing.Size(418, 30);
             this.buttonBerechnungsprotokollWEA.TabIndex = 0;
             this.buttonBerechnungsprotokollWEA.Text = "Berechnungsprotokoll WEA...";
+            this.buttonBerechnungsprotokollWEA.Click += new System.EventHandler(this.buttonBerechnungsprotokollWEA_Click);
             this.buttonBerechnungsprotokollWEA.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonBerechnungsprotokollWEA.UseVisualStyleBackColor = true;
             // 
@@ -189,6 +188,7 @@ namespace Alterel.Gui.Forms
             this.buttonAuswerteblattWEA.Size = new System.Drawing.Size(418, 30);
             this.buttonAuswerteblattWEA.TabIndex = 1;
             this.buttonAuswerteblattWEA.Text = "Auswerteblatt WEA...";
+            this.buttonAuswerteblattWEA.Click += new System.EventHandler(this.buttonAuswerteblattWEA_Click);
             this.buttonAuswerteblattWEA.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonAuswerteblattWEA.UseVisualStyleBackColor = true;
             // 
@@ -199,18 +199,9 @@ namespace Alterel.Gui.Forms
             this.buttonErläuterungsberichtWEA.Size = new System.Drawing.Size(418, 30);
             this.buttonErläuterungsberichtWEA.TabIndex = 2;
             this.buttonErläuterungsberichtWEA.Text = "Erläuterungsbericht WEA...";
+            this.buttonErläuterungsberichtWEA.Click += new System.EventHandler(this.buttonErläuterungsberichtWEA_Click);
             this.buttonErläuterungsberichtWEA.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonErläuterungsberichtWEA.UseVisualStyleBackColor = true;
-            // 
-            // buttonErläuterungsberichtBHKW
-            // 
-            this.buttonErläuterungsberichtBHKW.Location = new System.Drawing.Point(16, 138);
-            this.buttonErläuterungsberichtBHKW.Name = "buttonErläuterungsberichtBHKW";
-            this.buttonErläuterungsberichtBHKW.Size = new System.Drawing.Size(418, 30);
-            this.buttonErläuterungsberichtBHKW.TabIndex = 3;
-            this.buttonErläuterungsberichtBHKW.Text = "Erläuterungsbericht BHKW...";
-            this.buttonErläuterungsberichtBHKW.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.buttonErläuterungsberichtBHKW.UseVisualStyleBackColor = true;
             // 
             // tabPage1
             // 
@@ -291,6 +282,7 @@ namespace Alterel.Gui.Forms
             this.buttonWHÜbersicht.Size = new System.Drawing.Size(418, 30);
             this.buttonWHÜbersicht.TabIndex = 0;
             this.buttonWHÜbersicht.Text = "WH-Übersicht...";
+            this.buttonWHÜbersicht.Click += new System.EventHandler(this.buttonWHÜbersicht_Click);
             this.buttonWHÜbersicht.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonWHÜbersicht.UseVisualStyleBackColor = true;
             // 
@@ -301,6 +293,7 @@ namespace Alterel.Gui.Forms
             this.buttonBerechnungsprotokollWH.Size = new System.Drawing.Size(418, 30);
             this.buttonBerechnungsprotokollWH.TabIndex = 1;
             this.buttonBerechnungsprotokollWH.Text = "Berechnungsprotokoll WH...";
+            this.buttonBerechnungsprotokollWH.Click += new System.EventHandler(this.buttonBerechnungsprotokollWH_Click);
             this.buttonBerechnungsprotokollWH.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonBerechnungsprotokollWH.UseVisualStyleBackColor = true;
             // 
@@ -311,6 +304,7 @@ namespace Alterel.Gui.Forms
             this.buttonTWWMischregelung.Size = new System.Drawing.Size(418, 30);
             this.buttonTWWMischregelung.TabIndex = 2;
             this.buttonTWWMischregelung.Text = "TWW-Mischregelung...";
+            this.buttonTWWMischregelung.Click += new System.EventHandler(this.buttonTWWMischregelung_Click);
             this.buttonTWWMischregelung.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonTWWMischregelung.UseVisualStyleBackColor = true;
             // 
@@ -321,6 +315,7 @@ namespace Alterel.Gui.Forms
             this.buttonZdGWH.Size = new System.Drawing.Size(418, 30);
             this.buttonZdGWH.TabIndex = 3;
             this.buttonZdGWH.Text = "Zusammenstellung der Gesamtbaumaßnahme (ZdG) - WH...";
+            this.buttonZdGWH.Click += new System.EventHandler(this.buttonZdGWH_Click);
             this.buttonZdGWH.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonZdGWH.UseVisualStyleBackColor = true;
             // 
@@ -331,6 +326,7 @@ namespace Alterel.Gui.Forms
             this.buttonAuswerteblattWH.Size = new System.Drawing.Size(418, 30);
             this.buttonAuswerteblattWH.TabIndex = 4;
             this.buttonAuswerteblattWH.Text = "Auswerteblatt WH...";
+            this.buttonAuswerteblattWH.Click += new System.EventHandler(this.buttonAuswerteblattWH_Click);
             this.buttonAuswerteblattWH.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonAuswerteblattWH.UseVisualStyleBackColor = true;
             // 
@@ -341,6 +337,7 @@ namespace Alterel.Gui.Forms
             this.buttonErläuterungsberichtWH.Size = new System.Drawing.Size(418, 30);
             this.buttonErläuterungsberichtWH.TabIndex = 5;
             this.buttonErläuterungsberichtWH.Text = "Erläuterungsbericht WH...";
+            this.buttonErläuterungsberichtWH.Click += new System.EventHandler(this.buttonErläuterungsberichtWH_Click);
             this.buttonErläuterungsberichtWH.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonErläuterungsberichtWH.UseVisualStyleBackColor = true;
             // 
@@ -444,6 +441,7 @@ namespace Alterel.Gui.Forms
             this.buttonBerechnungsprotokollWVN.Size = new System.Drawing.Size(418, 30);
             this.buttonBerechnungsprotokollWVN.TabIndex = 0;
             this.buttonBerechnungsprotokollWVN.Text = "Berechnungsprotokoll WVN...";
+            this.buttonBerechnungsprotokollWVN.Click += new System.EventHandler(this.buttonBerechnungsprotokollWVN_Click);
             this.buttonBerechnungsprotokollWVN.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonBerechnungsprotokollWVN.UseVisualStyleBackColor = true;
             // 
@@ -454,6 +452,7 @@ namespace Alterel.Gui.Forms
             this.buttonAuswerteblattWVN.Size = new System.Drawing.Size(418, 30);
             this.buttonAuswerteblattWVN.TabIndex = 1;
             this.buttonAuswerteblattWVN.Text = "Auswerteblatt WVN...";
+            this.buttonAuswerteblattWVN.Click += new System.EventHandler(this.buttonAuswerteblattWVN_Click);
             this.buttonAuswerteblattWVN.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonAuswerteblattWVN.UseVisualStyleBackColor = true;
             // 
@@ -464,6 +463,7 @@ namespace Alterel.Gui.Forms
             this.buttonErläuterungsberichtWVN.Size = new System.Drawing.Size(418, 30);
             this.buttonErläuterungsberichtWVN.TabIndex = 2;
             this.buttonErläuterungsberichtWVN.Text = "Erläuterungsbericht WVN...";
+            this.buttonErläuterungsberichtWVN.Click += new System.EventHandler(this.buttonErläuterungsberichtWVN_Click);
             this.buttonErläuterungsberichtWVN.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonErläuterungsberichtWVN.UseVisualStyleBackColor = true;
             // 
@@ -519,6 +519,7 @@ namespace Alterel.Gui.Forms
             this.buttonDatenpunktanzahl.Size = new System.Drawing.Size(418, 30);
             this.buttonDatenpunktanzahl.TabIndex = 0;
             this.buttonDatenpunktanzahl.Text = "Datenpunktanzahl...";
+            this.buttonDatenpunktanzahl.Click += new System.EventHandler(this.buttonDatenpunktanzahl_Click);
             this.buttonDatenpunktanzahl.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonDatenpunktanzahl.UseVisualStyleBackColor = true;
             // 
@@ -529,6 +530,7 @@ namespace Alterel.Gui.Forms
             this.buttonAuswerteblattME.Size = new System.Drawing.Size(418, 30);
             this.buttonAuswerteblattME.TabIndex = 1;
             this.buttonAuswerteblattME.Text = "Auswerteblatt GA - Managementebene...";
+            this.buttonAuswerteblattME.Click += new System.EventHandler(this.buttonAuswerteblattME_Click);
             this.buttonAuswerteblattME.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonAuswerteblattME.UseVisualStyleBackColor = true;
             // 
@@ -539,6 +541,7 @@ namespace Alterel.Gui.Forms
             this.buttonErläuterungsberichtGA.Size = new System.Drawing.Size(418, 30);
             this.buttonErläuterungsberichtGA.TabIndex = 2;
             this.buttonErläuterungsberichtGA.Text = "Erläuterungsbericht GA...";
+            this.buttonErläuterungsberichtGA.Click += new System.EventHandler(this.buttonErläuterungsberichtGA_Click);
             this.buttonErläuterungsberichtGA.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonErläuterungsberichtGA.UseVisualStyleBackColor = true;
             // 
@@ -597,6 +600,7 @@ namespace Alterel.Gui.Forms
             this.buttonZdvK.Size = new System.Drawing.Size(418, 30);
             this.buttonZdvK.TabIndex = 0;
             this.buttonZdvK.Text = "Zusammenstellung der vergleichbaren Kosten (ZdvK)...";
+            this.buttonZdvK.Click += new System.EventHandler(this.buttonZdvK_Click);
             this.buttonZdvK.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonZdvK.UseVisualStyleBackColor = true;
             // 
@@ -607,6 +611,7 @@ namespace Alterel.Gui.Forms
             this.buttonZdGGesamt.Size = new System.Drawing.Size(418, 30);
             this.buttonZdGGesamt.TabIndex = 1;
             this.buttonZdGGesamt.Text = "Zusammenstellung der Gesamtbaumaßnahme (ZdG) - Gesamt...";
+            this.buttonZdGGesamt.Click += new System.EventHandler(this.buttonZdGGesamt_Click);
             this.buttonZdGGesamt.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonZdGGesamt.UseVisualStyleBackColor = true;
             // 
@@ -617,6 +622,7 @@ namespace Alterel.Gui.Forms
             this.buttonKostenkontrollblätter.Size = new System.Drawing.Size(418, 30);
             this.buttonKostenkontrollblätter.TabIndex = 2;
             this.buttonKostenkontrollblätter.Text = "Kostenkontrollblätter...";
+            this.buttonKostenkontrollblätter.Click += new System.EventHandler(this.buttonKostenkontrollblätter_Click);
             this.buttonKostenkontrollblätter.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonKostenkontrollblätter.UseVisualStyleBackColor = true;
             // 
@@ -627,6 +633,7 @@ namespace Alterel.Gui.Forms
             this.buttonBerichtPreisfaktoren.Size = new System.Drawing.Size(418, 30);
             this.buttonBerichtPreisfaktoren.TabIndex = 3;
             this.buttonBerichtPreisfaktoren.Text = "Preisfaktoren...";
+            this.buttonBerichtPreisfaktoren.Click += new System.EventHandler(this.buttonBerichtPreisfaktoren_Click);
             this.buttonBerichtPreisfaktoren.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonBerichtPreisfaktoren.UseVisualStyleBackColor = true;
             // 
@@ -637,6 +644,7 @@ namespace Alterel.Gui.Forms
             this.buttonSonstigeBegründungstexte.Size = new System.Drawing.Size(418, 30);
             this.buttonSonstigeBegründungstexte.TabIndex = 4;
             this.buttonSonstigeBegründungstexte.Text = "Sonstige Begründungstexte...";
+            this.buttonSonstigeBegründungstexte.Click += new System.EventHandler(this.buttonSonstigeBegründungstexte_Click);
             this.buttonSonstigeBegründungstexte.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonSonstigeBegründungstexte.UseVisualStyleBackColor = true;
             // 
@@ -647,6 +655,7 @@ namespace Alterel.Gui.Forms
             this.buttonErläuterungsberichtSonstiges.Size = new System.Drawing.Size(418, 30);
             this.buttonErläuterungsberichtSonstiges.TabIndex = 5;
             this.buttonErläuterungsberichtSonstiges.Text = "Erläuterungsbericht Sonstiges...";
+            this.buttonErläuterungsberichtSonstiges.Click += new System.EventHandler(this.buttonErläuterungsberichtSonstiges_Click);
             this.buttonErläuterungsberichtSonstiges.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonErläuterungsberichtSonstiges.UseVisualStyleBackColor = true;
             // 
@@ -702,7 +711,6 @@ namespace Alterel.Gui.Forms
         private System.Windows.Forms.Button buttonBerechnungsprotokollWEA;
         private System.Windows.Forms.Button buttonAuswerteblattWEA;
         private System.Windows.Forms.Button buttonErläuterungsberichtWEA;
-        private System.Windows.Forms.Button buttonErläuterungsberichtBHKW;
         private System.Windows.Forms.Button buttonWärmebedarf;
         private System.Windows.Forms.Button buttonÜbergabestationen;
         private System.Windows.Forms.Button buttonKostenWH;

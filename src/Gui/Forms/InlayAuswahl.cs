@@ -54,7 +54,6 @@ namespace Alterel.Gui.Forms
             buttonBerechnungsprotokollWEA.Enabled = wea;
             buttonAuswerteblattWEA.Enabled = wea;
             buttonErläuterungsberichtWEA.Enabled = wea;
-            buttonErläuterungsberichtBHKW.Enabled = wea && pr.BHKW;
 
             // WH: Gebäude und Wärmebedarf sind immer offen, alles Weitere braucht eine WH.
             buttonÜbergabestationen.Enabled = wh;
