@@ -383,7 +383,8 @@ namespace Alterel.Berichte
 		}
 
 		/// <summary>
-		/// Auswahltabelle Strahlpumpen (Tabelle DNStrahlPU).
+		/// Auswahltabelle Strahlpumpen (Tabelle DNStrahlPU: Reihe = DN, Spalte = Spreizung t1 - t4,
+		/// Wert = Leistung in kW, bis).
 		/// </summary>
 		public static void KontrolleDNStrahlPU()
 		{
@@ -391,7 +392,7 @@ namespace Alterel.Berichte
 			mode = "HTML";
 			sw.WriteLine(Stammdaten.toHTML("<h1>DN-Strahl-PU - Auswahltabelle Strahlpumpen</h1>"));
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
-			kontrolleTabelle("DNStrahlPU", "Leistung in kW, bis", "Temperaturspreizung in K", false);
+			kontrolleTabelle("DNStrahlPU", "Strahlpumpe DN", "Leistung in kW, bis, bei der Primärspreizung t1 - t4 in K", false);
 			beenden();
 			öffnen(fn);
 		}

@@ -193,11 +193,11 @@ namespace Alterel.Nongui
             return (gefunden == null) ? Double.NaN : zahl(gefunden.InnerText);
         }
 
-        public double getValue(string tabelle, string reihe, string spalte, out bool gefunden)
+        public double getValue(string tabelle, string reihe, string spalte, out bool mehrkosten)
         {
             // Der Schalter meldet Einträge, die als Mehrkosten (Zuschlag) gekennzeichnet sind.
             ArrayList l = sucheWerte(tabelle, reihe, spalte, Double.NaN);
-            gefunden = l.Count > 0 && ((XmlElement)l[0]).GetAttribute("mehrkosten") == "ja";
+            mehrkosten = l.Count > 0 && ((XmlElement)l[0]).GetAttribute("mehrkosten") == "ja";
             return wert(l);
         }
 

@@ -55,7 +55,9 @@ namespace DiWaerme.Tests
 
         private static void klick(object o, string handler)
         {
-            o.GetType().GetMethod(handler, Privat).Invoke(o, new object[] { null, EventArgs.Empty });
+            Type t = o.GetType();
+            while (t.GetMethod(handler, Privat) == null) t = t.BaseType;
+            t.GetMethod(handler, Privat).Invoke(o, new object[] { null, EventArgs.Empty });
             Application.DoEvents();
         }
 
@@ -328,20 +330,68 @@ namespace DiWaerme.Tests
         {
             Hausstation hs = neueHausstation();
             MyNode blatt;
+            // Gesperrt und abgebrochen: nichts gespeichert, beim Wiederöffnen nicht gesperrt.
             InlayInfrastrukturWEA inlay = whKosten(out blatt);
             ((CheckBox)feld(inlay, "checkBoxSperren")).Checked = true;
-            klick(inlay, "buttonOk_Click");
-
-            // Wieder geöffnet zeigt das Blatt die Sperre; Entsperren und Abbrechen verwirft das.
+            klick(inlay, "buttonAbbrechen_Dispose");
+            Assert.False(hs.bauunterlage.isGesperrtWH(blatt.kg));
             inlay = whKosten(out blatt);
             CheckBox sperren = (CheckBox)feld(inlay, "checkBoxSperren");
-            Assert.True(sperren.Checked);
-            sperren.Checked = false;
-            klick(inlay, "buttonAbbrechen_Dispose");
-            Assert.True(hs.bauunterlage.isGesperrtWH(blatt.kg));
+            Assert.False(sperren.Checked);
 
+            // Gesperrt mit OK: das Blatt zeigt die Sperre beim nächsten Öffnen.
+            sperren.Checked = true;
+            klick(inlay, "buttonOk_Click");
+            Assert.True(hs.bauunterlage.isGesperrtWH(blatt.kg));
             inlay = whKosten(out blatt);
             Assert.True(((CheckBox)feld(inlay, "checkBoxSperren")).Checked);
+        }
+        /// <summary>Legt über die Teilstreckenliste eine Anschlussleitung zur Hausstation an.</summary>
+        private void neueAnschlussleitung(InlayTeilstrecken liste, Hausstation hs, bool vorhanden, string dn)
+        {
+            klick(liste, "buttonNeu_Click");
+            InlayTeilstrecke ts = fenster.panel1.Controls.OfType<InlayTeilstrecke>().Single();
+            Application.DoEvents();
+            ((ComboBox)feld(ts, "comboBoxTSArt")).SelectedItem = "A (Anschlussleitung)";
+            ((ComboBox)feld(ts, "comboBoxGeb")).SelectedItem = hs.gebnr + " " + hs.whnr + " " + hs.gebbez;
+            ((RadioButton)feld(ts, vorhanden ? "radioButtonVorhanden" : "radioButtonNeubau")).Checked = true;
+            ((ComboBox)feld(ts, "comboBoxTSTyp")).SelectedItem = "Fernheizkabel/NEU-KMR";
+            if (dn != null)
+                ((ComboBox)feld(ts, "comboBoxDN")).SelectedItem = dn;
+            ((TextBox)feld(ts, "textBoxImErdreich")).Text = "40";
+            klick(ts, "textBoxImErdreich_Validated");
+            klick(ts, "buttonOk_Click");
+            Assert.True(ts.IsDisposed);
+        }
+
+        [Fact]
+        public void NennweiteJeTeilstrecke()
+        {
+            Hausstation alt = neueHausstation();
+            Hausstation neu = new Hausstation("14", 1, "Wache", pr) { qGeb = 150 };
+            pr.hausstationen.Add(neu);
+            WVNStrang strang = pr.wvn.stränge[0];
+            strang.inaktiv = false;
+            strang.dt = 30;
+            strang.tvMax = 90;
+            pr.wvn.buskabel = "ohne";
+            string tabelle = Stammdaten.getNenndurchmesserTS("A (Anschlussleitung)", 150, 30).ToString("0");
+
+            InlayNetzdaten netz = öffne<InlayNetzdaten>("buttonNetzdaten");
+            klick(netz, "buttonTeilstrecken_Click");
+            InlayTeilstrecken liste = fenster.panel1.Controls.OfType<InlayTeilstrecken>().Single();
+            Application.DoEvents();
+            // Vorhandene Leitung: die gewählte Nennweite bleibt, auch wenn sie der Tabelle entspricht.
+            neueAnschlussleitung(liste, alt, true, tabelle);
+            // Neubau: die Nennweite wird nicht gespeichert, sondern aus der Tabelle bestimmt.
+            neueAnschlussleitung(liste, neu, false, null);
+
+            WVNTeilstrecke[] ts = strang.teilstrecken.Cast<WVNTeilstrecke>().OrderBy(t => t.nr).ToArray();
+            Assert.Equal(2, ts.Length);
+            Assert.Equal(Convert.ToDouble(tabelle), ts[0].dn);
+            Assert.False(ts[0].neubau);
+            Assert.True(double.IsNaN(ts[1].dn));
+            Assert.Equal(Convert.ToDouble(tabelle), ts[1].getDN(strang));
         }
     }
 }

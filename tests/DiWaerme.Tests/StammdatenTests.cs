@@ -51,6 +51,9 @@ namespace DiWaerme.Tests
             Assert.Equal(10, p.getWertebereich("HeizwertHeizölHPeHEL")[1]);
             Assert.Equal(280, p.getWertebereich("BrennstoffpreisPelletsHPeEG")[1]);
             Assert.Equal(4.9, p.get("HeizwertPellets", Energie.HPeHEL), 6);
+            // Eingabewerte der Bauunterlage haben nur Grenzen: ohne Eingabe NaN, damit der berechnete Ansatz gilt.
+            Assert.True(Double.IsNaN(p.get("Baukonstruktion", Energie.HEL)));
+            Assert.Equal(1500, p.getWertebereich("BaukonstruktionHEL")[2]);
 
             // Anteile der regenerativen Wärmeerzeuger nach Gesamtanlagenleistung.
             Assert.Equal(60, Stammdaten.getWertebereich(0.5, 0, 2)[1]);

@@ -110,8 +110,9 @@ namespace Alterel.Gui.Forms
                 MessageBox.Show(this, "Bitte Wirkungsgrad und Volllaststunden angeben.");
                 return;
             }
-            projekt.maxKesselwirkungsgrad[energie] = (wirkungsgrad == standardWirkungsgrad) ? Double.NaN : wirkungsgrad;
-            projekt.kesselvolllaststunden[energie] = (volllaststunden == standardVolllaststunden) ? Double.NaN : volllaststunden;
+            // Zeigt ein Feld den (gleich formatierten) Stammdatenvorschlag, gilt weiter der Vorschlag.
+            projekt.maxKesselwirkungsgrad[energie] = (textBoxWirkungsgrad.Text == textBoxWirkungsgrad.TextStandard) ? Double.NaN : wirkungsgrad;
+            projekt.kesselvolllaststunden[energie] = (textBoxVolllaststunden.Text == textBoxVolllaststunden.TextStandard) ? Double.NaN : volllaststunden;
             projekt.setModified();
             meldeWert(qhd);
             DialogResult = DialogResult.OK;

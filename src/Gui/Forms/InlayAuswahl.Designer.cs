@@ -125,6 +125,7 @@ namespace Alterel.Gui.Forms
             this.buttonGrunddaten.Text = "Grunddaten";
             this.buttonGrunddaten.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonGrunddaten.UseVisualStyleBackColor = true;
+            this.buttonGrunddaten.Click += new System.EventHandler(this.buttonGrunddaten_Click);
             // 
             // buttonEnergieträger
             // 
@@ -146,6 +147,7 @@ namespace Alterel.Gui.Forms
             this.buttonBaukonstruktion.Text = "Baukonstruktion";
             this.buttonBaukonstruktion.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonBaukonstruktion.UseVisualStyleBackColor = true;
+            this.buttonBaukonstruktion.Click += new System.EventHandler(this.buttonBaukonstruktion_Click);
             // 
             // buttonKostenWEA
             // 

@@ -108,11 +108,27 @@ namespace Alterel.Gui.Forms
         }
 
         /// <summary>
+        /// Grunddaten der WEA: Anzahl und Leistungsaufteilung der Wärmeerzeuger, BHKW.
+        /// </summary>
+        private void buttonGrunddaten_Click(object sender, EventArgs e)
+        {
+            öffneInlay(new InlayGrunddaten2(projekt), "Dateneingabe: WEA - Grunddaten");
+        }
+
+        /// <summary>
         /// Energieträger der WEA (Heizöl, Erdgas, bivalent, Fernwärme, Holzpellets).
         /// </summary>
         private void buttonEnergieträger_Click(object sender, EventArgs e)
         {
             öffneInlay(new InlayEnergieträger(), "Dateneingabe: WEA - Energieträger");
+        }
+
+        /// <summary>
+        /// Baukonstruktion der WEA: Gebäudemaße und Kostenansätze je Energieträger.
+        /// </summary>
+        private void buttonBaukonstruktion_Click(object sender, EventArgs e)
+        {
+            öffneInlay(new InlayBaukonstruktion(projekt), "Dateneingabe: WEA - Baukonstruktion");
         }
 
         /// <summary>

@@ -75,12 +75,13 @@ namespace Alterel.Gui.Forms
             if (Double.IsNaN(stundensatz))
                 stundensatz = Stammdaten.getVorschlagswert("standardPersonalkosten");
 
-            textBoxHilfsenergie.TextStandard = vorschlagHilfsenergie.ToString();
-            textBoxHilfsenergie.Text = vorschlagHilfsenergie.ToString();
+            // Ohne Vorschlag (NaN) bleibt das Feld leer, bis ein Wert eingetragen wird.
+            if (!Double.IsNaN(vorschlagHilfsenergie))
+                textBoxHilfsenergie.TextStandard = vorschlagHilfsenergie.ToString();
             if (!Double.IsNaN(pr.hilfsenergie[ablage]))
                 textBoxHilfsenergie.Text = pr.hilfsenergie[ablage].ToString();
-            textBoxPersonal.TextStandard = vorschlagPersonal.ToString();
-            textBoxPersonal.Text = vorschlagPersonal.ToString();
+            if (!Double.IsNaN(vorschlagPersonal))
+                textBoxPersonal.TextStandard = vorschlagPersonal.ToString();
             if (!Double.IsNaN(pr.personal[ablage]))
                 textBoxPersonal.Text = pr.personal[ablage].ToString();
             textBoxStrompreis.Text = strompreis.ToString();
@@ -102,8 +103,16 @@ namespace Alterel.Gui.Forms
             textBoxHilfsenergiekosten.Text = kostenHilfsenergie.ToString();
             textBoxPersonalkosten.Text = kostenPersonal.ToString();
             textBoxSumme.Text = (kostenHilfsenergie + kostenPersonal).ToString();
-            begründungstextHilfsenergie.Enabled = (hilfsenergie != vorschlagHilfsenergie);
-            begründungstextPersonal.Enabled = (personal != vorschlagPersonal);
+            begründungstextHilfsenergie.Enabled = abweichend(textBoxHilfsenergie);
+            begründungstextPersonal.Enabled = abweichend(textBoxPersonal);
+        }
+
+        /// <summary>
+        /// Wahr, wenn das Feld nicht den (gleich formatierten) Vorschlag zeigt.
+        /// </summary>
+        private bool abweichend(TextBoxNurKommazahl feld)
+        {
+            return feld.Text != (feld.TextStandard ?? "");
         }
 
         private void eingabe_Validated(object sender, EventArgs e)
@@ -114,9 +123,9 @@ namespace Alterel.Gui.Forms
         private void buttonOk_Click(object sender, EventArgs e)
         {
             double hilfsenergie, personal;
-            if (!Double.TryParse(textBoxHilfsenergie.Text, out hilfsenergie) || hilfsenergie == vorschlagHilfsenergie)
+            if (!abweichend(textBoxHilfsenergie) || !Double.TryParse(textBoxHilfsenergie.Text, out hilfsenergie))
                 hilfsenergie = Double.NaN;
-            if (!Double.TryParse(textBoxPersonal.Text, out personal) || personal == vorschlagPersonal)
+            if (!abweichend(textBoxPersonal) || !Double.TryParse(textBoxPersonal.Text, out personal))
                 personal = Double.NaN;
             curProjekt.hilfsenergie[ablage] = hilfsenergie;
             curProjekt.personal[ablage] = personal;

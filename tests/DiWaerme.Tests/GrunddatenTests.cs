@@ -1,0 +1,211 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Alterel.Gui.Elements;
+using Alterel.Gui.Forms;
+using Alterel.Nongui;
+using Xunit;
+
+namespace DiWaerme.Tests
+{
+    /// <summary>
+    /// WEA-Grunddaten (InlayGrunddaten2) und Baukonstruktion, wie die Auswahl (Hub) sie öffnet:
+    /// Werte ändern, OK, Speichern und Wiederöffnen; die beiden BHKW-Hilfsformulare und ihre Summen.
+    /// </summary>
+    public class GrunddatenTests : IDisposable
+    {
+        private const BindingFlags Alle = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        private readonly string ordner = Path.Combine(Path.GetTempPath(), "gd-" + Guid.NewGuid().ToString("N"));
+        private readonly Timer meldungen = new Timer { Interval = 50 };
+        private string meldung;
+        private MdiProjekt fenster;
+        private InlayAuswahl hub;
+        private Projekt projekt;
+        private Projekt geladen;
+
+        public GrunddatenTests()
+        {
+            Umgebung.Einrichten();
+            Directory.CreateDirectory(ordner);
+            // Notbremse: eine Meldung wird notiert und geschlossen, damit kein Test hängt.
+            meldungen.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "MessageBoxForm");
+                if (f != null) { meldung = f.Text; f.Close(); }
+            };
+            meldungen.Start();
+        }
+
+        public void Dispose()
+        {
+            meldungen.Stop();
+            if (projekt != null) projekt.beenden();
+            if (geladen != null) geladen.beenden();
+            if (fenster != null) fenster.Dispose();
+            Directory.Delete(ordner, true);
+        }
+
+        private static object Feld(object o, string name)
+        {
+            return o.GetType().GetField(name, Alle).GetValue(o);
+        }
+
+        private static TextBoxNurKommazahl Box(object o, string name)
+        {
+            return (TextBoxNurKommazahl)Feld(o, name);
+        }
+
+        private static void Klick(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, Alle).Invoke(o, new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>Fossiles Projekt mit 2 MW Gesamtanlagenleistung (Verlustfaktor 1).</summary>
+        private Projekt NeuesProjekt()
+        {
+            projekt = new Projekt();
+            projekt.fossil = true;
+            Liegenschaft lg = projekt.liegenschaft;
+            lg.QN = 2.0;
+            lg.QRLT = lg.QTWW = lg.QSon = 0;
+            lg.g1 = lg.g2 = lg.g3 = lg.g4 = 1.0;
+            lg.f1 = 1.0;
+            projekt.verlustfaktorEingabe = true;
+            return projekt;
+        }
+
+        /// <summary>Öffnet ein Projektfenster mit der Auswahl und klickt dort den Knopf des Inlays.</summary>
+        private T Öffne<T>(string knopfHandler) where T : InlayVorlage
+        {
+            fenster = new MdiProjekt();
+            fenster.projekt = projekt;
+            hub = new InlayAuswahl();
+            hub.Size = fenster.panel1.Size;
+            hub.Dock = DockStyle.Bottom;
+            fenster.panel1.Controls.Add(hub);
+            fenster.Show();
+            Application.DoEvents();
+            Klick(hub, knopfHandler);
+            return fenster.panel1.Controls.OfType<T>().Single();
+        }
+
+        /// <summary>Speichert das Projekt und lädt es neu, wie Speichern und Öffnen im Programm.</summary>
+        private Projekt SpeichernUndLaden()
+        {
+            projekt.filename = Path.Combine(ordner, "p.alterel");
+            projekt.save(ordner);
+            Assert.False(projekt.Modified);
+            // Das gespeicherte Projekt hält seine Datei gesperrt, bis es geschlossen wird.
+            projekt.beenden();
+            geladen = Projekt.load(projekt.filename);
+            return geladen;
+        }
+
+        [Fact]
+        public void Grunddaten_LeistungsaufteilungÜberDieAuswahlSpeichernUndWiederÖffnen()
+        {
+            NeuesProjekt();
+            InlayGrunddaten2 inlay = Öffne<InlayGrunddaten2>("buttonGrunddaten_Click");
+            ((ComboBoxNurKommazahlen)Feld(inlay, "comboBoxAnzahl")).Text = "2";
+            Application.DoEvents();
+
+            // Aufteilung der Anlagenleistung (2 MW): WE 1 erhält 70 %, WE 2 den Rest.
+            Box(inlay, "textBoxProzent1").Text = "70";
+            Klick(inlay, "textBoxProzent1_Validated");
+            Assert.Equal(1.4, Convert.ToDouble(Box(inlay, "textBoxMW1").Text), 6);
+            Assert.Equal(30.0, Convert.ToDouble(Box(inlay, "textBoxProzent2").Text), 6);
+            Assert.Equal(0.6, Convert.ToDouble(Box(inlay, "textBoxMW2").Text), 6);
+            Assert.Equal("100,00", ((Button)Feld(inlay, "buttonProzent")).Text);
+            Box(inlay, "textBoxSchornsteinhöhe").Text = "25";
+
+            Klick(inlay, "buttonOk_Click");
+            Assert.Null(meldung);
+            Assert.True(inlay.IsDisposed);
+            // OK gibt die Auswahl wieder frei.
+            Assert.True(hub.Enabled);
+            Assert.True(projekt.Modified);
+
+            Projekt p2 = SpeichernUndLaden();
+            Assert.Equal(2, p2.anzahlWE);
+            Assert.Equal(70.0, p2.wärmeerzeuger[0].prozent, 6);
+            Assert.Equal(30.0, p2.wärmeerzeuger[1].prozent, 6);
+            Assert.Equal(25, p2.schornsteinhöhe);
+        }
+
+        [Fact]
+        public void Baukonstruktion_ÜberDieAuswahlSpeichernUndWiederÖffnen()
+        {
+            NeuesProjekt().gebäudeWEAneu = true;
+            InlayBaukonstruktion inlay = Öffne<InlayBaukonstruktion>("buttonBaukonstruktion_Click");
+            Assert.False(inlay.IsDisposed);
+            Box(inlay, "textBoxHELBaukonstruktion").Text = "123";
+            ((RadioButton)Feld(inlay, "radioButtonHELHolz")).Checked = true;
+
+            Klick(inlay, "buttonOk_Click");
+            Assert.Null(meldung);
+            Assert.True(inlay.IsDisposed);
+            Assert.True(projekt.Modified);
+
+            Projekt p2 = SpeichernUndLaden();
+            Assert.Equal(123.0, p2.valuepool["Baukonstruktion"][Energie.HEL]);
+            Assert.False(p2.stahl[Energie.HEL]);
+        }
+
+        [Fact]
+        public void BHKWJahreskosten_SchreibtFelderUndMeldetSumme()
+        {
+            Projekt pr = NeuesProjekt();
+            pr.BHKWKapitaldienst = 1000;
+            pr.BHKWPersonalkosten = 500;
+            double gemeldet = double.NaN;
+            using (HilfsformularBHKWGesamtjahreskosten hf = new HilfsformularBHKWGesamtjahreskosten(pr))
+            {
+                hf.OnVChanged += (s, d) => gemeldet = d;
+                Assert.Equal("1.000", Box(hf, "textBoxKapitaldienst").Text);
+                Box(hf, "textBoxBrennstoffkosten").Text = "2500";
+                Box(hf, "textBoxPersonalkosten").Text = "";
+                Klick(hf, "buttonOk_Click");
+            }
+            Assert.Equal(3500.0, gemeldet);
+            Assert.Equal(1000.0, pr.BHKWKapitaldienst);
+            Assert.Equal(2500.0, pr.BHKWBrennstoffkosten);
+            // Ein geleertes Feld gilt als nicht gesetzt.
+            Assert.True(double.IsNaN(pr.BHKWPersonalkosten));
+            Assert.True(double.IsNaN(pr.BHKWHilfsenergie));
+        }
+
+        [Fact]
+        public void BHKWInvestitionskosten_VorschlagswerteZählenInDieSummeUndBleibenOffen()
+        {
+            Projekt pr = NeuesProjekt();
+            pr.BHKW = true;
+            pr.BHKWKG200 = 4000;
+            pr.BHKWKG443 = 9999;
+            // Zwei Module zu 250 kW, Datenpunktkosten 3.600 €.
+            double erwartet = 4000 + pr.GetDefaultBHKWKG310()
+                + Math.Round(Stammdaten.holeKostenBHKW421(true, false, 250) * 2)
+                + 9999 + 3600 + 700
+                + Stammdaten.holeKostenBHKW770(250) * 2;
+            double gemeldet = double.NaN;
+            using (HilfsformularBHKWGesamtinvestitionskosten hf = new HilfsformularBHKWGesamtinvestitionskosten(pr, 2, 250, 3600))
+            {
+                hf.OnVChanged += (s, d) => gemeldet = d;
+                Assert.Equal("9.999", Box(hf, "textBoxKG443").Text);
+                Assert.Equal("3.600", Box(hf, "textBoxKG481").Text);
+                Box(hf, "textBoxKG490").Text = "700";
+                Klick(hf, "buttonOk_Click");
+            }
+            Assert.Equal(erwartet, gemeldet, 0);
+            Assert.Equal(4000.0, pr.BHKWKG200);
+            Assert.Equal(9999.0, pr.BHKWKG443);
+            Assert.Equal(700.0, pr.BHKWKG490);
+            // Felder auf dem Vorschlagswert bleiben im Projekt offen (NaN), damit der Vorschlag weiter gilt.
+            Assert.True(double.IsNaN(pr.BHKWKG421));
+            Assert.True(double.IsNaN(pr.BHKWKG481));
+            Assert.True(double.IsNaN(pr.BHKWKG790));
+        }
+    }
+}
