@@ -464,7 +464,8 @@ namespace Alterel.Berichte
 					// Flag 0x4 is MOVEFILE_DELAY_UNTIL_REBOOT with a null target. Windows deletes
 					// the temp report at the next restart, after the viewer has released it. This
 					// only happens in HTML and DOC mode, so XLS files stay in the temp folder.
-					MoveFileExA(s, null, 0x00000004);
+					if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+						MoveFileExA(s, null, 0x00000004);
 				}
 				else
 				{

@@ -55,6 +55,11 @@ namespace DiWaerme.Tests
 
         private static object klick(object ziel, string handler)
         {
+            // Wie ein Mausklick holt OK zuerst den Fokus (das Verlassen des Feldes läuft, solange
+            // das Inlay noch im Fenster liegt).
+            FieldInfo ok = ziel.GetType().GetField("buttonOk", Alle);
+            if (handler.StartsWith("buttonOk") && ok != null)
+                ((ContainerControl)ziel).ActiveControl = (Control)ok.GetValue(ziel);
             object r = ziel.GetType().GetMethod(handler, Alle).Invoke(ziel, new object[] { null, EventArgs.Empty });
             Application.DoEvents();
             return r;
@@ -174,28 +179,36 @@ namespace DiWaerme.Tests
             wähle(l, "5", 1);
             klick(l, "buttonWärmebedarf_Click");
             InlayWärmebedarf w = inlay<InlayWärmebedarf>();
-            feld<RadioButton>(w, "radioButtonDIN4701").Checked = true;
+
+            // Q(N) über spezifische Werte: 150 m² mit dem ersten Richtwert, zurück über OnQN.
+            feld<RadioButton>(w, "radioButtonSpezWerte").Checked = true;
+            klick(w, "buttonSpezWerte_Click");
+            InlayWärmebedarfSpezifischeWerte spez = inlay<InlayWärmebedarfSpezifischeWerte>();
+            feld<TextBoxNurKommazahl>(spez, "textBoxGebäudefläche").Text = "150";
+            klick(spez, "textBoxGebäudefläche_Validated");
+            klick(spez, "buttonOk_Click");
+            double qN = Math.Round(((Richtwert)pr.hausstationen.richtwerte[0]).faktorm2 * 150 / 1000, 2);
+            Assert.Equal(qN.ToString("#,##0.00"), feld<TextBoxNurKommazahl>(w, "textBoxQN").Text);
+
             feld<RadioButton>(w, "radioButtonTWWEingabe").Checked = true;
-            feld<TextBoxNurKommazahl>(w, "textBoxQN").Text = "120,5";
             feld<TextBoxNurKommazahl>(w, "textBoxQTWW").Text = "30";
-            feld<TextBoxNurKommazahl>(w, "textBoxQRLT").Text = "10";
+            feld<TextBoxNurKommazahl>(w, "textBoxQRLT").Text = "10,5";
             feld<TextBoxNurKommazahl>(w, "textBoxQSon").Text = "";
             klick(w, "buttonOk_Click");
 
             Hausstation h = pr.hausstationen.getWH("5", 1);
-            Assert.Equal(160.5, h.qGeb, 6);
-            Assert.Equal(3, h.verfahrenN);
-            Assert.Equal(1, h.verfahrenTWW);
-            Assert.False(h.eingabe);
+            Assert.Equal(qN + 40.5, h.qGeb, 6);
+            Assert.Equal(new object[] { 1, 1, 1, false, 150.0 }, new object[] { h.verfahrenN, h.berechnungsmethode, h.verfahrenTWW, h.eingabe, h.gebäudefläche });
             // Die Liste zeigt Verfahren und Summe.
             ListViewItem zeile = l.liste.Items[0];
-            Assert.Equal("DIN 4701", zeile.SubItems[5].Text);
-            Assert.Equal(160.5.ToString("0.00"), zeile.SubItems[4].Text);
+            Assert.Equal("spez. W. m²", zeile.SubItems[5].Text);
+            Assert.Equal((qN + 40.5).ToString("0.00"), zeile.SubItems[4].Text);
 
             // Ohne TWW zählt Q(TWW) nicht mit.
             klick(l, "buttonWärmebedarf_Click");
             w = inlay<InlayWärmebedarf>();
-            Assert.Equal("120,50", feld<TextBoxNurKommazahl>(w, "textBoxQN").Text);
+            feld<RadioButton>(w, "radioButtonDIN4701").Checked = true;
+            feld<TextBoxNurKommazahl>(w, "textBoxQN").Text = "120";
             feld<RadioButton>(w, "radioButtonTWWKeine").Checked = true;
             klick(w, "buttonOk_Click");
             Assert.Equal(130.5, h.qGeb, 6);
@@ -203,9 +216,7 @@ namespace DiWaerme.Tests
 
             Projekt wieder = speichernUndÖffnen();
             Hausstation w2 = wieder.hausstationen.getWH("5", 1);
-            Assert.Equal(120.5, w2.qN, 6);
-            Assert.Equal(130.5, w2.qGeb, 6);
-            Assert.Equal(3, w2.verfahrenN);
+            Assert.Equal(new object[] { 120.0, 10.5, 130.5, 3 }, new object[] { w2.qN, w2.qRLT, w2.qGeb, w2.verfahrenN });
             Assert.Null(meldung);
         }
 
@@ -234,7 +245,7 @@ namespace DiWaerme.Tests
             feld<TextBoxNurZiffern>(bereich, "textBoxStellen").Text = "6";
             feld<ComboBox>(bereich, "comboBoxSystem").Text = "TEmT";
             klick(bereich, "buttonOk_Click");
-            Assert.Equal(1, feld<ListView>(bereiche, "liste").Items.Count);
+            Assert.Single(feld<ListView>(bereiche, "liste").Items);
             klick(bereiche, "buttonOk_Click_1");
             klick(q, "buttonOk_Click");
 
@@ -289,10 +300,16 @@ namespace DiWaerme.Tests
 
             Heizkreis kreis = (Heizkreis)h.heizkreise.Cast<Heizkreis>().Single();
             Assert.Equal(new object[] { 1, "Süd", "Q(N)", 40.0 }, new object[] { kreis.nr, kreis.bezeichnung, kreis.zuordnung, kreis.leistung });
-            Assert.Equal(1, wsd.liste.Items.Count);
+            Assert.Single(wsd.liste.Items);
+            bool wmz = !h.wmz;
+            feld<CheckBox>(wsd, "checkBoxWMZ").Checked = wmz;
+            klick(wsd, "buttonOk_Click_1");
+            Assert.True(wsd.IsDisposed);
+            Assert.Equal(wmz, h.wmz);
             Assert.Null(meldung);
 
             Projekt wieder = speichernUndÖffnen();
+            Assert.Equal(wmz, wieder.hausstationen.getWH("9", 1).wmz);
             Heizkreis k2 = (Heizkreis)wieder.hausstationen.getWH("9", 1).heizkreise[0];
             Assert.Equal("Süd", k2.bezeichnung);
             Assert.Equal(40, k2.leistung);

@@ -103,6 +103,24 @@ namespace DiWaerme.Tests
             Assert.Equal(schritte.Length, schritt);
         }
 
+        /// <summary>Führt start aus; eine Meldung (MessageBox) wird geschlossen und lässt den Test scheitern.</summary>
+        private static void ohneMeldung(Action start)
+        {
+            string meldung = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "MessageBoxForm");
+                if (f == null) return;
+                meldung = (string)f.GetType().GetField("msgbox_text", Privat)?.GetValue(f) ?? f.Text;
+                f.Close();
+            };
+            timer.Start();
+            try { start(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            Assert.Null(meldung);
+        }
+
         private static Tuple<Func<Form, bool>, Action<Form>> bei<T>(Action<T> bedienen) where T : Form
         {
             return Tuple.Create<Func<Form, bool>, Action<Form>>(f => f is T, f => bedienen((T)f));
@@ -360,7 +378,7 @@ namespace DiWaerme.Tests
                 ((ComboBox)feld(ts, "comboBoxDN")).SelectedItem = dn;
             ((TextBox)feld(ts, "textBoxImErdreich")).Text = "40";
             klick(ts, "textBoxImErdreich_Validated");
-            klick(ts, "buttonOk_Click");
+            ohneMeldung(() => klick(ts, "buttonOk_Click"));
             Assert.True(ts.IsDisposed);
         }
 

@@ -77,6 +77,8 @@ namespace DiWaerme.Tests
             Assert.True(Double.IsNaN(Stammdaten.getHilfsenergiePumpen(Stammdaten.getMaxFörderstromBeiEinzelpumpe() + 1, 6, false)));
             Assert.False(Double.IsNaN(Stammdaten.holeKostenPumpe(Stammdaten.getMaxFörderstromBeiEinzelpumpe() + 1, 6, true)));
             Assert.True(Stammdaten.getDpDoppelpumpe() > Stammdaten.getDpEinzelpumpe());
+            // 100 kW bei 20 K: V = Q / (Dichte * c * dt) = 4,37 m³/h.
+            Assert.Equal(4.37, Stammdaten.getFörderstrom(20, 100), 2);
             Assert.True(Stammdaten.getHilfsenergieHK(1, 2) > 0);
             Assert.True(Double.IsNaN(Stammdaten.getHilfsenergieHK(1, 100)));
         }

@@ -25,8 +25,10 @@ namespace DiWaerme.Tests
             Directory.CreateDirectory(ordner);
             hauptfenster = new Form1();
             hauptfenster.setLastPath(ordner);
-            hauptfenster.Show();
-            Application.DoEvents();
+            // Der Start prüft Stamm- und Textbausteindaten; eine Fehlermeldung dabei wird
+            // geschlossen und lässt den Test scheitern.
+            string meldung = mitDialog(() => { hauptfenster.Show(); Application.DoEvents(); }, istMeldung, f => f.Close());
+            Assert.Null(meldung);
         }
 
         public void Dispose()

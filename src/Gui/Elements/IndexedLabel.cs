@@ -136,7 +136,11 @@ namespace Alterel.Gui.Elements
 
 		private void IndexedLabel_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			labelTop.Font = new Font(labelTop.Font.FontFamily, this.Font.SizeInPoints); 		
+			// Only a changed font is set: Mono repaints on every Font assignment, and the
+			// transparent labels repaint this control, so an unconditional set never ends.
+			Font f = new Font(labelTop.Font.FontFamily, this.Font.SizeInPoints);
+			if (!f.Equals(labelTop.Font))
+				labelTop.Font = f;
 
 			Width = Math.Max(labelIndex.Right, Width);
 			if (indexText != null)

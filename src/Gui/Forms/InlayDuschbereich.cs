@@ -203,7 +203,7 @@ namespace Alterel.Gui.Forms
 			// 
 			this.textBoxStellen.Expand = false;
 			this.textBoxStellen.Fehlermeldung = "Die Anzahl der Dusch-/Waschstellen";
-			this.textBoxStellen.Laenge = 3;
+			this.textBoxStellen.Laenge = 0;
 			this.textBoxStellen.Location = new System.Drawing.Point(168, 54);
 			this.textBoxStellen.MaxLength = 3;
 			this.textBoxStellen.MaxValue = null;
