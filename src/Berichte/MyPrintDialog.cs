@@ -331,6 +331,7 @@ namespace Alterel.Berichte
                         button2.Top = button1.Top;
                         button2.Height = button1.Height;
                         button2.Enabled = false;
+                        button2.Click += new EventHandler(this.ExcelAnsicht);
                         if (Alterel.Berichte.Berichte.curBericht == "Preisfaktoren")
                             button2.Enabled = true;
                         if (Alterel.Berichte.Berichte.curBericht == "ZdGGesamt")
@@ -344,6 +345,8 @@ namespace Alterel.Berichte
                         }
                         if (Alterel.Berichte.Berichte.curBericht == "AuswerteblattWEA")
                             button2.Enabled = true;
+                        if (Alterel.Berichte.Berichte.curBericht == "WH-Übersicht")
+                            button2.Enabled = true;
                         if (Alterel.Berichte.Berichte.curBericht == "KostenkontrollblätterBaukosten")
                             button2.Enabled = true;
                         if (Alterel.Berichte.Berichte.curBericht == "BerechnungsprotokollWEA")
@@ -352,12 +355,19 @@ namespace Alterel.Berichte
                             button2.Enabled = true;
                         if (Alterel.Berichte.Berichte.curBericht == "AllgemeineBerechnungsgrunddaten")
                             button2.Enabled = true;
+                        if (Alterel.Berichte.Berichte.curBericht == "AllgemeineBerechnungsgrunddatenRegenerativ")
+                            button2.Enabled = true;
                         if (Alterel.Berichte.Berichte.curBericht == "Pumpentechnik")
                             button2.Enabled = true;
                         if (Alterel.Berichte.Berichte.curBericht == "AuswerteblattWH")
                             button2.Enabled = true;
                         if (Alterel.Berichte.Berichte.curBericht == "BerechnungsprotokollWH")
-                            button2.Enabled = true;
+                        {
+                            if (UltimateBericht.hausstation == null)
+                                button2.Visible = false;
+                            else
+                                button2.Enabled = true;
+                        }
                         if (Alterel.Berichte.Berichte.curBericht == "TWWMischregelung")
                             button2.Enabled = true;
                         if (Alterel.Berichte.Berichte.curBericht == "AuswerteblattME")

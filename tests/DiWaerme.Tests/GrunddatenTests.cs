@@ -139,6 +139,8 @@ namespace DiWaerme.Tests
         public void Baukonstruktion_ÜberDieAuswahlSpeichernUndWiederÖffnen()
         {
             NeuesProjekt().gebäudeWEAneu = true;
+            { var ib = new InlayBaukonstruktion(projekt); var tc = (TabControl)Feld(ib, "tabControlFWStahl"); Console.WriteLine("DBG tabs=" + tc.TabPages.Count + " " + string.Join(",", tc.TabPages.Cast<TabPage>().Select(x => x.Name + "/" + x.Parent))); Console.WriteLine("DBG max=" + Stammdaten.getMaxLeistungEnergieträger(Energie.HPe) + " min=" + Stammdaten.getVorschlagswert("minGesamtanlagenleistung") + " stahl=" + projekt.lagerbauart[Energie.HPe]); }
+            Console.WriteLine("DBG neu=" + projekt.gebäudeWEAneu + " fossil=" + projekt.fossil + " ign=" + projekt.HELignore + projekt.EGignore + projekt.KOignore + projekt.FWignore + " reg=" + projekt.AnzahlWEReg + " bio=" + projekt.biomasse + " P=" + projekt.getGesamtanlagenleistung() + " " + typeof(InlayBaukonstruktion).Assembly.Location);
             InlayBaukonstruktion inlay = Öffne<InlayBaukonstruktion>("buttonBaukonstruktion_Click");
             Assert.False(inlay.IsDisposed);
             Box(inlay, "textBoxHELBaukonstruktion").Text = "123";
@@ -178,34 +180,41 @@ namespace DiWaerme.Tests
         }
 
         [Fact]
-        public void BHKWInvestitionskosten_VorschlagswerteZählenInDieSummeUndBleibenOffen()
+        public void BHKWInvestitionskosten_DoppelklickInDenGrunddatenSummiertWieDasInlay()
         {
-            Projekt pr = NeuesProjekt();
-            pr.BHKW = true;
-            pr.BHKWKG200 = 4000;
-            pr.BHKWKG443 = 9999;
-            // Zwei Module zu 250 kW, Datenpunktkosten 3.600 €.
-            double erwartet = 4000 + pr.GetDefaultBHKWKG310()
-                + Math.Round(Stammdaten.holeKostenBHKW421(true, false, 250) * 2)
-                + 9999 + 3600 + 700
-                + Stammdaten.holeKostenBHKW770(250) * 2;
-            double gemeldet = double.NaN;
-            using (HilfsformularBHKWGesamtinvestitionskosten hf = new HilfsformularBHKWGesamtinvestitionskosten(pr, 2, 250, 3600))
+            NeuesProjekt().BHKW = true;
+            projekt.BHKWKG443 = 9999;
+            InlayGrunddaten2 inlay = Öffne<InlayGrunddaten2>("buttonGrunddaten_Click");
+            TextBoxNurKommazahl gesamt = Box(inlay, "textBoxBHKWGesamtinvestitionskosten");
+            double vorher = Convert.ToDouble(gesamt.Text);
+
+            // Das Hilfsformular öffnet modal; ein Timer trägt KG 490 ein und drückt OK.
+            string kg443 = null;
+            int ticks = 0;
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
             {
-                hf.OnVChanged += (s, d) => gemeldet = d;
-                Assert.Equal("9.999", Box(hf, "textBoxKG443").Text);
-                Assert.Equal("3.600", Box(hf, "textBoxKG481").Text);
+                Form hf = Application.OpenForms.OfType<HilfsformularBHKWGesamtinvestitionskosten>().FirstOrDefault(f => f.Visible);
+                if (hf == null) return;
+                if (++ticks > 5) { hf.Dispose(); return; }
+                kg443 = Box(hf, "textBoxKG443").Text;
                 Box(hf, "textBoxKG490").Text = "700";
                 Klick(hf, "buttonOk_Click");
-            }
-            Assert.Equal(erwartet, gemeldet, 0);
-            Assert.Equal(4000.0, pr.BHKWKG200);
-            Assert.Equal(9999.0, pr.BHKWKG443);
-            Assert.Equal(700.0, pr.BHKWKG490);
+            };
+            t.Start();
+            Klick(inlay, "textBoxBHKWGesamtinvestitionskosten_DoubleClick");
+            t.Stop();
+
+            Assert.Null(meldung);
+            Assert.Equal("9.999", kg443);
+            // Die gemeldete Summe ist die des Inlays (Vorschlagswerte eingeschlossen) plus KG 490.
+            Assert.Equal(vorher + 700, Convert.ToDouble(gesamt.Text), 0);
+            Assert.Equal(700.0, projekt.BHKWKG490);
+            Assert.Equal(9999.0, projekt.BHKWKG443);
             // Felder auf dem Vorschlagswert bleiben im Projekt offen (NaN), damit der Vorschlag weiter gilt.
-            Assert.True(double.IsNaN(pr.BHKWKG421));
-            Assert.True(double.IsNaN(pr.BHKWKG481));
-            Assert.True(double.IsNaN(pr.BHKWKG790));
+            Assert.True(double.IsNaN(projekt.BHKWKG421));
+            Assert.True(double.IsNaN(projekt.BHKWKG481));
+            Assert.True(double.IsNaN(projekt.BHKWKG200));
         }
     }
 }

@@ -194,15 +194,16 @@ namespace DiWaerme.Tests
             Begründungstext kmr = (Begründungstext)feld(netz, "begründungstextKMR");
             Assert.True(kmr.Enabled);
             mitDialogen(() => klick(kmr, "labelAnzahlBegründung_Click"),
-                bei<SubformularBegründung>(f => { f.textBoxBegründung.Text = "Trasse durch den Exerzierplatz"; f.DialogResult = DialogResult.OK; }));
-            Assert.Equal("Trasse durch den Exerzierplatz", pr.begründungen.holeBegründung("KMR"));
+                bei<SubformularBegründung>(f => { f.textBoxBegründung.Text = "Anschluss an Bestandsleitungen der Reihe 2"; f.DialogResult = DialogResult.OK; }));
+            Assert.Equal("Anschluss an Bestandsleitungen der Reihe 2", pr.begründungen.holeBegründung("KMR"));
 
             klick(netz, "buttonOk_Click");
             Assert.True(netz.IsDisposed);
             Projekt wieder = speichernUndLaden();
             Assert.All(wieder.wvn.stränge[0].teilstrecken.Cast<WVNTeilstrecke>(), t => Assert.True(t.verlust));
-            Assert.Equal("Trasse durch den Exerzierplatz", wieder.begründungen.holeBegründung("KMR"));
+            Assert.Equal("Anschluss an Bestandsleitungen der Reihe 2", wieder.begründungen.holeBegründung("KMR"));
         }
+
         private SubformularVerteilerstränge verteilerstränge(Action<SubformularVerteilerstränge> bedienen, params Tuple<Func<Form, bool>, Action<Form>>[] weitere)
         {
             pr.kompaktverteiler[0].inaktiv = false;
@@ -296,6 +297,7 @@ namespace DiWaerme.Tests
             Assert.Equal(1.2, wieder.preisfaktoren.holeFaktor("KV"));
             Assert.Equal("Ballungsraum", wieder.begründungen.holeBegründung("preisfaktoren"));
         }
+
         private static MyNode erstesBlatt(TreeNodeCollection knoten)
         {
             foreach (MyNode n in knoten)
@@ -364,6 +366,7 @@ namespace DiWaerme.Tests
             inlay = whKosten(out blatt);
             Assert.True(((CheckBox)feld(inlay, "checkBoxSperren")).Checked);
         }
+
         /// <summary>Legt über die Teilstreckenliste eine Anschlussleitung zur Hausstation an.</summary>
         private void neueAnschlussleitung(InlayTeilstrecken liste, Hausstation hs, bool vorhanden, string dn)
         {
@@ -376,7 +379,7 @@ namespace DiWaerme.Tests
             ((ComboBox)feld(ts, "comboBoxTSTyp")).SelectedItem = "Fernheizkabel/NEU-KMR";
             if (dn != null)
                 ((ComboBox)feld(ts, "comboBoxDN")).SelectedItem = dn;
-            ((TextBox)feld(ts, "textBoxImErdreich")).Text = "40";
+            ((TextBox)feld(ts, "textBoxImErdreich")).Text = "25";
             klick(ts, "textBoxImErdreich_Validated");
             ohneMeldung(() => klick(ts, "buttonOk_Click"));
             Assert.True(ts.IsDisposed);
@@ -410,6 +413,25 @@ namespace DiWaerme.Tests
             Assert.False(ts[0].neubau);
             Assert.True(double.IsNaN(ts[1].dn));
             Assert.Equal(Convert.ToDouble(tabelle), ts[1].getDN(strang));
+        }
+
+        [Fact]
+        public void SperreEinerWEAKostengruppeJeEnergieträger()
+        {
+            mitLeistung();
+            pr.fossil = true;
+            for (int i = 0; i < 3; i++) pr.wärmeerzeuger[i] = new Wärmeerzeuger();
+            InlayInfrastrukturWEA inlay = öffne<InlayInfrastrukturWEA>("buttonKostenWEA");
+            Assert.Equal("Heizöl-EL", ((ListBox)feld(inlay, "listBox")).SelectedItem);
+            TreeView baum = (TreeView)feld(inlay, "treeView");
+            MyNode blatt = erstesBlatt(baum.Nodes);
+            baum.SelectedNode = blatt;
+            Application.DoEvents();
+            ((CheckBox)feld(inlay, "checkBoxSperren")).Checked = true;
+            klick(inlay, "buttonOk_Click");
+
+            Assert.True(pr.bauunterlage.isGesperrtWEA(blatt.kg, Energie.HEL));
+            Assert.False(pr.bauunterlage.isGesperrtWEA(blatt.kg, Energie.EG));
         }
     }
 }

@@ -43,15 +43,16 @@ namespace Alterel.Gui.Forms
         }
 
         /// <summary>
-        /// Zeigt den im Projekt gespeicherten Wert; ein Vorschlagswert wird als TextStandard gesetzt
-        /// und erscheint, solange kein Wert gespeichert ist.
+        /// Zeigt den im Projekt gespeicherten Wert. Der Vorschlagswert (ohne Vorschlag 0) wird als
+        /// TextStandard gesetzt: er erscheint, solange kein Wert gespeichert ist, und füllt ein geleertes Feld.
         /// </summary>
         private void zeige(TextBoxNurKommazahl tb, double wert, double vorschlag)
         {
             if (!Double.IsNaN(wert))
                 tb.Text = wert.ToString();
-            if (!Double.IsNaN(vorschlag))
-                tb.TextStandard = vorschlag.ToString();
+            if (Double.IsNaN(vorschlag))
+                vorschlag = 0;
+            tb.TextStandard = vorschlag.ToString();
         }
 
         /// <summary>
@@ -488,6 +489,7 @@ namespace Alterel.Gui.Forms
             // 
             // buttonAbbrechen
             // 
+            this.buttonAbbrechen.CausesValidation = false;
             this.buttonAbbrechen.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.buttonAbbrechen.Location = new System.Drawing.Point(108, 288);
             this.buttonAbbrechen.Name = "buttonAbbrechen";

@@ -82,7 +82,6 @@ namespace Alterel.Gui.Forms
 			// 
 			// SubformularBegründung
 			// 
-			this.AcceptButton = null;
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.ClientSize = new System.Drawing.Size(488, 292);
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
