@@ -308,7 +308,7 @@ namespace Alterel.Berichte
 			}
 			if (table == "VDI3808")
 			{
-				sw.WriteLine(Stammdaten.toHTML("<h1>VID 3808</h1>"));
+				sw.WriteLine(Stammdaten.toHTML("<h1>VDI 3808</h1>"));
 				sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
 			}
 			if (table == "ZA011")

@@ -2665,7 +2665,7 @@ namespace Alterel.Berichte {
 			if(curBereich == "wvn")
 				Berichte.curBericht = "BegründungstexteWVN";
 			if(curBereich == "ga")
-				Berichte.curBericht = "ErläuterungsberichtGA";
+				Berichte.curBericht = "BegründungstexteGA";
 			MyPrintDialog ue = new MyPrintDialog(this.curProjekt, this.energie, this.seite);
 			ue.Document = pd;
 			ue.formular = this;

@@ -89,6 +89,10 @@ namespace Alterel.Berichte
             this.BackColor = System.Drawing.Color.Green;
             System.Drawing.Graphics graphics = e.Graphics;
             nint hdc = graphics.GetHdc();
+            // Ohne user32/gdi32 (Mono) werfen die Aufrufe unten; der Gerätekontext wird trotzdem
+            // freigegeben, sonst bricht der Finalizer des Graphics-Objekts das Programm ab.
+            try
+            {
             // Mode 1 is TRANSPARENT, so text is drawn without filling its background over the
             // page.
             PrintableRichTextBox.SetBkMode(hdc, 1);
@@ -111,8 +115,12 @@ namespace Alterel.Berichte
             // sent right after each call here, and again in FormatRangeDone.
             PrintableRichTextBox.SendMessage(this.Handle, EM_FORMATRANGE, num, zero);
             Marshal.FreeCoTaskMem(allocated);
-            graphics.ReleaseHdc(hdc);
             return result;
+            }
+            finally
+            {
+                graphics.ReleaseHdc(hdc);
+            }
         }
 
         /// <summary>

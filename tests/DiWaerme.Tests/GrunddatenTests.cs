@@ -139,10 +139,10 @@ namespace DiWaerme.Tests
         public void Baukonstruktion_ÜberDieAuswahlSpeichernUndWiederÖffnen()
         {
             NeuesProjekt().gebäudeWEAneu = true;
-            { var ib = new InlayBaukonstruktion(projekt); var tc = (TabControl)Feld(ib, "tabControlFWStahl"); Console.WriteLine("DBG tabs=" + tc.TabPages.Count + " " + string.Join(",", tc.TabPages.Cast<TabPage>().Select(x => x.Name + "/" + x.Parent))); Console.WriteLine("DBG max=" + Stammdaten.getMaxLeistungEnergieträger(Energie.HPe) + " min=" + Stammdaten.getVorschlagswert("minGesamtanlagenleistung") + " stahl=" + projekt.lagerbauart[Energie.HPe]); }
-            Console.WriteLine("DBG neu=" + projekt.gebäudeWEAneu + " fossil=" + projekt.fossil + " ign=" + projekt.HELignore + projekt.EGignore + projekt.KOignore + projekt.FWignore + " reg=" + projekt.AnzahlWEReg + " bio=" + projekt.biomasse + " P=" + projekt.getGesamtanlagenleistung() + " " + typeof(InlayBaukonstruktion).Assembly.Location);
             InlayBaukonstruktion inlay = Öffne<InlayBaukonstruktion>("buttonBaukonstruktion_Click");
             Assert.False(inlay.IsDisposed);
+            // Kostenansätze ohne eigene Eingabe zeigen den Standard der Stammdaten (Wertebereich je Energieträger).
+            Assert.Equal(15000.0, Convert.ToDouble(Box(inlay, "textBoxHELElektroinstallation").Text));
             Box(inlay, "textBoxHELBaukonstruktion").Text = "123";
             ((RadioButton)Feld(inlay, "radioButtonHELHolz")).Checked = true;
 
@@ -204,6 +204,7 @@ namespace DiWaerme.Tests
             t.Start();
             Klick(inlay, "textBoxBHKWGesamtinvestitionskosten_DoubleClick");
             t.Stop();
+            t.Dispose();
 
             Assert.Null(meldung);
             Assert.Equal("9.999", kg443);

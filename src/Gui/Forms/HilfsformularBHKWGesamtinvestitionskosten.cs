@@ -164,13 +164,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelKG200.Location = new System.Drawing.Point(68, 15);
             this.labelKG200.Name = "labelKG200";
-            this.labelKG200.Size = new System.Drawing.Size(260, 13);
+            this.labelKG200.Size = new System.Drawing.Size(300, 13);
             this.labelKG200.TabIndex = 101;
             this.labelKG200.Text = "Herrichten BHKW";
             // 
             // textBoxKG200
             // 
-            this.textBoxKG200.Location = new System.Drawing.Point(334, 12);
+            this.textBoxKG200.Location = new System.Drawing.Point(374, 12);
             this.textBoxKG200.Name = "textBoxKG200";
             this.textBoxKG200.Nachkommastellen = 0;
             this.textBoxKG200.Size = new System.Drawing.Size(90, 20);
@@ -180,7 +180,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG200
             // 
-            this.labelEuroKG200.Location = new System.Drawing.Point(430, 15);
+            this.labelEuroKG200.Location = new System.Drawing.Point(470, 15);
             this.labelEuroKG200.Name = "labelEuroKG200";
             this.labelEuroKG200.Size = new System.Drawing.Size(30, 13);
             this.labelEuroKG200.TabIndex = 103;
@@ -198,13 +198,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelKG310.Location = new System.Drawing.Point(68, 41);
             this.labelKG310.Name = "labelKG310";
-            this.labelKG310.Size = new System.Drawing.Size(260, 13);
+            this.labelKG310.Size = new System.Drawing.Size(300, 13);
             this.labelKG310.TabIndex = 105;
             this.labelKG310.Text = "Anteil Erweiterung/Herrichten am Geb. der WEA";
             // 
             // textBoxKG310
             // 
-            this.textBoxKG310.Location = new System.Drawing.Point(334, 38);
+            this.textBoxKG310.Location = new System.Drawing.Point(374, 38);
             this.textBoxKG310.Name = "textBoxKG310";
             this.textBoxKG310.Nachkommastellen = 0;
             this.textBoxKG310.Size = new System.Drawing.Size(90, 20);
@@ -214,7 +214,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG310
             // 
-            this.labelEuroKG310.Location = new System.Drawing.Point(430, 41);
+            this.labelEuroKG310.Location = new System.Drawing.Point(470, 41);
             this.labelEuroKG310.Name = "labelEuroKG310";
             this.labelEuroKG310.Size = new System.Drawing.Size(30, 13);
             this.labelEuroKG310.TabIndex = 107;
@@ -232,13 +232,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelKG421.Location = new System.Drawing.Point(68, 67);
             this.labelKG421.Name = "labelKG421";
-            this.labelKG421.Size = new System.Drawing.Size(260, 13);
+            this.labelKG421.Size = new System.Drawing.Size(300, 13);
             this.labelKG421.TabIndex = 109;
             this.labelKG421.Text = "BHKW-Modul";
             // 
             // textBoxKG421
             // 
-            this.textBoxKG421.Location = new System.Drawing.Point(334, 64);
+            this.textBoxKG421.Location = new System.Drawing.Point(374, 64);
             this.textBoxKG421.Name = "textBoxKG421";
             this.textBoxKG421.Nachkommastellen = 0;
             this.textBoxKG421.Size = new System.Drawing.Size(90, 20);
@@ -248,7 +248,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG421
             // 
-            this.labelEuroKG421.Location = new System.Drawing.Point(430, 67);
+            this.labelEuroKG421.Location = new System.Drawing.Point(470, 67);
             this.labelEuroKG421.Name = "labelEuroKG421";
             this.labelEuroKG421.Size = new System.Drawing.Size(30, 13);
             this.labelEuroKG421.TabIndex = 111;
@@ -266,13 +266,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelKG443.Location = new System.Drawing.Point(68, 93);
             this.labelKG443.Name = "labelKG443";
-            this.labelKG443.Size = new System.Drawing.Size(260, 13);
+            this.labelKG443.Size = new System.Drawing.Size(300, 13);
             this.labelKG443.TabIndex = 113;
             this.labelKG443.Text = "Elektroinstallation BHKW-Modul";
             // 
             // textBoxKG443
             // 
-            this.textBoxKG443.Location = new System.Drawing.Point(334, 90);
+            this.textBoxKG443.Location = new System.Drawing.Point(374, 90);
             this.textBoxKG443.Name = "textBoxKG443";
             this.textBoxKG443.Nachkommastellen = 0;
             this.textBoxKG443.Size = new System.Drawing.Size(90, 20);
@@ -282,7 +282,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG443
             // 
-            this.labelEuroKG443.Location = new System.Drawing.Point(430, 93);
+            this.labelEuroKG443.Location = new System.Drawing.Point(470, 93);
             this.labelEuroKG443.Name = "labelEuroKG443";
             this.labelEuroKG443.Size = new System.Drawing.Size(30, 13);
             this.labelEuroKG443.TabIndex = 115;
@@ -300,13 +300,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelKG481.Location = new System.Drawing.Point(68, 119);
             this.labelKG481.Name = "labelKG481";
-            this.labelKG481.Size = new System.Drawing.Size(260, 13);
+            this.labelKG481.Size = new System.Drawing.Size(300, 13);
             this.labelKG481.TabIndex = 117;
             this.labelKG481.Text = "Datenpunkte BHKW-Modul";
             // 
             // textBoxKG481
             // 
-            this.textBoxKG481.Location = new System.Drawing.Point(334, 116);
+            this.textBoxKG481.Location = new System.Drawing.Point(374, 116);
             this.textBoxKG481.Name = "textBoxKG481";
             this.textBoxKG481.Nachkommastellen = 0;
             this.textBoxKG481.Size = new System.Drawing.Size(90, 20);
@@ -316,7 +316,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG481
             // 
-            this.labelEuroKG481.Location = new System.Drawing.Point(430, 119);
+            this.labelEuroKG481.Location = new System.Drawing.Point(470, 119);
             this.labelEuroKG481.Name = "labelEuroKG481";
             this.labelEuroKG481.Size = new System.Drawing.Size(30, 13);
             this.labelEuroKG481.TabIndex = 119;
@@ -334,13 +334,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelKG490.Location = new System.Drawing.Point(68, 145);
             this.labelKG490.Name = "labelKG490";
-            this.labelKG490.Size = new System.Drawing.Size(260, 13);
+            this.labelKG490.Size = new System.Drawing.Size(300, 13);
             this.labelKG490.TabIndex = 121;
             this.labelKG490.Text = "Sonstige Kosten Technische Anlagen BHKW-Modul";
             // 
             // textBoxKG490
             // 
-            this.textBoxKG490.Location = new System.Drawing.Point(334, 142);
+            this.textBoxKG490.Location = new System.Drawing.Point(374, 142);
             this.textBoxKG490.Name = "textBoxKG490";
             this.textBoxKG490.Nachkommastellen = 0;
             this.textBoxKG490.Size = new System.Drawing.Size(90, 20);
@@ -350,7 +350,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG490
             // 
-            this.labelEuroKG490.Location = new System.Drawing.Point(430, 145);
+            this.labelEuroKG490.Location = new System.Drawing.Point(470, 145);
             this.labelEuroKG490.Name = "labelEuroKG490";
             this.labelEuroKG490.Size = new System.Drawing.Size(30, 13);
             this.labelEuroKG490.TabIndex = 123;
@@ -368,13 +368,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelKG590.Location = new System.Drawing.Point(68, 171);
             this.labelKG590.Name = "labelKG590";
-            this.labelKG590.Size = new System.Drawing.Size(260, 13);
+            this.labelKG590.Size = new System.Drawing.Size(300, 13);
             this.labelKG590.TabIndex = 125;
             this.labelKG590.Text = "Sonstige Kosten Außenanlagen BHKW-Modul";
             // 
             // textBoxKG590
             // 
-            this.textBoxKG590.Location = new System.Drawing.Point(334, 168);
+            this.textBoxKG590.Location = new System.Drawing.Point(374, 168);
             this.textBoxKG590.Name = "textBoxKG590";
             this.textBoxKG590.Nachkommastellen = 0;
             this.textBoxKG590.Size = new System.Drawing.Size(90, 20);
@@ -384,7 +384,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG590
             // 
-            this.labelEuroKG590.Location = new System.Drawing.Point(430, 171);
+            this.labelEuroKG590.Location = new System.Drawing.Point(470, 171);
             this.labelEuroKG590.Name = "labelEuroKG590";
             this.labelEuroKG590.Size = new System.Drawing.Size(30, 13);
             this.labelEuroKG590.TabIndex = 127;
@@ -402,13 +402,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelKG770.Location = new System.Drawing.Point(68, 197);
             this.labelKG770.Name = "labelKG770";
-            this.labelKG770.Size = new System.Drawing.Size(260, 13);
+            this.labelKG770.Size = new System.Drawing.Size(300, 13);
             this.labelKG770.TabIndex = 129;
             this.labelKG770.Text = "Abnahme der BHKW-Anlage";
             // 
             // textBoxKG770
             // 
-            this.textBoxKG770.Location = new System.Drawing.Point(334, 194);
+            this.textBoxKG770.Location = new System.Drawing.Point(374, 194);
             this.textBoxKG770.Name = "textBoxKG770";
             this.textBoxKG770.Nachkommastellen = 0;
             this.textBoxKG770.Size = new System.Drawing.Size(90, 20);
@@ -418,7 +418,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG770
             // 
-            this.labelEuroKG770.Location = new System.Drawing.Point(430, 197);
+            this.labelEuroKG770.Location = new System.Drawing.Point(470, 197);
             this.labelEuroKG770.Name = "labelEuroKG770";
             this.labelEuroKG770.Size = new System.Drawing.Size(30, 13);
             this.labelEuroKG770.TabIndex = 131;
@@ -436,13 +436,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelKG790.Location = new System.Drawing.Point(68, 223);
             this.labelKG790.Name = "labelKG790";
-            this.labelKG790.Size = new System.Drawing.Size(260, 13);
+            this.labelKG790.Size = new System.Drawing.Size(300, 13);
             this.labelKG790.TabIndex = 133;
             this.labelKG790.Text = "Sonstige Baunebenkosten";
             // 
             // textBoxKG790
             // 
-            this.textBoxKG790.Location = new System.Drawing.Point(334, 220);
+            this.textBoxKG790.Location = new System.Drawing.Point(374, 220);
             this.textBoxKG790.Name = "textBoxKG790";
             this.textBoxKG790.Nachkommastellen = 0;
             this.textBoxKG790.Size = new System.Drawing.Size(90, 20);
@@ -452,7 +452,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG790
             // 
-            this.labelEuroKG790.Location = new System.Drawing.Point(430, 223);
+            this.labelEuroKG790.Location = new System.Drawing.Point(470, 223);
             this.labelEuroKG790.Name = "labelEuroKG790";
             this.labelEuroKG790.Size = new System.Drawing.Size(30, 13);
             this.labelEuroKG790.TabIndex = 135;
@@ -463,13 +463,13 @@ namespace Alterel.Gui.Forms
             this.labelSumme.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.labelSumme.Location = new System.Drawing.Point(12, 255);
             this.labelSumme.Name = "labelSumme";
-            this.labelSumme.Size = new System.Drawing.Size(316, 13);
+            this.labelSumme.Size = new System.Drawing.Size(356, 13);
             this.labelSumme.TabIndex = 90;
             this.labelSumme.Text = "Summe";
             // 
             // textBoxSumme
             // 
-            this.textBoxSumme.Location = new System.Drawing.Point(334, 252);
+            this.textBoxSumme.Location = new System.Drawing.Point(374, 252);
             this.textBoxSumme.Name = "textBoxSumme";
             this.textBoxSumme.Nachkommastellen = 0;
             this.textBoxSumme.ReadOnly = true;
@@ -501,7 +501,7 @@ namespace Alterel.Gui.Forms
             // 
             this.AcceptButton = this.buttonOk;
             this.CancelButton = this.buttonAbbrechen;
-            this.ClientSize = new System.Drawing.Size(472, 328);
+            this.ClientSize = new System.Drawing.Size(512, 328);
             this.Controls.Add(this.labelNrKG200);
             this.Controls.Add(this.labelKG200);
             this.Controls.Add(this.textBoxKG200);

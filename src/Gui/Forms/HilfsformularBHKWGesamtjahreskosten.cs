@@ -129,13 +129,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelKapitaldienst.Location = new System.Drawing.Point(12, 15);
             this.labelKapitaldienst.Name = "labelKapitaldienst";
-            this.labelKapitaldienst.Size = new System.Drawing.Size(316, 13);
+            this.labelKapitaldienst.Size = new System.Drawing.Size(356, 13);
             this.labelKapitaldienst.TabIndex = 101;
             this.labelKapitaldienst.Text = "Gesamt-Kapitaldienst";
             // 
             // textBoxKapitaldienst
             // 
-            this.textBoxKapitaldienst.Location = new System.Drawing.Point(334, 12);
+            this.textBoxKapitaldienst.Location = new System.Drawing.Point(374, 12);
             this.textBoxKapitaldienst.Name = "textBoxKapitaldienst";
             this.textBoxKapitaldienst.Nachkommastellen = 0;
             this.textBoxKapitaldienst.Size = new System.Drawing.Size(90, 20);
@@ -145,7 +145,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKapitaldienst
             // 
-            this.labelEuroKapitaldienst.Location = new System.Drawing.Point(430, 15);
+            this.labelEuroKapitaldienst.Location = new System.Drawing.Point(470, 15);
             this.labelEuroKapitaldienst.Name = "labelEuroKapitaldienst";
             this.labelEuroKapitaldienst.Size = new System.Drawing.Size(30, 13);
             this.labelEuroKapitaldienst.TabIndex = 103;
@@ -155,13 +155,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelBrennstoffkosten.Location = new System.Drawing.Point(12, 41);
             this.labelBrennstoffkosten.Name = "labelBrennstoffkosten";
-            this.labelBrennstoffkosten.Size = new System.Drawing.Size(316, 13);
+            this.labelBrennstoffkosten.Size = new System.Drawing.Size(356, 13);
             this.labelBrennstoffkosten.TabIndex = 105;
             this.labelBrennstoffkosten.Text = "Energieträgerkosten (Brennstoff)";
             // 
             // textBoxBrennstoffkosten
             // 
-            this.textBoxBrennstoffkosten.Location = new System.Drawing.Point(334, 38);
+            this.textBoxBrennstoffkosten.Location = new System.Drawing.Point(374, 38);
             this.textBoxBrennstoffkosten.Name = "textBoxBrennstoffkosten";
             this.textBoxBrennstoffkosten.Nachkommastellen = 0;
             this.textBoxBrennstoffkosten.Size = new System.Drawing.Size(90, 20);
@@ -171,7 +171,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroBrennstoffkosten
             // 
-            this.labelEuroBrennstoffkosten.Location = new System.Drawing.Point(430, 41);
+            this.labelEuroBrennstoffkosten.Location = new System.Drawing.Point(470, 41);
             this.labelEuroBrennstoffkosten.Name = "labelEuroBrennstoffkosten";
             this.labelEuroBrennstoffkosten.Size = new System.Drawing.Size(30, 13);
             this.labelEuroBrennstoffkosten.TabIndex = 107;
@@ -181,13 +181,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelHilfsenergie.Location = new System.Drawing.Point(12, 67);
             this.labelHilfsenergie.Name = "labelHilfsenergie";
-            this.labelHilfsenergie.Size = new System.Drawing.Size(316, 13);
+            this.labelHilfsenergie.Size = new System.Drawing.Size(356, 13);
             this.labelHilfsenergie.TabIndex = 109;
             this.labelHilfsenergie.Text = "Hilfsenergie";
             // 
             // textBoxHilfsenergie
             // 
-            this.textBoxHilfsenergie.Location = new System.Drawing.Point(334, 64);
+            this.textBoxHilfsenergie.Location = new System.Drawing.Point(374, 64);
             this.textBoxHilfsenergie.Name = "textBoxHilfsenergie";
             this.textBoxHilfsenergie.Nachkommastellen = 0;
             this.textBoxHilfsenergie.Size = new System.Drawing.Size(90, 20);
@@ -197,7 +197,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroHilfsenergie
             // 
-            this.labelEuroHilfsenergie.Location = new System.Drawing.Point(430, 67);
+            this.labelEuroHilfsenergie.Location = new System.Drawing.Point(470, 67);
             this.labelEuroHilfsenergie.Name = "labelEuroHilfsenergie";
             this.labelEuroHilfsenergie.Size = new System.Drawing.Size(30, 13);
             this.labelEuroHilfsenergie.TabIndex = 111;
@@ -207,13 +207,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelPersonalkosten.Location = new System.Drawing.Point(12, 93);
             this.labelPersonalkosten.Name = "labelPersonalkosten";
-            this.labelPersonalkosten.Size = new System.Drawing.Size(316, 13);
+            this.labelPersonalkosten.Size = new System.Drawing.Size(356, 13);
             this.labelPersonalkosten.TabIndex = 113;
             this.labelPersonalkosten.Text = "Personalkosten";
             // 
             // textBoxPersonalkosten
             // 
-            this.textBoxPersonalkosten.Location = new System.Drawing.Point(334, 90);
+            this.textBoxPersonalkosten.Location = new System.Drawing.Point(374, 90);
             this.textBoxPersonalkosten.Name = "textBoxPersonalkosten";
             this.textBoxPersonalkosten.Nachkommastellen = 0;
             this.textBoxPersonalkosten.Size = new System.Drawing.Size(90, 20);
@@ -223,7 +223,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroPersonalkosten
             // 
-            this.labelEuroPersonalkosten.Location = new System.Drawing.Point(430, 93);
+            this.labelEuroPersonalkosten.Location = new System.Drawing.Point(470, 93);
             this.labelEuroPersonalkosten.Name = "labelEuroPersonalkosten";
             this.labelEuroPersonalkosten.Size = new System.Drawing.Size(30, 13);
             this.labelEuroPersonalkosten.TabIndex = 115;
@@ -233,13 +233,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelInstandhaltungskosten.Location = new System.Drawing.Point(12, 119);
             this.labelInstandhaltungskosten.Name = "labelInstandhaltungskosten";
-            this.labelInstandhaltungskosten.Size = new System.Drawing.Size(316, 13);
+            this.labelInstandhaltungskosten.Size = new System.Drawing.Size(356, 13);
             this.labelInstandhaltungskosten.TabIndex = 117;
             this.labelInstandhaltungskosten.Text = "Instandhaltungskosten";
             // 
             // textBoxInstandhaltungskosten
             // 
-            this.textBoxInstandhaltungskosten.Location = new System.Drawing.Point(334, 116);
+            this.textBoxInstandhaltungskosten.Location = new System.Drawing.Point(374, 116);
             this.textBoxInstandhaltungskosten.Name = "textBoxInstandhaltungskosten";
             this.textBoxInstandhaltungskosten.Nachkommastellen = 0;
             this.textBoxInstandhaltungskosten.Size = new System.Drawing.Size(90, 20);
@@ -249,7 +249,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroInstandhaltungskosten
             // 
-            this.labelEuroInstandhaltungskosten.Location = new System.Drawing.Point(430, 119);
+            this.labelEuroInstandhaltungskosten.Location = new System.Drawing.Point(470, 119);
             this.labelEuroInstandhaltungskosten.Name = "labelEuroInstandhaltungskosten";
             this.labelEuroInstandhaltungskosten.Size = new System.Drawing.Size(30, 13);
             this.labelEuroInstandhaltungskosten.TabIndex = 119;
@@ -259,13 +259,13 @@ namespace Alterel.Gui.Forms
             // 
             this.labelVerwaltungskosten.Location = new System.Drawing.Point(12, 145);
             this.labelVerwaltungskosten.Name = "labelVerwaltungskosten";
-            this.labelVerwaltungskosten.Size = new System.Drawing.Size(316, 13);
+            this.labelVerwaltungskosten.Size = new System.Drawing.Size(356, 13);
             this.labelVerwaltungskosten.TabIndex = 121;
             this.labelVerwaltungskosten.Text = "Verwaltungskosten";
             // 
             // textBoxVerwaltungskosten
             // 
-            this.textBoxVerwaltungskosten.Location = new System.Drawing.Point(334, 142);
+            this.textBoxVerwaltungskosten.Location = new System.Drawing.Point(374, 142);
             this.textBoxVerwaltungskosten.Name = "textBoxVerwaltungskosten";
             this.textBoxVerwaltungskosten.Nachkommastellen = 0;
             this.textBoxVerwaltungskosten.Size = new System.Drawing.Size(90, 20);
@@ -275,7 +275,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroVerwaltungskosten
             // 
-            this.labelEuroVerwaltungskosten.Location = new System.Drawing.Point(430, 145);
+            this.labelEuroVerwaltungskosten.Location = new System.Drawing.Point(470, 145);
             this.labelEuroVerwaltungskosten.Name = "labelEuroVerwaltungskosten";
             this.labelEuroVerwaltungskosten.Size = new System.Drawing.Size(30, 13);
             this.labelEuroVerwaltungskosten.TabIndex = 123;
@@ -286,13 +286,13 @@ namespace Alterel.Gui.Forms
             this.labelSumme.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.labelSumme.Location = new System.Drawing.Point(12, 177);
             this.labelSumme.Name = "labelSumme";
-            this.labelSumme.Size = new System.Drawing.Size(316, 13);
+            this.labelSumme.Size = new System.Drawing.Size(356, 13);
             this.labelSumme.TabIndex = 90;
             this.labelSumme.Text = "Summe";
             // 
             // textBoxSumme
             // 
-            this.textBoxSumme.Location = new System.Drawing.Point(334, 174);
+            this.textBoxSumme.Location = new System.Drawing.Point(374, 174);
             this.textBoxSumme.Name = "textBoxSumme";
             this.textBoxSumme.Nachkommastellen = 0;
             this.textBoxSumme.ReadOnly = true;
@@ -324,7 +324,7 @@ namespace Alterel.Gui.Forms
             // 
             this.AcceptButton = this.buttonOk;
             this.CancelButton = this.buttonAbbrechen;
-            this.ClientSize = new System.Drawing.Size(472, 250);
+            this.ClientSize = new System.Drawing.Size(512, 250);
             this.Controls.Add(this.labelKapitaldienst);
             this.Controls.Add(this.textBoxKapitaldienst);
             this.Controls.Add(this.labelEuroKapitaldienst);

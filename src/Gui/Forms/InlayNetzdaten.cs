@@ -115,6 +115,19 @@ namespace Alterel.Gui.Forms
 		private System.Windows.Forms.CheckBox checkBoxAktivS3;
         private IndexedLabel indexedLabel1;
         private Button button2;
+        private System.Windows.Forms.GroupBox groupBoxKV;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.CheckBox checkBoxAktivKV1;
+        private System.Windows.Forms.CheckBox checkBoxAktivKV2;
+        private System.Windows.Forms.CheckBox checkBoxAktivKV3;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxProzentKV1;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxProzentKV2;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxProzentKV3;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxFörderhöheKV1;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxFörderhöheKV2;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxFörderhöheKV3;
+        private System.Windows.Forms.CheckBox checkBoxPumpeVorKV;
 
 		/// <summary>
 		/// Initialisiert eine neue Instanz der Klasse <see cref="InlayNetzdaten"/>.
@@ -259,6 +272,19 @@ namespace Alterel.Gui.Forms
             this.label27 = new System.Windows.Forms.Label();
             this.label26 = new System.Windows.Forms.Label();
             this.button2 = new System.Windows.Forms.Button();
+            this.groupBoxKV = new System.Windows.Forms.GroupBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.checkBoxAktivKV1 = new System.Windows.Forms.CheckBox();
+            this.checkBoxAktivKV2 = new System.Windows.Forms.CheckBox();
+            this.checkBoxAktivKV3 = new System.Windows.Forms.CheckBox();
+            this.textBoxProzentKV1 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.textBoxProzentKV2 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.textBoxProzentKV3 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.textBoxFörderhöheKV1 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.textBoxFörderhöheKV2 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.textBoxFörderhöheKV3 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.checkBoxPumpeVorKV = new System.Windows.Forms.CheckBox();
             this.groupBox1.SuspendLayout();
             this.groupBoxS5.SuspendLayout();
             this.groupBoxS4.SuspendLayout();
@@ -266,6 +292,7 @@ namespace Alterel.Gui.Forms
             this.groupBoxS2.SuspendLayout();
             this.groupBoxS1.SuspendLayout();
             this.groupBox6.SuspendLayout();
+            this.groupBoxKV.SuspendLayout();
             this.SuspendLayout();
             // 
             // buttonOk
@@ -1408,8 +1435,161 @@ namespace Alterel.Gui.Forms
             this.button2.Text = "Hilfe";
             this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
+            // groupBoxKV
+            // 
+            this.groupBoxKV.Controls.Add(this.label29);
+            this.groupBoxKV.Controls.Add(this.label30);
+            this.groupBoxKV.Controls.Add(this.checkBoxAktivKV1);
+            this.groupBoxKV.Controls.Add(this.textBoxProzentKV1);
+            this.groupBoxKV.Controls.Add(this.textBoxFörderhöheKV1);
+            this.groupBoxKV.Controls.Add(this.checkBoxAktivKV2);
+            this.groupBoxKV.Controls.Add(this.textBoxProzentKV2);
+            this.groupBoxKV.Controls.Add(this.textBoxFörderhöheKV2);
+            this.groupBoxKV.Controls.Add(this.checkBoxAktivKV3);
+            this.groupBoxKV.Controls.Add(this.textBoxProzentKV3);
+            this.groupBoxKV.Controls.Add(this.textBoxFörderhöheKV3);
+            this.groupBoxKV.Controls.Add(this.checkBoxPumpeVorKV);
+            this.groupBoxKV.Location = new System.Drawing.Point(678, 30);
+            this.groupBoxKV.Name = "groupBoxKV";
+            this.groupBoxKV.Size = new System.Drawing.Size(304, 132);
+            this.groupBoxKV.TabIndex = 2;
+            this.groupBoxKV.TabStop = false;
+            this.groupBoxKV.Text = "Kompaktverteiler";
+            // 
+            // label29
+            // 
+            this.label29.Location = new System.Drawing.Point(128, 12);
+            this.label29.Name = "label29";
+            this.label29.Size = new System.Drawing.Size(72, 18);
+            this.label29.TabIndex = 0;
+            this.label29.Text = "Anteil [%]";
+            this.label29.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label30
+            // 
+            this.label30.Location = new System.Drawing.Point(208, 12);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(90, 18);
+            this.label30.TabIndex = 1;
+            this.label30.Text = "Förderhöhe [m]";
+            this.label30.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // checkBoxAktivKV1
+            // 
+            this.checkBoxAktivKV1.Location = new System.Drawing.Point(8, 32);
+            this.checkBoxAktivKV1.Name = "checkBoxAktivKV1";
+            this.checkBoxAktivKV1.Size = new System.Drawing.Size(120, 20);
+            this.checkBoxAktivKV1.TabIndex = 2;
+            this.checkBoxAktivKV1.Text = "KV 1 aktiv";
+            // 
+            // textBoxProzentKV1
+            // 
+            this.textBoxProzentKV1.Fehlermeldung = null;
+            this.textBoxProzentKV1.Location = new System.Drawing.Point(128, 32);
+            this.textBoxProzentKV1.MaxValue = null;
+            this.textBoxProzentKV1.MinValue = null;
+            this.textBoxProzentKV1.Name = "textBoxProzentKV1";
+            this.textBoxProzentKV1.Nachkommastellen = 1;
+            this.textBoxProzentKV1.Size = new System.Drawing.Size(56, 20);
+            this.textBoxProzentKV1.TabIndex = 3;
+            this.textBoxProzentKV1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxProzentKV1.TextStandard = null;
+            // 
+            // textBoxFörderhöheKV1
+            // 
+            this.textBoxFörderhöheKV1.Fehlermeldung = null;
+            this.textBoxFörderhöheKV1.Location = new System.Drawing.Point(208, 32);
+            this.textBoxFörderhöheKV1.MaxValue = null;
+            this.textBoxFörderhöheKV1.MinValue = null;
+            this.textBoxFörderhöheKV1.Name = "textBoxFörderhöheKV1";
+            this.textBoxFörderhöheKV1.Nachkommastellen = 2;
+            this.textBoxFörderhöheKV1.Size = new System.Drawing.Size(56, 20);
+            this.textBoxFörderhöheKV1.TabIndex = 4;
+            this.textBoxFörderhöheKV1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxFörderhöheKV1.TextStandard = null;
+            this.textBoxFörderhöheKV1.DoubleClick += new System.EventHandler(this.textBoxFörderhöheKV1_DoubleClick);
+            // 
+            // checkBoxAktivKV2
+            // 
+            this.checkBoxAktivKV2.Location = new System.Drawing.Point(8, 56);
+            this.checkBoxAktivKV2.Name = "checkBoxAktivKV2";
+            this.checkBoxAktivKV2.Size = new System.Drawing.Size(120, 20);
+            this.checkBoxAktivKV2.TabIndex = 5;
+            this.checkBoxAktivKV2.Text = "KV 2 aktiv";
+            // 
+            // textBoxProzentKV2
+            // 
+            this.textBoxProzentKV2.Fehlermeldung = null;
+            this.textBoxProzentKV2.Location = new System.Drawing.Point(128, 56);
+            this.textBoxProzentKV2.MaxValue = null;
+            this.textBoxProzentKV2.MinValue = null;
+            this.textBoxProzentKV2.Name = "textBoxProzentKV2";
+            this.textBoxProzentKV2.Nachkommastellen = 1;
+            this.textBoxProzentKV2.Size = new System.Drawing.Size(56, 20);
+            this.textBoxProzentKV2.TabIndex = 6;
+            this.textBoxProzentKV2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxProzentKV2.TextStandard = null;
+            // 
+            // textBoxFörderhöheKV2
+            // 
+            this.textBoxFörderhöheKV2.Fehlermeldung = null;
+            this.textBoxFörderhöheKV2.Location = new System.Drawing.Point(208, 56);
+            this.textBoxFörderhöheKV2.MaxValue = null;
+            this.textBoxFörderhöheKV2.MinValue = null;
+            this.textBoxFörderhöheKV2.Name = "textBoxFörderhöheKV2";
+            this.textBoxFörderhöheKV2.Nachkommastellen = 2;
+            this.textBoxFörderhöheKV2.Size = new System.Drawing.Size(56, 20);
+            this.textBoxFörderhöheKV2.TabIndex = 7;
+            this.textBoxFörderhöheKV2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxFörderhöheKV2.TextStandard = null;
+            this.textBoxFörderhöheKV2.DoubleClick += new System.EventHandler(this.textBoxFörderhöheKV2_DoubleClick);
+            // 
+            // checkBoxAktivKV3
+            // 
+            this.checkBoxAktivKV3.Location = new System.Drawing.Point(8, 80);
+            this.checkBoxAktivKV3.Name = "checkBoxAktivKV3";
+            this.checkBoxAktivKV3.Size = new System.Drawing.Size(120, 20);
+            this.checkBoxAktivKV3.TabIndex = 8;
+            this.checkBoxAktivKV3.Text = "KV 3 aktiv";
+            // 
+            // textBoxProzentKV3
+            // 
+            this.textBoxProzentKV3.Fehlermeldung = null;
+            this.textBoxProzentKV3.Location = new System.Drawing.Point(128, 80);
+            this.textBoxProzentKV3.MaxValue = null;
+            this.textBoxProzentKV3.MinValue = null;
+            this.textBoxProzentKV3.Name = "textBoxProzentKV3";
+            this.textBoxProzentKV3.Nachkommastellen = 1;
+            this.textBoxProzentKV3.Size = new System.Drawing.Size(56, 20);
+            this.textBoxProzentKV3.TabIndex = 9;
+            this.textBoxProzentKV3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxProzentKV3.TextStandard = null;
+            // 
+            // textBoxFörderhöheKV3
+            // 
+            this.textBoxFörderhöheKV3.Fehlermeldung = null;
+            this.textBoxFörderhöheKV3.Location = new System.Drawing.Point(208, 80);
+            this.textBoxFörderhöheKV3.MaxValue = null;
+            this.textBoxFörderhöheKV3.MinValue = null;
+            this.textBoxFörderhöheKV3.Name = "textBoxFörderhöheKV3";
+            this.textBoxFörderhöheKV3.Nachkommastellen = 2;
+            this.textBoxFörderhöheKV3.Size = new System.Drawing.Size(56, 20);
+            this.textBoxFörderhöheKV3.TabIndex = 10;
+            this.textBoxFörderhöheKV3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxFörderhöheKV3.TextStandard = null;
+            this.textBoxFörderhöheKV3.DoubleClick += new System.EventHandler(this.textBoxFörderhöheKV3_DoubleClick);
+            // 
+            // checkBoxPumpeVorKV
+            // 
+            this.checkBoxPumpeVorKV.Location = new System.Drawing.Point(8, 104);
+            this.checkBoxPumpeVorKV.Name = "checkBoxPumpeVorKV";
+            this.checkBoxPumpeVorKV.Size = new System.Drawing.Size(220, 20);
+            this.checkBoxPumpeVorKV.TabIndex = 11;
+            this.checkBoxPumpeVorKV.Text = "Pumpe vor Kompaktverteiler";
+            // 
             // InlayNetzdaten
             // 
+            this.Controls.Add(this.groupBoxKV);
             this.Controls.Add(this.groupBox6);
             this.Controls.Add(this.alarmBalken1);
             this.Controls.Add(this.button2);
@@ -1423,6 +1603,7 @@ namespace Alterel.Gui.Forms
             this.Controls.SetChildIndex(this.buttonAbbrechen, 0);
             this.Controls.SetChildIndex(this.alarmBalken1, 0);
             this.Controls.SetChildIndex(this.groupBox6, 0);
+            this.Controls.SetChildIndex(this.groupBoxKV, 0);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBoxS5.ResumeLayout(false);
@@ -1437,6 +1618,8 @@ namespace Alterel.Gui.Forms
             this.groupBoxS1.PerformLayout();
             this.groupBox6.ResumeLayout(false);
             this.groupBox6.PerformLayout();
+            this.groupBoxKV.ResumeLayout(false);
+            this.groupBoxKV.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -1,0 +1,324 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Alterel.Berichte;
+using Alterel.Gui.Forms;
+using Alterel.Nongui;
+using Xunit;
+
+namespace DiWaerme.Tests
+{
+    /// <summary>
+    /// Hauptfenster mit einem Projektfenster und seiner Auswahl (Hub), wie Form1.openNext sie
+    /// anlegt, und ein Bediener für die modalen Dialoge, die ein Berichtsknopf öffnet: die
+    /// Druckvorschau (MyPrintDialog) zählt ihre Seiten, ihr Excel-/Word-Knopf schreibt die
+    /// Exportdatei; Meldungen werden notiert und geschlossen.
+    /// </summary>
+    internal sealed class Berichtsumgebung : IDisposable
+    {
+        private const BindingFlags Alle = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        public readonly Form1 haupt;
+        public readonly MdiProjekt fenster;
+        public readonly InlayAuswahl hub;
+        public readonly Projekt projekt;
+        /// <summary>Seiten der Vorschauen (PrintPage-Aufrufe des Druckdokuments des Hauptfensters).</summary>
+        public readonly List<int> seiten = new List<int>();
+        /// <summary>Die von den Export-Knöpfen geschriebenen Dateien.</summary>
+        public readonly List<string> dateien = new List<string>();
+        public readonly List<string> meldungen = new List<string>();
+        private int zähler;
+
+        public Berichtsumgebung(Projekt p)
+        {
+            Umgebung.Einrichten();
+            projekt = p;
+            haupt = new Form1();
+            haupt.Show();
+            haupt.printDoc.BeginPrint += (s, e) => zähler = 0;
+            haupt.printDoc.PrintPage += (s, e) => zähler++;
+            haupt.printDoc.EndPrint += (s, e) => seiten.Add(zähler);
+            fenster = new MdiProjekt();
+            fenster.MdiParent = haupt;
+            fenster.projekt = p;
+            hub = new InlayAuswahl();
+            hub.Size = fenster.panel1.Size;
+            hub.Dock = DockStyle.Bottom;
+            fenster.panel1.Controls.Add(hub);
+            fenster.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            // Ein Export, dessen Process.Start scheitert, lässt den Modus stehen.
+            Berichte.mode = "HTML";
+            fenster.Dispose();
+            haupt.Dispose();
+        }
+
+        /// <summary>Projekt 0,8 MW, Heizöl und Erdgas, eine WH mit Heizkreis und TWW, ein Strang.</summary>
+        public static Projekt TestProjekt()
+        {
+            Projekt p = new Projekt();
+            p.makeSweet();
+            p.bezeichnung = "Kaserne Süd";
+            Liegenschaft l = p.liegenschaft;
+            l.QN = 0.8;
+            l.QRLT = l.QTWW = l.QSon = 0;
+            l.g1 = 1;
+            l.g2 = l.g3 = l.g4 = 0;
+            l.f1 = 1;
+            p.fossil = true;
+            p.HELignore = p.EGignore = false;
+            p.KOignore = p.FWignore = true;
+            p.AnzahlWE = 1;
+            // Die Grunddaten legen immer alle drei Wärmeerzeuger an.
+            for (int i = 0; i < 3; i++)
+                p.wärmeerzeuger[i] = new Wärmeerzeuger();
+            p.wärmeerzeuger[0].prozent = 100;
+            p.wvn.dämmreihe = 2;
+            p.wvn.buskabel = "ohne";
+            Hausstation hs = HausstationMitTWW(p, "1", "Schule");
+            WVNStrang s = p.wvn.stränge[0];
+            s.inaktiv = false;
+            s.bez = "Nord";
+            s.dt = 30;
+            s.tvMax = 90;
+            WVNTeilstrecke a = new WVNTeilstrecke { nr = 2, art = "A (Anschlussleitung)", typ = "Fernheizkabel/NEU-KMR", neubau = true, hs = hs, imErdreich = 30 };
+            s.teilstrecken.Add(new WVNTeilstrecke { nr = 1, art = "H (Hauptleitung)", typ = "Fernheizkabel/NEU-KMR", neubau = true, tsA = a, imErdreich = 80 });
+            s.teilstrecken.Add(a);
+            return p;
+        }
+
+        public static Hausstation HausstationMitTWW(Projekt p, string gebnr, string bez)
+        {
+            Hausstation hs = new Hausstation(gebnr, 1, bez, p);
+            hs.qGeb = 150;
+            hs.sanierungsumfang = "Erneuerung";
+            hs.typWärmeübergabestation = "Typ WSD-A";
+            hs.DN = 32;
+            hs.heizkreise.Add(new Heizkreis { nr = 1, dN = 25, baugruppeTyp = "HK" });
+            hs.TWWSysteme.Add(new Hausstation.ParamTWWdirekteBestimmung { systemauswahl = 1, leistung = 20, technik = "Plattenwärmetauscher" });
+            p.hausstationen.Add(hs);
+            return hs;
+        }
+
+        public static void Klick(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, Alle).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        public static T Feld<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Alle).GetValue(o);
+        }
+
+        /// <summary>Wählt in einer Variantenliste die Zeile, deren Text text enthält.</summary>
+        public static void Wähle(Form f, string liste, string text)
+        {
+            ListView lv = Feld<ListView>(f, liste);
+            lv.SelectedItems.Cast<ListViewItem>().ToList().ForEach(i => i.Selected = false);
+            lv.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text.Contains(text))).Selected = true;
+        }
+
+        /// <summary>
+        /// Klickt den Knopf handler der Auswahl. Jeder modale Dialog, der dabei erscheint, wird
+        /// (aus der Nachrichtenschleife) bedient: die Vorschau exportiert und schließt sich,
+        /// Meldungen werden notiert, alle anderen gehen an bediene (schließt der Dialog danach
+        /// nicht selbst, wird er geschlossen).
+        /// </summary>
+        public void Knopf(string handler, Action<Form> bediene)
+        {
+            HashSet<Form> gesehen = new HashSet<Form>();
+            int ticks = 0;
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
+                if (f == null) return;
+                // Notbremse, damit kein Test hängen bleibt.
+                if (gesehen.Contains(f)) { if (++ticks > 400) f.Close(); return; }
+                gesehen.Add(f);
+                f.BeginInvoke((Action)(() => Bedienen(f, bediene)));
+            };
+            t.Start();
+            try { Klick(hub, handler); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        private void Bedienen(Form f, Action<Form> bediene)
+        {
+            if (f.GetType().Name == "MessageBoxForm")
+                meldungen.Add(Feld<string>(f, "msgbox_text"));
+            else if (f is MyPrintDialog)
+                Exportieren(f);
+            else if (bediene != null)
+                bediene(f);
+            if (!f.IsDisposed && f.Visible)
+                f.Close();
+        }
+
+        /// <summary>
+        /// Der Excel-/Word-Knopf, den MyPrintDialog unter Mono in die ToolBar der Vorschau setzt.
+        /// Process.Start (Öffnen mit dem Anzeigeprogramm) scheitert hier ohne xdg-open; die
+        /// geschriebene Datei ist das Ergebnis.
+        /// </summary>
+        private void Exportieren(Form vorschau)
+        {
+            Application.DoEvents();
+            Button export = vorschau.Controls.OfType<ToolBar>().Single().Controls.OfType<Button>()
+                .FirstOrDefault(b => (b.Text == "Excel" || b.Text == "Word") && b.Visible && b.Enabled);
+            if (export == null)
+                return;
+            try { export.PerformClick(); }
+            catch (Win32Exception) { }
+            if (Berichte.curBericht == "SonstigeBegründungstexte")
+                dateien.Add(UltimateBericht.Export.file);
+            else
+                dateien.Add(((FileStream)typeof(Berichte).GetField("fs", Alle).GetValue(null)).Name);
+        }
+
+        public string Text(int i)
+        {
+            return File.ReadAllText(dateien[i]);
+        }
+    }
+
+    /// <summary>
+    /// Die Berechnungsberichte (UltimateBericht/Berichte) aus der Auswahl eines Projektfensters:
+    /// je Berichtsfamilie Dialog → Vorschau (Seitenzählung) → Excel-/Word-Export (Werte des
+    /// Projekts, Zellformate).
+    /// </summary>
+    public class BerichteTests : IDisposable
+    {
+        private Berichtsumgebung u;
+
+        public BerichteTests()
+        {
+            Umgebung.Einrichten();
+        }
+
+        public void Dispose()
+        {
+            if (u != null) u.Dispose();
+        }
+
+        [Fact]
+        public void ZdvK_VariantenauswahlVorschauUndExcelMitZellformaten()
+        {
+            u = new Berichtsumgebung(Berichtsumgebung.TestProjekt());
+            u.Knopf("buttonZdvK_Click", f =>
+            {
+                Berichtsumgebung.Wähle(f, "listViewSeiten", "Erdgas");
+                Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+            });
+
+            Assert.Empty(u.meldungen);
+            Assert.Equal(Energie.EG, UltimateBericht.energie);
+            Assert.Equal(new[] { 1 }, u.seiten);
+            Assert.Equal(1, UltimateBericht.maxPageNumber);
+            string xls = u.Text(0);
+            Assert.EndsWith(".html.xls", u.dateien[0]);
+            Assert.Contains("Erdgas", xls);
+            // Gesamtanlagenleistung 0,8 MW im Format Standard (xl24), Beträge ohne Nachkommastellen (xl25).
+            Assert.Contains("<td class=\"xl24\" style=\"text-align: right\">0,80</td>", xls);
+            Assert.Matches(@"\.xl24\s*\{mso-number-format:Standard;\}", xls);
+            Assert.Matches("<td class=\"xl25\" style=\"text-align: right\">[0-9.]+</td>", xls);
+        }
+
+        [Fact]
+        public void WHÜbersicht_SeitenzählungUndZeileJeHausstation()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            for (int i = 2; i <= 70; i++)
+                Berichtsumgebung.HausstationMitTWW(p, i.ToString(), "Gebäude " + i);
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonWHÜbersicht_Click", null);
+
+            Assert.Empty(u.meldungen);
+            // 70 Zeilen passen nicht auf eine Seite; die Vorschau druckt so viele Seiten, wie der
+            // Bericht im Leerlauf gezählt hat ("Seite x/y").
+            Assert.Single(u.seiten);
+            Assert.True(u.seiten[0] > 1, "Seiten " + u.seiten[0] + " max " + UltimateBericht.maxPageNumber);
+            Assert.Equal(UltimateBericht.maxPageNumber, u.seiten[0]);
+            string xls = u.Text(0);
+            Assert.Contains("<td>Schule</td>", xls);
+            Assert.Contains("<td>Geb&auml;ude 70</td>", xls);
+            Assert.Equal(70, System.Text.RegularExpressions.Regex.Matches(xls, "<td class=\"xl24\" style=\"text-align: right\">150,00</td>").Count);
+        }
+
+        [Fact]
+        public void ZdGWH_ÜberZdGUndZdG2_KostenDerHausstation()
+        {
+            u = new Berichtsumgebung(Berichtsumgebung.TestProjekt());
+            u.Knopf("buttonZdGWH_Click", f =>
+            {
+                if (f is SubformularBerichteZdG)
+                {
+                    Berichtsumgebung.Klick(f, "buttonAlle_Click");
+                    Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+                }
+                else
+                {
+                    Berichtsumgebung.Wähle(f, "listViewSeiten", "1/1");
+                    Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+                }
+            });
+
+            Assert.Empty(u.meldungen);
+            Assert.Equal("ZdGWH", UltimateBericht.bericht);
+            Assert.Equal(new[] { 1 }, u.seiten);
+            string xls = u.Text(0);
+            Assert.True(xls.Contains("1-1 Schule"), u.dateien[0] + " " + xls.Substring(xls.IndexOf("<body")));
+            Assert.Contains("422 W&auml;rmeverteilnetze, Hausstation", xls);
+        }
+
+        [Fact]
+        public void BerechnungsprotokollWVN_StrangauswahlMitTeilstrecken()
+        {
+            u = new Berichtsumgebung(Berichtsumgebung.TestProjekt());
+            u.Knopf("buttonBerechnungsprotokollWVN_Click", f => Berichtsumgebung.Klick(f, "buttonErstellen_Click"));
+
+            Assert.Empty(u.meldungen);
+            Assert.Equal(0, UltimateBericht.seite);
+            Assert.Equal(new[] { 1 }, u.seiten);
+            string xls = u.Text(0);
+            Assert.Contains("Berechnungsprotokoll WVN - Nord", xls);
+            // Trassenlängen der Haupt- und Anschlussleitung.
+            Assert.Contains("<td>80</td>", xls);
+            Assert.Contains("<td>30</td>", xls);
+        }
+
+        [Fact]
+        public void Kostenkontrollblätter_BaukostenAlsExcelZusammenfassungAlsWord()
+        {
+            u = new Berichtsumgebung(Berichtsumgebung.TestProjekt());
+            // Baukosten druckt der Dialog selbst und bleibt offen.
+            u.Knopf("buttonKostenkontrollblätter_Click", f =>
+            {
+                Berichtsumgebung.Feld<RadioButton>(f, "radioButton2").Checked = true;
+                Berichtsumgebung.Wähle(f, "listViewEnergie", "Heizöl");
+                Berichtsumgebung.Klick(f, "button1_Click");
+            });
+            // Die Zusammenfassung kehrt mit OK zur Auswahl zurück, die sie zeigt.
+            u.Knopf("buttonKostenkontrollblätter_Click", f =>
+            {
+                Berichtsumgebung.Feld<RadioButton>(f, "radioButtonZusammenfassung").Checked = true;
+                Berichtsumgebung.Klick(f, "button1_Click");
+            });
+
+            Assert.Empty(u.meldungen);
+            Assert.Equal(2, u.dateien.Count);
+            Assert.EndsWith(".html.xls", u.dateien[0]);
+            Assert.Contains("Heiz&ouml;l-EL (HEL)", u.Text(0));
+            Assert.Contains("Kaserne S&uuml;d", u.Text(0));
+            Assert.EndsWith(".html.doc", u.dateien[1]);
+            Assert.Contains("Zusammenfassung (Kurzbeschreibung) des Bauumfanges", u.Text(1));
+            Assert.Equal(2, u.seiten[1]);
+        }
+    }
+}
