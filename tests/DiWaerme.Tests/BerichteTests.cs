@@ -234,21 +234,21 @@ namespace DiWaerme.Tests
         public void WHÜbersicht_SeitenzählungUndZeileJeHausstation()
         {
             Projekt p = Berichtsumgebung.TestProjekt();
-            for (int i = 2; i <= 70; i++)
+            for (int i = 2; i <= 150; i++)
                 Berichtsumgebung.HausstationMitTWW(p, i.ToString(), "Gebäude " + i);
             u = new Berichtsumgebung(p);
             u.Knopf("buttonWHÜbersicht_Click", null);
 
             Assert.Empty(u.meldungen);
-            // 70 Zeilen passen nicht auf eine Seite; die Vorschau druckt so viele Seiten, wie der
+            // 150 Zeilen passen nicht auf eine Seite; die Vorschau druckt so viele Seiten, wie der
             // Bericht im Leerlauf gezählt hat ("Seite x/y").
             Assert.Single(u.seiten);
-            Assert.True(u.seiten[0] > 1, "Seiten " + u.seiten[0] + " max " + UltimateBericht.maxPageNumber);
+            Assert.True(u.seiten[0] > 1);
             Assert.Equal(UltimateBericht.maxPageNumber, u.seiten[0]);
             string xls = u.Text(0);
             Assert.Contains("<td>Schule</td>", xls);
-            Assert.Contains("<td>Geb&auml;ude 70</td>", xls);
-            Assert.Equal(70, System.Text.RegularExpressions.Regex.Matches(xls, "<td class=\"xl24\" style=\"text-align: right\">150,00</td>").Count);
+            Assert.Contains("<td>Geb&auml;ude 150</td>", xls);
+            Assert.Equal(150, System.Text.RegularExpressions.Regex.Matches(xls, "<td class=\"xl24\" style=\"text-align: right\">150,00</td>").Count);
         }
 
         [Fact]
@@ -273,8 +273,8 @@ namespace DiWaerme.Tests
             Assert.Equal("ZdGWH", UltimateBericht.bericht);
             Assert.Equal(new[] { 1 }, u.seiten);
             string xls = u.Text(0);
-            Assert.True(xls.Contains("1-1 Schule"), u.dateien[0] + " " + xls.Substring(xls.IndexOf("<body")));
-            Assert.Contains("422 W&auml;rmeverteilnetze, Hausstation", xls);
+            Assert.Contains("<b>Geb&auml;ude</b><br>1-1<br>Schule</td>", xls);
+            Assert.Matches(">422</td><td>W&auml;rmeverteilnetze, Hausstation</td><td class=\"xl25\" style=\"text-align: right\">[1-9][0-9.]*</td>", xls);
         }
 
         [Fact]

@@ -109,5 +109,24 @@ namespace DiWaerme.Tests
             Assert.Contains("Planung durch das Ingenieurb&uuml;ro der Liegenschaft.", u.Text(1));
             Assert.DoesNotContain("Die Trasse", u.Text(1));
         }
+
+        /// <summary>
+        /// Die sonstigen Begründungstexte schreibt schon die Vorschau als Word-Datei
+        /// (UltimateBericht.Export); der Word-Knopf öffnet sie.
+        /// </summary>
+        [Fact]
+        public void SonstigeBegründungstexte_VorschauSchreibtWordDatei()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.begründungen.setzeBegründung("kapitaldienst", "Zinssatz nach Vorgabe der Bauverwaltung.");
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonSonstigeBegründungstexte_Click", null);
+
+            Assert.Empty(u.meldungen);
+            Assert.Equal(new[] { 1 }, u.seiten);
+            Assert.EndsWith(".html.doc", u.dateien[0]);
+            Assert.Contains("<p><b>Kapitaldienst:</b><br>", u.Text(0));
+            Assert.Contains("Zinssatz nach Vorgabe der Bauverwaltung.", u.Text(0));
+        }
     }
 }

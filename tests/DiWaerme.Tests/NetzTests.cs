@@ -204,6 +204,39 @@ namespace DiWaerme.Tests
             Assert.Equal("Anschluss an Bestandsleitungen der Reihe 2", wieder.begründungen.holeBegründung("KMR"));
         }
 
+        [Fact]
+        public void KompaktverteilerAktivierenMitAnteil()
+        {
+            mitLeistung();
+            neueHausstation();
+            pr.wvn.buskabel = "ohne";
+            InlayNetzdaten netz = öffne<InlayNetzdaten>("buttonNetzdaten");
+            Assert.False(((CheckBox)feld(netz, "checkBoxAktivKV2")).Checked);
+            Assert.Equal("100,0", ((TextBox)feld(netz, "textBoxProzentKV1")).Text);
+            ((CheckBox)feld(netz, "checkBoxAktivKV2")).Checked = true;
+            ((TextBox)feld(netz, "textBoxProzentKV2")).Text = "40";
+            klick(netz, "buttonOk_Click");
+            Assert.True(netz.IsDisposed);
+
+            // Die Auswahl gibt KV 2 frei; dessen Verteilerstränge öffnen mit seinem Anteil an der
+            // Gesamtanlagenleistung.
+            Assert.True(auswahl.Enabled);
+            Assert.True(((Button)feld(auswahl, "buttonVerteilerstränge2")).Enabled);
+            Assert.False(((Button)feld(auswahl, "buttonVerteilerstränge3")).Enabled);
+            mitDialogen(() => klick(auswahl, "buttonVerteilerstränge2_Click"), bei<SubformularVerteilerstränge>(f =>
+            {
+                Assert.Equal(0.4 * pr.getGesamtanlagenleistung(), Convert.ToDouble(((TextBox)feld(f, "textBoxLeistung")).Text), 3);
+                f.Close();
+            }));
+
+            Projekt wieder = speichernUndLaden();
+            Assert.False(wieder.kompaktverteiler[1].inaktiv);
+            Assert.Equal(40, wieder.kompaktverteiler[1].prozent);
+            fenster.projekt = wieder;
+            auswahl.InlayAuswahl_EnabledChanged(null, null);
+            Assert.True(((Button)feld(auswahl, "buttonVerteilerstränge2")).Enabled);
+        }
+
         private SubformularVerteilerstränge verteilerstränge(Action<SubformularVerteilerstränge> bedienen, params Tuple<Func<Form, bool>, Action<Form>>[] weitere)
         {
             pr.kompaktverteiler[0].inaktiv = false;

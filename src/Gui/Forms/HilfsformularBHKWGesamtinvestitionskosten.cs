@@ -154,6 +154,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelNrKG200
             // 
+            this.labelNrKG200.AutoSize = true;
             this.labelNrKG200.Location = new System.Drawing.Point(12, 15);
             this.labelNrKG200.Name = "labelNrKG200";
             this.labelNrKG200.Size = new System.Drawing.Size(50, 13);
@@ -162,7 +163,8 @@ namespace Alterel.Gui.Forms
             // 
             // labelKG200
             // 
-            this.labelKG200.Location = new System.Drawing.Point(68, 15);
+            this.labelKG200.AutoSize = true;
+            this.labelKG200.Location = new System.Drawing.Point(80, 15);
             this.labelKG200.Name = "labelKG200";
             this.labelKG200.Size = new System.Drawing.Size(300, 13);
             this.labelKG200.TabIndex = 101;
@@ -180,6 +182,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG200
             // 
+            this.labelEuroKG200.AutoSize = true;
             this.labelEuroKG200.Location = new System.Drawing.Point(470, 15);
             this.labelEuroKG200.Name = "labelEuroKG200";
             this.labelEuroKG200.Size = new System.Drawing.Size(30, 13);
@@ -188,6 +191,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelNrKG310
             // 
+            this.labelNrKG310.AutoSize = true;
             this.labelNrKG310.Location = new System.Drawing.Point(12, 41);
             this.labelNrKG310.Name = "labelNrKG310";
             this.labelNrKG310.Size = new System.Drawing.Size(50, 13);
@@ -196,7 +200,8 @@ namespace Alterel.Gui.Forms
             // 
             // labelKG310
             // 
-            this.labelKG310.Location = new System.Drawing.Point(68, 41);
+            this.labelKG310.AutoSize = true;
+            this.labelKG310.Location = new System.Drawing.Point(80, 41);
             this.labelKG310.Name = "labelKG310";
             this.labelKG310.Size = new System.Drawing.Size(300, 13);
             this.labelKG310.TabIndex = 105;
@@ -214,6 +219,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG310
             // 
+            this.labelEuroKG310.AutoSize = true;
             this.labelEuroKG310.Location = new System.Drawing.Point(470, 41);
             this.labelEuroKG310.Name = "labelEuroKG310";
             this.labelEuroKG310.Size = new System.Drawing.Size(30, 13);
@@ -222,6 +228,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelNrKG421
             // 
+            this.labelNrKG421.AutoSize = true;
             this.labelNrKG421.Location = new System.Drawing.Point(12, 67);
             this.labelNrKG421.Name = "labelNrKG421";
             this.labelNrKG421.Size = new System.Drawing.Size(50, 13);
@@ -230,7 +237,8 @@ namespace Alterel.Gui.Forms
             // 
             // labelKG421
             // 
-            this.labelKG421.Location = new System.Drawing.Point(68, 67);
+            this.labelKG421.AutoSize = true;
+            this.labelKG421.Location = new System.Drawing.Point(80, 67);
             this.labelKG421.Name = "labelKG421";
             this.labelKG421.Size = new System.Drawing.Size(300, 13);
             this.labelKG421.TabIndex = 109;
@@ -248,6 +256,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG421
             // 
+            this.labelEuroKG421.AutoSize = true;
             this.labelEuroKG421.Location = new System.Drawing.Point(470, 67);
             this.labelEuroKG421.Name = "labelEuroKG421";
             this.labelEuroKG421.Size = new System.Drawing.Size(30, 13);
@@ -256,6 +265,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelNrKG443
             // 
+            this.labelNrKG443.AutoSize = true;
             this.labelNrKG443.Location = new System.Drawing.Point(12, 93);
             this.labelNrKG443.Name = "labelNrKG443";
             this.labelNrKG443.Size = new System.Drawing.Size(50, 13);
@@ -264,7 +274,8 @@ namespace Alterel.Gui.Forms
             // 
             // labelKG443
             // 
-            this.labelKG443.Location = new System.Drawing.Point(68, 93);
+            this.labelKG443.AutoSize = true;
+            this.labelKG443.Location = new System.Drawing.Point(80, 93);
             this.labelKG443.Name = "labelKG443";
             this.labelKG443.Size = new System.Drawing.Size(300, 13);
             this.labelKG443.TabIndex = 113;
@@ -282,6 +293,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG443
             // 
+            this.labelEuroKG443.AutoSize = true;
             this.labelEuroKG443.Location = new System.Drawing.Point(470, 93);
             this.labelEuroKG443.Name = "labelEuroKG443";
             this.labelEuroKG443.Size = new System.Drawing.Size(30, 13);
@@ -290,6 +302,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelNrKG481
             // 
+            this.labelNrKG481.AutoSize = true;
             this.labelNrKG481.Location = new System.Drawing.Point(12, 119);
             this.labelNrKG481.Name = "labelNrKG481";
             this.labelNrKG481.Size = new System.Drawing.Size(50, 13);
@@ -298,7 +311,8 @@ namespace Alterel.Gui.Forms
             // 
             // labelKG481
             // 
-            this.labelKG481.Location = new System.Drawing.Point(68, 119);
+            this.labelKG481.AutoSize = true;
+            this.labelKG481.Location = new System.Drawing.Point(80, 119);
             this.labelKG481.Name = "labelKG481";
             this.labelKG481.Size = new System.Drawing.Size(300, 13);
             this.labelKG481.TabIndex = 117;
@@ -316,6 +330,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG481
             // 
+            this.labelEuroKG481.AutoSize = true;
             this.labelEuroKG481.Location = new System.Drawing.Point(470, 119);
             this.labelEuroKG481.Name = "labelEuroKG481";
             this.labelEuroKG481.Size = new System.Drawing.Size(30, 13);
@@ -324,6 +339,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelNrKG490
             // 
+            this.labelNrKG490.AutoSize = true;
             this.labelNrKG490.Location = new System.Drawing.Point(12, 145);
             this.labelNrKG490.Name = "labelNrKG490";
             this.labelNrKG490.Size = new System.Drawing.Size(50, 13);
@@ -332,7 +348,8 @@ namespace Alterel.Gui.Forms
             // 
             // labelKG490
             // 
-            this.labelKG490.Location = new System.Drawing.Point(68, 145);
+            this.labelKG490.AutoSize = true;
+            this.labelKG490.Location = new System.Drawing.Point(80, 145);
             this.labelKG490.Name = "labelKG490";
             this.labelKG490.Size = new System.Drawing.Size(300, 13);
             this.labelKG490.TabIndex = 121;
@@ -350,6 +367,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG490
             // 
+            this.labelEuroKG490.AutoSize = true;
             this.labelEuroKG490.Location = new System.Drawing.Point(470, 145);
             this.labelEuroKG490.Name = "labelEuroKG490";
             this.labelEuroKG490.Size = new System.Drawing.Size(30, 13);
@@ -358,6 +376,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelNrKG590
             // 
+            this.labelNrKG590.AutoSize = true;
             this.labelNrKG590.Location = new System.Drawing.Point(12, 171);
             this.labelNrKG590.Name = "labelNrKG590";
             this.labelNrKG590.Size = new System.Drawing.Size(50, 13);
@@ -366,7 +385,8 @@ namespace Alterel.Gui.Forms
             // 
             // labelKG590
             // 
-            this.labelKG590.Location = new System.Drawing.Point(68, 171);
+            this.labelKG590.AutoSize = true;
+            this.labelKG590.Location = new System.Drawing.Point(80, 171);
             this.labelKG590.Name = "labelKG590";
             this.labelKG590.Size = new System.Drawing.Size(300, 13);
             this.labelKG590.TabIndex = 125;
@@ -384,6 +404,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG590
             // 
+            this.labelEuroKG590.AutoSize = true;
             this.labelEuroKG590.Location = new System.Drawing.Point(470, 171);
             this.labelEuroKG590.Name = "labelEuroKG590";
             this.labelEuroKG590.Size = new System.Drawing.Size(30, 13);
@@ -392,6 +413,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelNrKG770
             // 
+            this.labelNrKG770.AutoSize = true;
             this.labelNrKG770.Location = new System.Drawing.Point(12, 197);
             this.labelNrKG770.Name = "labelNrKG770";
             this.labelNrKG770.Size = new System.Drawing.Size(50, 13);
@@ -400,7 +422,8 @@ namespace Alterel.Gui.Forms
             // 
             // labelKG770
             // 
-            this.labelKG770.Location = new System.Drawing.Point(68, 197);
+            this.labelKG770.AutoSize = true;
+            this.labelKG770.Location = new System.Drawing.Point(80, 197);
             this.labelKG770.Name = "labelKG770";
             this.labelKG770.Size = new System.Drawing.Size(300, 13);
             this.labelKG770.TabIndex = 129;
@@ -418,6 +441,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG770
             // 
+            this.labelEuroKG770.AutoSize = true;
             this.labelEuroKG770.Location = new System.Drawing.Point(470, 197);
             this.labelEuroKG770.Name = "labelEuroKG770";
             this.labelEuroKG770.Size = new System.Drawing.Size(30, 13);
@@ -426,6 +450,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelNrKG790
             // 
+            this.labelNrKG790.AutoSize = true;
             this.labelNrKG790.Location = new System.Drawing.Point(12, 223);
             this.labelNrKG790.Name = "labelNrKG790";
             this.labelNrKG790.Size = new System.Drawing.Size(50, 13);
@@ -434,7 +459,8 @@ namespace Alterel.Gui.Forms
             // 
             // labelKG790
             // 
-            this.labelKG790.Location = new System.Drawing.Point(68, 223);
+            this.labelKG790.AutoSize = true;
+            this.labelKG790.Location = new System.Drawing.Point(80, 223);
             this.labelKG790.Name = "labelKG790";
             this.labelKG790.Size = new System.Drawing.Size(300, 13);
             this.labelKG790.TabIndex = 133;
@@ -452,6 +478,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKG790
             // 
+            this.labelEuroKG790.AutoSize = true;
             this.labelEuroKG790.Location = new System.Drawing.Point(470, 223);
             this.labelEuroKG790.Name = "labelEuroKG790";
             this.labelEuroKG790.Size = new System.Drawing.Size(30, 13);
@@ -460,6 +487,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelSumme
             // 
+            this.labelSumme.AutoSize = true;
             this.labelSumme.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.labelSumme.Location = new System.Drawing.Point(12, 255);
             this.labelSumme.Name = "labelSumme";

@@ -127,6 +127,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelKapitaldienst
             // 
+            this.labelKapitaldienst.AutoSize = true;
             this.labelKapitaldienst.Location = new System.Drawing.Point(12, 15);
             this.labelKapitaldienst.Name = "labelKapitaldienst";
             this.labelKapitaldienst.Size = new System.Drawing.Size(356, 13);
@@ -145,6 +146,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroKapitaldienst
             // 
+            this.labelEuroKapitaldienst.AutoSize = true;
             this.labelEuroKapitaldienst.Location = new System.Drawing.Point(470, 15);
             this.labelEuroKapitaldienst.Name = "labelEuroKapitaldienst";
             this.labelEuroKapitaldienst.Size = new System.Drawing.Size(30, 13);
@@ -153,6 +155,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelBrennstoffkosten
             // 
+            this.labelBrennstoffkosten.AutoSize = true;
             this.labelBrennstoffkosten.Location = new System.Drawing.Point(12, 41);
             this.labelBrennstoffkosten.Name = "labelBrennstoffkosten";
             this.labelBrennstoffkosten.Size = new System.Drawing.Size(356, 13);
@@ -171,6 +174,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroBrennstoffkosten
             // 
+            this.labelEuroBrennstoffkosten.AutoSize = true;
             this.labelEuroBrennstoffkosten.Location = new System.Drawing.Point(470, 41);
             this.labelEuroBrennstoffkosten.Name = "labelEuroBrennstoffkosten";
             this.labelEuroBrennstoffkosten.Size = new System.Drawing.Size(30, 13);
@@ -179,6 +183,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelHilfsenergie
             // 
+            this.labelHilfsenergie.AutoSize = true;
             this.labelHilfsenergie.Location = new System.Drawing.Point(12, 67);
             this.labelHilfsenergie.Name = "labelHilfsenergie";
             this.labelHilfsenergie.Size = new System.Drawing.Size(356, 13);
@@ -197,6 +202,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroHilfsenergie
             // 
+            this.labelEuroHilfsenergie.AutoSize = true;
             this.labelEuroHilfsenergie.Location = new System.Drawing.Point(470, 67);
             this.labelEuroHilfsenergie.Name = "labelEuroHilfsenergie";
             this.labelEuroHilfsenergie.Size = new System.Drawing.Size(30, 13);
@@ -205,6 +211,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelPersonalkosten
             // 
+            this.labelPersonalkosten.AutoSize = true;
             this.labelPersonalkosten.Location = new System.Drawing.Point(12, 93);
             this.labelPersonalkosten.Name = "labelPersonalkosten";
             this.labelPersonalkosten.Size = new System.Drawing.Size(356, 13);
@@ -223,6 +230,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroPersonalkosten
             // 
+            this.labelEuroPersonalkosten.AutoSize = true;
             this.labelEuroPersonalkosten.Location = new System.Drawing.Point(470, 93);
             this.labelEuroPersonalkosten.Name = "labelEuroPersonalkosten";
             this.labelEuroPersonalkosten.Size = new System.Drawing.Size(30, 13);
@@ -231,6 +239,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelInstandhaltungskosten
             // 
+            this.labelInstandhaltungskosten.AutoSize = true;
             this.labelInstandhaltungskosten.Location = new System.Drawing.Point(12, 119);
             this.labelInstandhaltungskosten.Name = "labelInstandhaltungskosten";
             this.labelInstandhaltungskosten.Size = new System.Drawing.Size(356, 13);
@@ -249,6 +258,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroInstandhaltungskosten
             // 
+            this.labelEuroInstandhaltungskosten.AutoSize = true;
             this.labelEuroInstandhaltungskosten.Location = new System.Drawing.Point(470, 119);
             this.labelEuroInstandhaltungskosten.Name = "labelEuroInstandhaltungskosten";
             this.labelEuroInstandhaltungskosten.Size = new System.Drawing.Size(30, 13);
@@ -257,6 +267,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelVerwaltungskosten
             // 
+            this.labelVerwaltungskosten.AutoSize = true;
             this.labelVerwaltungskosten.Location = new System.Drawing.Point(12, 145);
             this.labelVerwaltungskosten.Name = "labelVerwaltungskosten";
             this.labelVerwaltungskosten.Size = new System.Drawing.Size(356, 13);
@@ -275,6 +286,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelEuroVerwaltungskosten
             // 
+            this.labelEuroVerwaltungskosten.AutoSize = true;
             this.labelEuroVerwaltungskosten.Location = new System.Drawing.Point(470, 145);
             this.labelEuroVerwaltungskosten.Name = "labelEuroVerwaltungskosten";
             this.labelEuroVerwaltungskosten.Size = new System.Drawing.Size(30, 13);
@@ -283,6 +295,7 @@ namespace Alterel.Gui.Forms
             // 
             // labelSumme
             // 
+            this.labelSumme.AutoSize = true;
             this.labelSumme.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.labelSumme.Location = new System.Drawing.Point(12, 177);
             this.labelSumme.Name = "labelSumme";

@@ -1710,6 +1710,20 @@ namespace Alterel.Gui.Forms
 		#region Kontext: Dateneingabe
 
 		/// <summary>
+		/// Doppelklick auf Förderhöhe Kompaktverteiler 1
+		/// </summary>
+		/// <param name="sender">Sender.</param>
+		/// <param name="e">Param. "EventArgs".</param>
+		private void textBoxFörderhöheKV1_DoubleClick(object sender, System.EventArgs e)
+		{
+            HilfsformularFörderhöhe hf = new HilfsformularFörderhöhe(base.curProjekt.kompaktverteiler[0]);
+            hf.OnVChanged += new HilfsformularVorlage.VChanged(FörderhöheGeändertKV1);
+            hf.Left = base.Parent.Parent.Left + (this.Width - hf.Width) / 2;
+            hf.Top = base.Parent.Parent.Top + (this.Height - hf.Height) / 2;
+			hf.ShowDialog(this);
+		}
+
+		/// <summary>
 		/// Doppelklick auf Förderhöhe Kompaktverteiler 2
 		/// </summary>
 		/// <param name="sender">Sender.</param>
@@ -1717,6 +1731,7 @@ namespace Alterel.Gui.Forms
 		private void textBoxFörderhöheKV2_DoubleClick(object sender, System.EventArgs e)
 		{
             HilfsformularFörderhöhe hf = new HilfsformularFörderhöhe(base.curProjekt.kompaktverteiler[1]);
+            hf.OnVChanged += new HilfsformularVorlage.VChanged(FörderhöheGeändertKV2);
             // The helper form is centred on this screen's size but placed relative to the
             // grandparent window's position.
             hf.Left = base.Parent.Parent.Left + (this.Width - hf.Width) / 2;
@@ -1732,9 +1747,40 @@ namespace Alterel.Gui.Forms
 		private void textBoxFörderhöheKV3_DoubleClick(object sender, System.EventArgs e)
 		{
             HilfsformularFörderhöhe hf = new HilfsformularFörderhöhe(base.curProjekt.kompaktverteiler[2]);
+            hf.OnVChanged += new HilfsformularVorlage.VChanged(FörderhöheGeändertKV3);
             hf.Left = base.Parent.Parent.Left + (this.Width - hf.Width) / 2;
             hf.Top = base.Parent.Parent.Top + (this.Height - hf.Height) / 2;
 			hf.ShowDialog(this);
+		}
+
+		private void FörderhöheGeändertKV1(object sender, double dbl)
+		{
+			this.textBoxFörderhöheKV1.Text = dbl.ToString();
+		}
+
+		private void FörderhöheGeändertKV2(object sender, double dbl)
+		{
+			this.textBoxFörderhöheKV2.Text = dbl.ToString();
+		}
+
+		private void FörderhöheGeändertKV3(object sender, double dbl)
+		{
+			this.textBoxFörderhöheKV3.Text = dbl.ToString();
+		}
+
+		/// <summary>
+		/// Text eines Zahlenfeldes als Zahl; leer oder unlesbar gibt NaN.
+		/// </summary>
+		private static double zuZahl(string text)
+		{
+			try
+			{
+				return Convert.ToDouble(text);
+			}
+			catch (Exception)
+			{
+				return double.NaN;
+			}
 		}
 
 		/// <summary>
@@ -1947,6 +1993,30 @@ namespace Alterel.Gui.Forms
             #endregion
 
 			#endregion
+
+			#region Kompaktverteiler
+			Kompaktverteiler[] kv = base.curProjekt.kompaktverteiler;
+
+			if (this.checkBoxAktivKV1.Checked)
+				kv[0].inaktiv = false;
+			else kv[0].inaktiv = true;
+			kv[0].prozent = zuZahl(this.textBoxProzentKV1.Text);
+			kv[0].förderhöhe = zuZahl(this.textBoxFörderhöheKV1.Text);
+
+			if (this.checkBoxAktivKV2.Checked)
+				kv[1].inaktiv = false;
+			else kv[1].inaktiv = true;
+			kv[1].prozent = zuZahl(this.textBoxProzentKV2.Text);
+			kv[1].förderhöhe = zuZahl(this.textBoxFörderhöheKV2.Text);
+
+			if (this.checkBoxAktivKV3.Checked)
+				kv[2].inaktiv = false;
+			else kv[2].inaktiv = true;
+			kv[2].prozent = zuZahl(this.textBoxProzentKV3.Text);
+			kv[2].förderhöhe = zuZahl(this.textBoxFörderhöheKV3.Text);
+
+			base.curProjekt.pumpeVorKV = this.checkBoxPumpeVorKV.Checked;
+			#endregion
             // The warning appears only after all values have already been written to tempWvn.
             // Cancel makes save() return false, but the new values stay in the working copy.
             if (anzDt == 1)
@@ -2056,6 +2126,14 @@ namespace Alterel.Gui.Forms
 
 			base.curProjekt.wvn.calcVerlustleistung();
 			base.curProjekt.setModified();
+
+			// Wie in InlayGrunddaten2: die Auswahl gibt ihre Knöpfe (Stränge, Kompaktverteiler)
+			// nach dem neuen Stand frei.
+			if (parentInlay is InlayAuswahl)
+			{
+				parentInlay.Enabled = true;
+				((InlayAuswahl)parentInlay).InlayAuswahl_EnabledChanged(null, null);
+			}
 		}
 		#endregion
 		#region Kontext: Berechnung
@@ -2770,6 +2848,28 @@ namespace Alterel.Gui.Forms
 				this.comboBoxSpreizungS5.Text = tWvn.stränge[4].dt.ToString();
 
 			this.checkBoxFeuchteS5.Checked = tWvn.stränge[4].feuchteüberwachung;
+
+			Kompaktverteiler[] kv = dest.kompaktverteiler;
+
+			this.checkBoxAktivKV1.Checked = !kv[0].inaktiv;
+			if (!double.IsNaN(kv[0].prozent))
+				this.textBoxProzentKV1.Text = kv[0].prozent.ToString();
+			if (!double.IsNaN(kv[0].förderhöhe))
+				this.textBoxFörderhöheKV1.Text = kv[0].förderhöhe.ToString();
+
+			this.checkBoxAktivKV2.Checked = !kv[1].inaktiv;
+			if (!double.IsNaN(kv[1].prozent))
+				this.textBoxProzentKV2.Text = kv[1].prozent.ToString();
+			if (!double.IsNaN(kv[1].förderhöhe))
+				this.textBoxFörderhöheKV2.Text = kv[1].förderhöhe.ToString();
+
+			this.checkBoxAktivKV3.Checked = !kv[2].inaktiv;
+			if (!double.IsNaN(kv[2].prozent))
+				this.textBoxProzentKV3.Text = kv[2].prozent.ToString();
+			if (!double.IsNaN(kv[2].förderhöhe))
+				this.textBoxFörderhöheKV3.Text = kv[2].förderhöhe.ToString();
+
+			this.checkBoxPumpeVorKV.Checked = dest.pumpeVorKV;
 
 			// This must be set only after all controls hold the loaded data. Until then calc()
 			// returns early, so a CheckedChanged or SelectedIndexChanged fired during loading
