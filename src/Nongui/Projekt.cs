@@ -140,35 +140,35 @@ namespace Alterel.Nongui
 				// Korrektur bei Spezialstammdaten
 				if (vn.StartsWith("HeizwertHEL"))
 				{
-					double t2 = (double)@get("Heizwert2ndDefault", Energie.HEL);
+					double t2 = (double)@get("HeizwertHeizöl2ndDefault", Energie.NONE);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("HeizwertEG"))
 				{
-					double t2 = (double)@get("Heizwert2ndDefault", Energie.EG);
+					double t2 = (double)@get("HeizwertErdgas2ndDefault", Energie.NONE);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("HeizwertHPe"))
 				{
-					double t2 = (double)@get("Heizwert2ndDefault", Energie.HPe);
+					double t2 = (double)@get("HeizwertPellets2ndDefault", Energie.NONE);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("BrennwertEG"))
 				{
-					double t2 = (double)@get("Brennwert2ndDefault", Energie.EG);
+					double t2 = (double)@get("BrennwertErdgas2ndDefault", Energie.NONE);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("CO2ÄquivalentEG"))
 				{
-					double t2 = (double)@get("CO2Äquivalent2ndDefault", Energie.EG);
+					double t2 = (double)@get("CO2Erdgas2ndDefault", Energie.NONE);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}

@@ -48,9 +48,9 @@ namespace Alterel.Gui.Forms
                     e.Cancel = true;
                 else if (antwort == DialogResult.Yes)
                 {
-                    // Ein neues Projekt fragt dabei nach dem Dateinamen (der Dialog beginnt im
-                    // zuletzt benutzten Ordner); bleibt es ungespeichert, bleibt das Fenster offen.
-                    projekt.save("");
+                    // Ein neues Projekt fragt dabei nach dem Dateinamen; bleibt es ungespeichert,
+                    // bleibt auch das Fenster offen.
+                    projekt.save(((Form1)MdiParent).getLastPath());
                     e.Cancel = projekt.Modified;
                 }
             }
