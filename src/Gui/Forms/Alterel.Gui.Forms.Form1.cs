@@ -59,8 +59,6 @@ namespace Alterel.Gui.Forms
             // The old cursor is restored on every return path below, including the early ones.
             Cursor CursorAlt = Cursor;
             Cursor = Cursors.WaitCursor;
-            MdiProjekt Fenster = new MdiProjekt();
-            Fenster.MdiParent = this;
             FileInfo fileinfo = new FileInfo(filename);
             if (!Directory.Exists(fileinfo.DirectoryName))
             {
@@ -95,6 +93,8 @@ namespace Alterel.Gui.Forms
             // If load returns null, no window is shown and only the cursor is reset.
             if (neu != null)
             {
+                MdiProjekt Fenster = new MdiProjekt();
+                Fenster.MdiParent = this;
                 // The loaded project always gets three Kompaktverteiler, each with five
                 // Verteilerstränge. Their pr references are set to the new project, so they point
                 // at the object that is actually shown.
