@@ -1950,7 +1950,8 @@ namespace Alterel.Berichte {
 								this.energie = Energie.FWI;
 						if (this.energie == Energie.BHKW)
 							this.Text += " BHKW";
-						this.Text += " " + Projekt.WriteEnergie(this.energie);
+						else
+							this.Text += " " + Projekt.WriteEnergie(this.energie);
 						if (this.seite == 1 && this.energie != Energie.FW && this.energie != Energie.FWD && this.energie != Energie.FWI)
 							this.Text += " (konventionell)";
 						if (this.seite == 2 && this.energie != Energie.FW && this.energie != Energie.FWD && this.energie != Energie.FWI)

@@ -273,8 +273,9 @@ namespace Alterel.Berichte
         /// </summary>
         public static void Preisfaktoren()
         {
-            printPageHeader();
+            // Ohne Leerlauf steht thisPageNumber beim ersten Druck noch auf 0; der Kopf gehört auf Seite 1.
             thisPageNumber = 1;
+            printPageHeader();
             string[,] faktoren = {
                 { "We", "Wärmeerzeuger (Tab. We):" }, { "F", "Feuerungsanlagen (Tab. F):" },
                 { "HZ1", "FW Hauszentrale -indirekt- (Tab. HZ1):" }, { "HZ2", "FW Hauszentrale -direkt- (Tab. HZ2):" },
@@ -294,7 +295,8 @@ namespace Alterel.Berichte
             }
             printTextblock(" \r\nBegründung bei Änderung der/einzelner Preisfaktoren:", 9, 1);
             printTextblock(curProjekt.begründungen.holeBegründung("preisfaktoren"), 9);
-            seitenende();
+            // Der Verteiler druckt immer Seite 1 (pageNumber = 1): weitere Seiten gibt es nicht,
+            // HasMorePages bleibt false.
         }
     }
 }

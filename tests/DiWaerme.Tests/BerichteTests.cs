@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -319,6 +321,35 @@ namespace DiWaerme.Tests
             Assert.EndsWith(".html.doc", u.dateien[1]);
             Assert.Contains("Zusammenfassung (Kurzbeschreibung) des Bauumfanges", u.Text(1));
             Assert.Equal(2, u.seiten[1]);
+        }
+
+        /// <summary>
+        /// Die Preisfaktoren druckt der Verteiler ohne Leerlauf immer als Seite 1 (wie die
+        /// Auswahl ihn einstellt, Seitenhandler auf einer Bitmap): auch eine lange Begründung
+        /// gibt keine weiteren Seiten an, der Kopf steht auf der Seite.
+        /// </summary>
+        [Fact]
+        public void Preisfaktoren_EineSeiteMitKopfAuchBeiLangerBegründung()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.begründungen.setzeBegründung("preisfaktoren", string.Join("\r\n", Enumerable.Repeat("Faktor nach Marktabfrage angepasst.", 150)));
+            Berichte.bericht = UltimateBericht.bericht = "Preisfaktoren";
+            UltimateBericht.curProjekt = p;
+            UltimateBericht.energie = Energie.NONE;
+            UltimateBericht.seite = 0;
+            UltimateBericht.startPage = UltimateBericht.endPage = 0;
+            using (Bitmap seite = new Bitmap(827, 1169))
+            using (Graphics g = Graphics.FromImage(seite))
+            {
+                g.Clear(Color.White);
+                UltimateBericht.printDoc_BeginPrint(null, new PrintEventArgs());
+                PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(100, 100, 627, 969), new Rectangle(0, 0, 827, 1169), new PageSettings());
+                UltimateBericht.printDoc_PrintPage(null, e);
+
+                Assert.False(e.HasMorePages);
+                // Der Rahmen des Seitenkopfs beginnt an der oberen Randlinie.
+                Assert.Equal(Color.Black.ToArgb(), seite.GetPixel(400, 100).ToArgb());
+            }
         }
     }
 }

@@ -90,6 +90,36 @@ namespace DiWaerme.Tests
             Assert.Equal("Zwei Brennwertkessel in Kaskade, Nr. 4711", wieder.Trim());
         }
 
+        /// <summary>
+        /// Die Variantenzeile BHKW macht aus "wea" den Bereich "bhkw" mit den BHKW-Bausteinen.
+        /// </summary>
+        [Fact]
+        public void ErläuterungsberichtWEA_VarianteBHKW()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.BHKW = true;
+            u = new Berichtsumgebung(p);
+            string titel = null, bereich = null;
+            string[] schlüssel = null;
+            u.Knopf("buttonErläuterungsberichtWEA_Click", f =>
+            {
+                if (f is SubformularBerichteVariantenauswahl)
+                {
+                    Berichtsumgebung.Wähle(f, "listViewSeiten", "BHKW");
+                    Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+                    return;
+                }
+                titel = f.Text;
+                bereich = ((FormBerichtsaufbereitung)f).curBereich;
+                schlüssel = ((FormBerichtsaufbereitung)f).endlosPanel.Controls.OfType<Textpaar>().Select(t => t.begK).ToArray();
+            });
+
+            Assert.Empty(u.meldungen);
+            Assert.Equal("bhkw", bereich);
+            Assert.EndsWith("BHKW (konventionell)", titel);
+            Assert.Contains("BHKW_421_", schlüssel);
+        }
+
         [Fact]
         public void Begründungstexte_WVNUndGA_AlsWordDatei()
         {

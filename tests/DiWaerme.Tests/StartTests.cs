@@ -111,6 +111,7 @@ namespace DiWaerme.Tests
         public void NeuSpeichernSchließenUndWiederÖffnen()
         {
             StatusBar statusBar = hauptfenster.Controls.OfType<StatusBar>().Single();
+            Assert.True(statusBar.Visible);
             Assert.StartsWith("Stammdatenstand: ", statusBar.Panels[0].Text);
 
             MdiProjekt fenster = neuesProjekt("Neubau Heizzentrale");

@@ -533,6 +533,7 @@ namespace Alterel.Gui.Forms
                 panel.AutoSize = StatusBarPanelAutoSize.Contents;
                 statusBar.ShowPanels = true;
                 statusBar.Panels.Add(panel);
+                statusBar.Visible = true;
             }
             catch (StammdatenException ex)
             {
