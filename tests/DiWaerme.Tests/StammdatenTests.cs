@@ -128,7 +128,7 @@ namespace DiWaerme.Tests
             Assert.Equal("HEL", hel.Text);
             Assert.Equal(7, tv.Nodes[0].Nodes.Count);
             Assert.Equal("421M", ((MyNode)hel.Nodes[2].Nodes[1].Nodes[0]).kg);
-            Assert.Contains("400;", offen);
+            Assert.Contains("400_;", offen);
 
             // GA: expandTree hängt die Leitstationsposten unter 483_ an.
             tv = new TreeView();
