@@ -25,7 +25,6 @@ namespace Alterel.Gui.Forms
         {
             this.labelProgramm = new System.Windows.Forms.Label();
             this.labelBeschreibung = new System.Windows.Forms.Label();
-            this.labelVersion = new System.Windows.Forms.Label();
             this.labelStand = new System.Windows.Forms.Label();
             this.buttonOk = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -47,29 +46,21 @@ namespace Alterel.Gui.Forms
             this.labelBeschreibung.TabIndex = 1;
             this.labelBeschreibung.Text = "Planung von Wärmeversorgungen: Wärmeerzeugungsanlage, Hausstationen, Wärmeverteilnetz und Gebäudeautomation.";
             // 
-            // labelVersion
-            // 
-            this.labelVersion.Location = new System.Drawing.Point(12, 84);
-            this.labelVersion.Name = "labelVersion";
-            this.labelVersion.Size = new System.Drawing.Size(376, 16);
-            this.labelVersion.TabIndex = 2;
-            this.labelVersion.Text = "Version";
-            // 
             // labelStand
             // 
-            this.labelStand.Location = new System.Drawing.Point(12, 104);
+            this.labelStand.Location = new System.Drawing.Point(12, 84);
             this.labelStand.Name = "labelStand";
             this.labelStand.Size = new System.Drawing.Size(376, 16);
-            this.labelStand.TabIndex = 3;
+            this.labelStand.TabIndex = 2;
             this.labelStand.Text = "Stammdatenstand:";
             // 
             // buttonOk
             // 
             this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.buttonOk.Location = new System.Drawing.Point(298, 132);
+            this.buttonOk.Location = new System.Drawing.Point(298, 112);
             this.buttonOk.Name = "buttonOk";
             this.buttonOk.Size = new System.Drawing.Size(90, 28);
-            this.buttonOk.TabIndex = 4;
+            this.buttonOk.TabIndex = 3;
             this.buttonOk.Text = "OK";
             // 
             // FormAbout
@@ -78,10 +69,9 @@ namespace Alterel.Gui.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.buttonOk;
-            this.ClientSize = new System.Drawing.Size(400, 172);
+            this.ClientSize = new System.Drawing.Size(400, 152);
             this.Controls.Add(this.buttonOk);
             this.Controls.Add(this.labelStand);
-            this.Controls.Add(this.labelVersion);
             this.Controls.Add(this.labelBeschreibung);
             this.Controls.Add(this.labelProgramm);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -100,7 +90,6 @@ namespace Alterel.Gui.Forms
 
         private System.Windows.Forms.Label labelProgramm;
         private System.Windows.Forms.Label labelBeschreibung;
-        private System.Windows.Forms.Label labelVersion;
         private System.Windows.Forms.Label labelStand;
         private System.Windows.Forms.Button buttonOk;
     }

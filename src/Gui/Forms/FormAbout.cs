@@ -5,7 +5,7 @@ using Alterel.Nongui;
 namespace Alterel.Gui.Forms
 {
     /// <summary>
-    /// Info über DiWärme: Programmname, Version und Stammdatenstand.
+    /// Info über DiWärme: Programmname mit Version (wie im Titel des Hauptfensters) und Stammdatenstand.
     /// </summary>
     public partial class FormAbout : Form
     {
@@ -19,7 +19,6 @@ namespace Alterel.Gui.Forms
             // Der Titel des Hauptfensters trägt Name und Version, wie Form1 sie ermittelt.
             if (Owner != null)
                 labelProgramm.Text = Owner.Text;
-            labelVersion.Text = "Version " + Application.ProductVersion;
             labelStand.Text = "Stammdatenstand: " + Stammdaten.getStandString();
         }
     }
