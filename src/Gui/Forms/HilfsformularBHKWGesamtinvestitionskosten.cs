@@ -43,43 +43,13 @@ namespace Alterel.Gui.Forms
         }
 
         /// <summary>
-        /// Zeigt den im Projekt gespeicherten Wert. Der Vorschlagswert (ohne Vorschlag 0) wird als
-        /// TextStandard gesetzt: er erscheint, solange kein Wert gespeichert ist, und füllt ein geleertes Feld.
-        /// </summary>
-        private void zeige(TextBoxNurKommazahl tb, double wert, double vorschlag)
-        {
-            if (!Double.IsNaN(wert))
-                tb.Text = wert.ToString();
-            if (Double.IsNaN(vorschlag))
-                vorschlag = 0;
-            tb.TextStandard = vorschlag.ToString();
-        }
-
-        /// <summary>
-        /// Liest ein Feld für das Projekt: leer, nicht lesbar oder gleich dem Vorschlagswert ergibt NaN (nicht gesetzt).
-        /// </summary>
-        private double lies(TextBoxNurKommazahl tb)
-        {
-            double wert;
-            if ((tb.Text == tb.TextStandard) || !Double.TryParse(tb.Text, out wert))
-                return Double.NaN;
-            return wert;
-        }
-
-        /// <summary>
-        /// Bildet die Summe aller angezeigten Werte (leere Felder zählen nicht) und zeigt sie an.
+        /// Bildet die Summe aller Felder und zeigt sie an.
         /// </summary>
         private double summieren()
         {
-            double summe = 0;
-            foreach (TextBoxNurKommazahl tb in felder())
-            {
-                double wert;
-                if (Double.TryParse(tb.Text, out wert))
-                    summe += wert;
-            }
-            textBoxSumme.Text = summe.ToString();
-            return summe;
+            double wert = summe(felder());
+            textBoxSumme.Text = wert.ToString();
+            return wert;
         }
 
         private void textBox_Validated(object sender, EventArgs e)
