@@ -32,8 +32,7 @@ namespace Alterel.Gui.Forms
 
         /// <summary>
         /// Gibt die Knöpfe nach dem Stand des Projekts frei. Läuft, wenn die Auswahl nach dem
-        /// Schließen eines Unter-Inlays wieder freigegeben wird (auch direkt von
-        /// InlayGrunddaten2 aufgerufen).
+        /// Schließen eines Unter-Inlays wieder freigegeben wird (auch direkt von öffneInlay).
         /// </summary>
         public void InlayAuswahl_EnabledChanged(object sender, EventArgs e)
         {
@@ -88,7 +87,8 @@ namespace Alterel.Gui.Forms
         /// <summary>
         /// Öffnet ein Unter-Inlay über der Auswahl, wie die vorhandenen Aufrufer es tun
         /// (InlayGebHausstation.buttonNeu_Click): gleiche Größe wie der Container, unten
-        /// angedockt, Titel gesetzt, die Auswahl gesperrt, bis das Inlay geschlossen ist.
+        /// angedockt, Titel gesetzt, die Auswahl gesperrt, bis das Inlay geschlossen ist; beim
+        /// Schließen gibt die Auswahl ihre Knöpfe nach dem neuen Stand frei.
         /// Ein InlayDialogVorlage bekommt die Auswahl als parentInlay; curProjekt wird gesetzt,
         /// wenn der Aufrufer es nicht schon getan hat.
         /// Für die Click-Handler der Knöpfe: öffneInlay(new InlayXyz(...), "Dateneingabe: ...");
@@ -105,6 +105,7 @@ namespace Alterel.Gui.Forms
             this.Enabled = false;
             Parent.Controls.Add(inlay);
             away = true;
+            inlay.Disposed += delegate { Enabled = true; InlayAuswahl_EnabledChanged(null, null); };
         }
 
         /// <summary>

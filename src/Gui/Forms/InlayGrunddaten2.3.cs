@@ -368,15 +368,6 @@ namespace Alterel.Gui.Forms
             curProjekt.setModified();
 
             Dispose();
-
-            // The parent is re-enabled and its enabled handler is called directly so it refreshes.
-            // This cast assumes the parent is always an InlayAuswahl.
-            if (parentInlay != null)
-            {
-                parentInlay.Enabled = true;
-                ((InlayAuswahl)parentInlay).InlayAuswahl_EnabledChanged(null, null);
-            }
-            
         }
 
         private void textBoxProzent3_Validated(object sender, EventArgs e)

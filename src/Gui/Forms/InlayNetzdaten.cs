@@ -2126,14 +2126,6 @@ namespace Alterel.Gui.Forms
 
 			base.curProjekt.wvn.calcVerlustleistung();
 			base.curProjekt.setModified();
-
-			// Wie in InlayGrunddaten2: die Auswahl gibt ihre Knöpfe (Stränge, Kompaktverteiler)
-			// nach dem neuen Stand frei.
-			if (parentInlay is InlayAuswahl)
-			{
-				parentInlay.Enabled = true;
-				((InlayAuswahl)parentInlay).InlayAuswahl_EnabledChanged(null, null);
-			}
 		}
 		#endregion
 		#region Kontext: Berechnung
