@@ -9,6 +9,7 @@ namespace Alterel.Gui.Forms
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.buttonLiegenschaft = new System.Windows.Forms.Button();
             this.buttonGrunddaten = new System.Windows.Forms.Button();
             this.buttonEnergieträger = new System.Windows.Forms.Button();
             this.buttonBaukonstruktion = new System.Windows.Forms.Button();
@@ -109,19 +110,31 @@ namespace Alterel.Gui.Forms
             this.groupBox1.Controls.Add(this.buttonBaukonstruktion);
             this.groupBox1.Controls.Add(this.buttonEnergieträger);
             this.groupBox1.Controls.Add(this.buttonGrunddaten);
+            this.groupBox1.Controls.Add(this.buttonLiegenschaft);
             this.groupBox1.Location = new System.Drawing.Point(12, 12);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(450, 180);
+            this.groupBox1.Size = new System.Drawing.Size(450, 218);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Dateneingabe";
             // 
+            // buttonLiegenschaft
+            // 
+            this.buttonLiegenschaft.Location = new System.Drawing.Point(16, 24);
+            this.buttonLiegenschaft.Name = "buttonLiegenschaft";
+            this.buttonLiegenschaft.Size = new System.Drawing.Size(418, 30);
+            this.buttonLiegenschaft.TabIndex = 0;
+            this.buttonLiegenschaft.Text = "Wärmebedarf der Liegenschaft";
+            this.buttonLiegenschaft.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.buttonLiegenschaft.UseVisualStyleBackColor = true;
+            this.buttonLiegenschaft.Click += new System.EventHandler(this.buttonLiegenschaft_Click);
+            // 
             // buttonGrunddaten
             // 
-            this.buttonGrunddaten.Location = new System.Drawing.Point(16, 24);
+            this.buttonGrunddaten.Location = new System.Drawing.Point(16, 62);
             this.buttonGrunddaten.Name = "buttonGrunddaten";
             this.buttonGrunddaten.Size = new System.Drawing.Size(418, 30);
-            this.buttonGrunddaten.TabIndex = 0;
+            this.buttonGrunddaten.TabIndex = 1;
             this.buttonGrunddaten.Text = "Grunddaten";
             this.buttonGrunddaten.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonGrunddaten.UseVisualStyleBackColor = true;
@@ -129,10 +142,10 @@ namespace Alterel.Gui.Forms
             // 
             // buttonEnergieträger
             // 
-            this.buttonEnergieträger.Location = new System.Drawing.Point(16, 62);
+            this.buttonEnergieträger.Location = new System.Drawing.Point(16, 100);
             this.buttonEnergieträger.Name = "buttonEnergieträger";
             this.buttonEnergieträger.Size = new System.Drawing.Size(418, 30);
-            this.buttonEnergieträger.TabIndex = 1;
+            this.buttonEnergieträger.TabIndex = 2;
             this.buttonEnergieträger.Text = "Energieträger";
             this.buttonEnergieträger.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonEnergieträger.UseVisualStyleBackColor = true;
@@ -140,10 +153,10 @@ namespace Alterel.Gui.Forms
             // 
             // buttonBaukonstruktion
             // 
-            this.buttonBaukonstruktion.Location = new System.Drawing.Point(16, 100);
+            this.buttonBaukonstruktion.Location = new System.Drawing.Point(16, 138);
             this.buttonBaukonstruktion.Name = "buttonBaukonstruktion";
             this.buttonBaukonstruktion.Size = new System.Drawing.Size(418, 30);
-            this.buttonBaukonstruktion.TabIndex = 2;
+            this.buttonBaukonstruktion.TabIndex = 3;
             this.buttonBaukonstruktion.Text = "Baukonstruktion";
             this.buttonBaukonstruktion.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonBaukonstruktion.UseVisualStyleBackColor = true;
@@ -151,10 +164,10 @@ namespace Alterel.Gui.Forms
             // 
             // buttonKostenWEA
             // 
-            this.buttonKostenWEA.Location = new System.Drawing.Point(16, 138);
+            this.buttonKostenWEA.Location = new System.Drawing.Point(16, 176);
             this.buttonKostenWEA.Name = "buttonKostenWEA";
             this.buttonKostenWEA.Size = new System.Drawing.Size(418, 30);
-            this.buttonKostenWEA.TabIndex = 3;
+            this.buttonKostenWEA.TabIndex = 4;
             this.buttonKostenWEA.Text = "Kosten WEA (Kostengruppen)";
             this.buttonKostenWEA.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonKostenWEA.UseVisualStyleBackColor = true;
@@ -706,6 +719,7 @@ namespace Alterel.Gui.Forms
         private System.Windows.Forms.GroupBox groupBox8;
         private System.Windows.Forms.GroupBox groupBox9;
         private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.Button buttonLiegenschaft;
         private System.Windows.Forms.Button buttonGrunddaten;
         private System.Windows.Forms.Button buttonEnergieträger;
         private System.Windows.Forms.Button buttonBaukonstruktion;

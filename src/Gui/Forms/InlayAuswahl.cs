@@ -45,8 +45,13 @@ namespace Alterel.Gui.Forms
             bool wea = erzeuger && !pr.IgnoreWEA;
             bool wh = pr.hausstationen.Count > 0;
             bool stränge = pr.wvn.getAnzahlStränge() > 0;
+            // Die Gesamtanlagenleistung kommt aus dem Wärmebedarf der Liegenschaft; solange er
+            // fehlt (NaN oder 0), bleibt alles gesperrt, was mit ihr rechnet.
+            bool leistung = pr.getGesamtanlagenleistung() > 0;
 
-            // WEA: die Grunddaten sind immer offen.
+            // WEA: der Wärmebedarf der Liegenschaft ist immer offen, die Grunddaten brauchen die
+            // Gesamtanlagenleistung.
+            buttonGrunddaten.Enabled = leistung;
             buttonEnergieträger.Enabled = wea;
             buttonBaukonstruktion.Enabled = wea;
             buttonKostenWEA.Enabled = wea;
@@ -65,11 +70,11 @@ namespace Alterel.Gui.Forms
             buttonErläuterungsberichtWH.Enabled = wh;
 
             // WVN: das Netz verbindet die WH; die Verteilerstränge gehören zu den aktiven
-            // Kompaktverteilern.
+            // Kompaktverteilern, ihre Leistung ist ein Anteil der Gesamtanlagenleistung.
             buttonNetzdaten.Enabled = wh;
-            buttonVerteilerstränge1.Enabled = !pr.kompaktverteiler[0].inaktiv;
-            buttonVerteilerstränge2.Enabled = !pr.kompaktverteiler[1].inaktiv;
-            buttonVerteilerstränge3.Enabled = !pr.kompaktverteiler[2].inaktiv;
+            buttonVerteilerstränge1.Enabled = leistung && !pr.kompaktverteiler[0].inaktiv;
+            buttonVerteilerstränge2.Enabled = leistung && !pr.kompaktverteiler[1].inaktiv;
+            buttonVerteilerstränge3.Enabled = leistung && !pr.kompaktverteiler[2].inaktiv;
             buttonKostenWVN.Enabled = stränge;
             buttonBerechnungsprotokollWVN.Enabled = stränge;
             buttonAuswerteblattWVN.Enabled = stränge;
@@ -106,6 +111,15 @@ namespace Alterel.Gui.Forms
             Parent.Controls.Add(inlay);
             away = true;
             inlay.Disposed += delegate { Enabled = true; InlayAuswahl_EnabledChanged(null, null); };
+        }
+
+        /// <summary>
+        /// Wärmebedarf der Liegenschaft: ergibt die Gesamtanlagenleistung und den
+        /// Jahreswärmebedarf der WEA.
+        /// </summary>
+        private void buttonLiegenschaft_Click(object sender, EventArgs e)
+        {
+            öffneInlay(new InlayLiegenschaft(projekt), "Dateneingabe: WEA - Wärmebedarf der Liegenschaft");
         }
 
         /// <summary>
