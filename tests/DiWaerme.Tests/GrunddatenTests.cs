@@ -136,6 +136,67 @@ namespace DiWaerme.Tests
         }
 
         [Fact]
+        public void Liegenschaft_VorschlägeDerHausstationenEingabenUndWiederÖffnen()
+        {
+            projekt = new Projekt();
+            Hausstation a = new Hausstation("1", 1, "Schule", projekt);
+            a.qN = 400; a.qTWW = 30;
+            Hausstation b = new Hausstation("2", 1, "Halle", projekt);
+            b.qN = 300; b.qRLT = 100; b.qSon = 16;
+            projekt.hausstationen.Add(a);
+            projekt.hausstationen.Add(b);
+            InlayLiegenschaft inlay = Öffne<InlayLiegenschaft>("buttonLiegenschaft_Click");
+
+            // Vorschläge: Summen der Hausstationen in MW, Faktoren aus den Stammdaten.
+            Assert.Equal("0,700", Box(inlay, "textBoxQN").Text);
+            Assert.Equal("0,100", Box(inlay, "textBoxQRLT").Text);
+            Assert.Equal("0,030", Box(inlay, "textBoxQTWW").Text);
+            Assert.Equal("0,016", Box(inlay, "textBoxQSon").Text);
+            Assert.Equal("0,90", Box(inlay, "textBoxG1").Text);
+            Box(inlay, "textBoxG1").Text = "1";
+            Box(inlay, "textBoxF1").Text = "1,1";
+            Klick(inlay, "textBox_Validated");
+            double erwartet = 1.1 * (1 * 0.7 + 0.85 * 0.1 + 0.8 * 0.03 + 0.9 * 0.016);
+            Assert.Equal(erwartet, Convert.ToDouble(Box(inlay, "textBoxQAnl").Text), 3);
+
+            Klick(inlay, "buttonOk_Click");
+            Assert.Null(meldung);
+            Assert.True(inlay.IsDisposed);
+            Assert.Equal(erwartet, projekt.getGesamtanlagenleistung(), 9);
+            // Mit der Gesamtanlagenleistung gibt die Auswahl die Grunddaten frei.
+            Assert.True(((Button)Feld(hub, "buttonGrunddaten")).Enabled);
+
+            Projekt p2 = SpeichernUndLaden();
+            Assert.Equal(1.0, p2.liegenschaft.g1);
+            Assert.Equal(1.1, p2.liegenschaft.f1);
+            Assert.Equal(erwartet, p2.getGesamtanlagenleistung(), 9);
+            Assert.Equal(erwartet * 1800, p2.getJahreswärmebedarf(false), 6);
+        }
+
+        [Fact]
+        public void Liegenschaft_WärmeverlustDesNetzesStattVerlustfaktor()
+        {
+            projekt = new Projekt();
+            // Ein Strang, 100 m DN 40 bei 20 K, Dämmreihe 1: 13 W/Trm, also 0,0013 MW Verlust.
+            projekt.wvn.dämmreihe = 1;
+            WVNStrang s = projekt.wvn.stränge[0];
+            s.inaktiv = false;
+            s.dt = 20;
+            s.teilstrecken = new System.Collections.ArrayList();
+            s.teilstrecken.Add(new WVNTeilstrecke { nr = 1, art = "H (Hauptleitung)", typ = "Fernheizkabel/NEU-KMR", neubau = true, dn = 40,
+                imErdreich = 100, überErdreich = 0, imGebäude = 0, wasserdicht = 0, druckwasserdicht = 0 });
+            InlayLiegenschaft inlay = Öffne<InlayLiegenschaft>("buttonLiegenschaft_Click");
+            Box(inlay, "textBoxQN").Text = "0,8";
+            ((RadioButton)Feld(inlay, "radioButtonVerlustNetz")).Checked = true;
+            Assert.False(Box(inlay, "textBoxF1").Enabled);
+
+            Klick(inlay, "buttonOk_Click");
+            Assert.True(inlay.IsDisposed);
+            Assert.False(projekt.verlustfaktorEingabe);
+            Assert.Equal(0.9 * 0.8 + 0.0013, projekt.getGesamtanlagenleistung(), 9);
+        }
+
+        [Fact]
         public void Baukonstruktion_ÜberDieAuswahlSpeichernUndWiederÖffnen()
         {
             NeuesProjekt().gebäudeWEAneu = true;
