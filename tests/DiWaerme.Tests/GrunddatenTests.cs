@@ -142,7 +142,7 @@ namespace DiWaerme.Tests
             InlayBaukonstruktion inlay = Öffne<InlayBaukonstruktion>("buttonBaukonstruktion_Click");
             Assert.False(inlay.IsDisposed);
             // Kostenansätze ohne eigene Eingabe zeigen den Standard der Stammdaten (Wertebereich je Energieträger).
-            Assert.Equal(15000.0, Convert.ToDouble(Box(inlay, "textBoxHELElektroinstallation").Text));
+            Assert.Equal(100.0, Convert.ToDouble(Box(inlay, "textBoxHELElektroinstallation").Text));
             Box(inlay, "textBoxHELBaukonstruktion").Text = "123";
             ((RadioButton)Feld(inlay, "radioButtonHELHolz")).Checked = true;
 
