@@ -315,7 +315,17 @@ namespace Alterel.Nongui
         public static double[] getGebäudeberechnung(string aufteilung, string typ)
         {
             // Tabelle Gebäudeberechnung2011: je Aufteilung (Z2..Z9) und Bauteil (WE1..WE3, BHKW) die
-            // Faktoren "a|b" für das Bauteil selbst und den rechten Abstand.
+            // Faktoren "a|b" für das Bauteil selbst und den rechten Abstand. Die Aufteilung kommt
+            // aus Projekt.getAufteilung: je Wärmeerzeuger "f" (fossil) oder "b" (Holzpellets); die
+            // Reihe folgt der Anzahl der Wärmeerzeuger und der Pellet-Wärmeerzeuger darunter (einen
+            // dritten bemisst getGebäudemaße2011 immer als Heizöl/Erdgas, "bbb" ist daher Z7).
+            int pellets = aufteilung.Length - aufteilung.Replace("b", "").Length;
+            switch (aufteilung.Length)
+            {
+                case 1: aufteilung = (pellets == 0) ? "Z2" : "Z3"; break;
+                case 2: aufteilung = (pellets == 0) ? "Z4" : (pellets == 2) ? "Z5" : "Z6"; break;
+                case 3: aufteilung = (pellets == 0) ? "Z9" : (pellets == 1) ? "Z8" : "Z7"; break;
+            }
             XmlNode n = getInstance().thedoc.SelectSingleNode("//tabelle[@id=\"Gebäudeberechnung2011\"]/reihe[@id=\"" + aufteilung + "\"]/spalte[@id=\"" + typ + "\"]");
             if (n == null)
                 return new double[] { Double.NaN, Double.NaN };

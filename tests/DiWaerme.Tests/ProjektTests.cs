@@ -208,6 +208,29 @@ namespace DiWaerme.Tests
         }
 
         [Fact]
+        public void Gebäudemaße2011_JedeAufteilungHatEinenRaum()
+        {
+            // Jede Anzahl und Mischung der Wärmeerzeuger, die getAufteilung bildet, bis zur
+            // Höchstleistung des Energieträgers; der erste Wärmeerzeuger trägt 70 %.
+            foreach (Energie e in new[] { Energie.HEL, Energie.EG, Energie.KO, Energie.HPe, Energie.HPeHEL, Energie.HPeEG })
+                for (int anzahl = 1; anzahl <= 3; anzahl++)
+                    for (int pellets = 0; pellets <= anzahl; pellets++)
+                    {
+                        Projekt p = projekt08MW();
+                        p.liegenschaft.QN = Stammdaten.getMaxLeistungEnergieträger(e);
+                        p.AnzahlWE = p.AnzahlWEReg = anzahl;
+                        for (int i = 0; i < anzahl; i++)
+                        {
+                            double prozent = (anzahl == 1) ? 100 : (i == 0) ? 70 : 30.0 / (anzahl - 1);
+                            p.wärmeerzeuger[i] = new Wärmeerzeuger { prozent = prozent, prozentReg = prozent, HPe = i < pellets };
+                        }
+                        double l, b, h;
+                        p.getGebäudemaße2011(e, out l, out b, out h, Wert.BUber);
+                        Assert.True(l * b * h > 0, e + " '" + p.getAufteilung(e) + "': " + l + " x " + b + " x " + h);
+                    }
+        }
+
+        [Fact]
         public void KostenWH_WärmeübergabestationUndHeizkreis()
         {
             Projekt p = projekt08MW();

@@ -132,7 +132,7 @@ namespace DiWaerme.Tests
             // Zurück { Höhe, Tiefe, Breite, li, re, We } aus "Breite|Höhe|Tiefe|li|We|re".
             Assert.Equal(new double[] { 1700, 1800, 1100, 700, 600, 1 }, Stammdaten.getGebäudemaße(250, "HELEG"));
             Assert.True(Double.IsNaN(Stammdaten.getGebäudemaße(1e9, "HELEG")[0]));
-            Assert.Equal(new double[] { 1, 0 }, Stammdaten.getGebäudeberechnung("Z4", "WE1"));
+            Assert.Equal(new double[] { 1, 0 }, Stammdaten.getGebäudeberechnung("ff", "WE1"));
             double l, h, b;
             Stammdaten.getInstance().holeGebäudemaße("Z-HEL-EK", 0.25, out l, out h, out b);
             Assert.Equal(new[] { 4.5, 4.0, 3.0 }, new[] { l, h, b });
