@@ -246,6 +246,8 @@ namespace DiWaerme.Tests
             feld<ComboBox>(bereich, "comboBoxSystem").Text = "TEmT";
             klick(bereich, "buttonOk_Click");
             Assert.Single(feld<ListView>(bereiche, "liste").Items);
+            // Die Liste zeigt das System mit seinem Klartext (Tabelle TWWB207), nicht den Schlüssel.
+            Assert.Equal("Thermostatische Einzelmischung je Zapfstelle", feld<ListView>(bereiche, "liste").Items[0].SubItems[2].Text);
             klick(bereiche, "buttonOk_Click_1");
             klick(q, "buttonOk_Click");
 

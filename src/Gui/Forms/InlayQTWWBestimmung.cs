@@ -507,7 +507,9 @@ namespace Alterel.Gui.Forms
 				XPathNodeIterator it = nav.Select("//tabelle[@id=\"TWWB_207B\"]/wert");
 				while (it.MoveNext())
 				{
-					string s = it.Current.GetAttribute("reihe", "");
+					// Die Reihe ist das Ende der Technikbezeichnung: angeboten und gespeichert wird
+					// der Klartext, an dessen Ende Hausstation und Kostenberechnung die Reihe finden.
+					string s = Stammdaten.getKlartext("TWWB_207B", it.Current.GetAttribute("reihe", ""));
 					if (s.Length > 0 && !comboBoxTechnik.Items.Contains(s))
 						comboBoxTechnik.Items.Add(s);
 				}
