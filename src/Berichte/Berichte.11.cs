@@ -62,8 +62,8 @@ namespace Alterel.Berichte
 		/// </summary>
 		public static void KontrolleL()
 		{
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 			sw.WriteLine(Stammdaten.toHTML("<h1>L - Lagermengen</h1>"));
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
 
@@ -180,8 +180,8 @@ namespace Alterel.Berichte
 		/// <param name="table"></param>
 		public static void KontrolleWe(string table)
 		{
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 			if (table == "BHKW")
 			{
 				sw.WriteLine(Stammdaten.toHTML("<h1>Kosten BHKW</h1>"));
@@ -522,8 +522,8 @@ namespace Alterel.Berichte
 				table = "KMRDN101";
 			if (seite == 4)
 				table = "DNHK";
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 
 
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");

@@ -191,8 +191,8 @@ namespace Alterel.Berichte
         }
         public static void KontrolleGebäudetypen()
         {
-            string name = starten(8);
             mode = "HTML";
+            string name = starten(8);
             sw.WriteLine(Nongui.Stammdaten.toHTML("<h1>Gebäudetypen</h1>"));
             sw.WriteLine("<div align=\"right\"><b>Stand " + Alterel.Nongui.Stammdaten.getStandString() + "</b></div>");
             ArrayList spalten=new ArrayList();
@@ -249,8 +249,8 @@ namespace Alterel.Berichte
 
         public static void KontrolleTWW()
         {
-            string name = starten(8);
             mode = "HTML";
+            string name = starten(8);
             sw.WriteLine(Nongui.Stammdaten.toHTML("<h1>TWWB - Trinkwarmwassererwärmung, KG 412</h1>"));
             sw.WriteLine("<div align=\"right\"><b>Stand " + Alterel.Nongui.Stammdaten.getStandString() + "</b></div>");
             ArrayList spalten = new ArrayList();
@@ -453,8 +453,8 @@ namespace Alterel.Berichte
 
         public static void KontrolleBau()
         {
-            string name = starten(8);
             mode = "HTML";
+            string name = starten(8);
             sw.WriteLine(Nongui.Stammdaten.toHTML("<h1>Spezifischer Kostenansatz - Baukonstruktion</h1>"));
             sw.WriteLine("<div align=\"right\"><b>Stand " + Alterel.Nongui.Stammdaten.getStandString() + "</b></div>");
             sw.WriteLine("<table>");

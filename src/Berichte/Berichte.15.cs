@@ -286,16 +286,16 @@ namespace Alterel.Berichte
 		}
 
 		/// <summary>
-		/// Kontrolle der Wärmespeicherkosten (Tabelle Sp: Reihe = Speichervolumen in l, bis).
+		/// Kontrolle der Wärmespeicherkosten (Tabelle Sp: Reihe = Speichervolumen in m³, bis).
 		/// </summary>
 		public static void Sp006()
 		{
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 			sw.WriteLine(Stammdaten.toHTML("<h1>Sp - Kosten Wärmespeicher, KG 421</h1>"));
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
 			sw.WriteLine(Stammdaten.toHTML("<h2>Auswahltabelle für Baugruppe: Wärmespeicher</h2>"));
-			kontrolleTabelle("Sp", "Speichervolumen in l, bis", "Kosten in &euro;", true);
+			kontrolleTabelle("Sp", "Speichervolumen in m³, bis", "Kosten in &euro;", true);
 			beenden();
 			öffnen(fn);
 		}
@@ -305,8 +305,8 @@ namespace Alterel.Berichte
 		/// </summary>
 		public static void KontrolleEinzelwerte()
 		{
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 			sw.WriteLine(Stammdaten.toHTML("<h1>Einzelwerte</h1>"));
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
 			kontrolleEinträge("//einzelwert", "Einzelwerte");
@@ -319,8 +319,8 @@ namespace Alterel.Berichte
 		/// </summary>
 		public static void KontrolleWertebereiche()
 		{
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 			sw.WriteLine(Stammdaten.toHTML("<h1>Wertebereiche</h1>"));
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
 			kontrolleEinträge("//wertebereich", "Wertebereiche");
@@ -333,8 +333,8 @@ namespace Alterel.Berichte
 		/// </summary>
 		public static void KontrolleDp()
 		{
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 			sw.WriteLine(Stammdaten.toHTML("<h1>Dp - Auswahltabelle Datenpunkte / Anlagenbilder</h1>"));
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
 			sw.WriteLine(Stammdaten.toHTML("<h2>Datenpunkte der Wärmeerzeugungsanlage</h2>"));
@@ -350,8 +350,8 @@ namespace Alterel.Berichte
 		/// </summary>
 		public static void KontrolleGA()
 		{
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 			sw.WriteLine(Stammdaten.toHTML("<h1>GA - Kosten Gebäudeautomation, KG 480</h1>"));
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
 			sw.WriteLine(Stammdaten.toHTML("<h2>Auswahltabelle für Baugruppe: Gebäudeautomation</h2>"));
@@ -370,8 +370,8 @@ namespace Alterel.Berichte
 		public static void KontrolleWVN(int art)
 		{
 			string[] titel = { "", "Kunststoffmantelrohre im Erdreich (BK 3,4,5)", "Kunststoffmantelrohre im Erdreich (BK 2,6,7)", "Kunststoffmantelrohre als Freileitungen", "Rohrleitungen im Gebäude" };
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 			sw.WriteLine(Stammdaten.toHTML("<h1>WVN/" + art + " - Kosten WVN " + titel[art] + ", KG 544</h1>"));
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
 			sw.WriteLine(Stammdaten.toHTML("<h2>Trassenlänge bis 8000 m</h2>"));
@@ -388,8 +388,8 @@ namespace Alterel.Berichte
 		/// </summary>
 		public static void KontrolleDNStrahlPU()
 		{
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 			sw.WriteLine(Stammdaten.toHTML("<h1>DN-Strahl-PU - Auswahltabelle Strahlpumpen</h1>"));
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
 			kontrolleTabelle("DNStrahlPU", "Strahlpumpe DN", "Leistung in kW, bis, bei der Primärspreizung t1 - t4 in K", false);
@@ -403,8 +403,8 @@ namespace Alterel.Berichte
 		/// </summary>
 		public static void KontrolleGebäudemaße()
 		{
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 			sw.WriteLine(Stammdaten.toHTML("<h1>G - Gebäudemaße, Container und Fernwärme</h1>"));
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
 			string[] kopf = { "Leistung<br/>in kW, bis", "Breite<br/>in mm", "Höhe<br/>in mm", "Tiefe<br/>in mm", "li", "We", "re" };
@@ -443,8 +443,8 @@ namespace Alterel.Berichte
 		/// </summary>
 		public static void KontrolleDatenpunkteSonstiges()
 		{
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 			sw.WriteLine(Stammdaten.toHTML("<h1>DpS - Datenpunkte - Gewichtung und Kosten</h1>"));
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
 			kontrolleEinträge("//einzelwert[contains(@id,\"Dp\")]", "Einzelwerte");
@@ -457,8 +457,8 @@ namespace Alterel.Berichte
 		/// </summary>
 		public static void KontrolleLG()
 		{
-			string fn = starten(8);
 			mode = "HTML";
+			string fn = starten(8);
 			sw.WriteLine(Stammdaten.toHTML("<h1>LG - Luftwechsel und Gebäudetemperatur</h1>"));
 			sw.WriteLine("<div align=\"right\"><b>Stand " + Stammdaten.getStandString() + "</b></div>");
 			kontrolleTabelle("LG", "Gebäude", null, false);

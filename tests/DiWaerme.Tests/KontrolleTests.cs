@@ -54,6 +54,27 @@ namespace DiWaerme.Tests
         }
 
         [Fact]
+        public void Listeneintrag_NachXlsExportAlsHtml()
+        {
+            // Ein XLS-Export, dessen Process.Start scheitert (Mono), lässt den Modus auf "XLS" stehen.
+            Berichte.mode = "XLS";
+            string[] vorher = Directory.GetFiles(Path.GetTempPath(), "*.html*");
+            using (Kontrolle k = new Kontrolle())
+            {
+                ListBox liste = (ListBox)typeof(Kontrolle).GetField("listBox1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(k);
+                liste.SelectedItem = liste.Items.Cast<string>().First(s => s.Contains("\tSp\t"));
+                typeof(Kontrolle).GetMethod("button2_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(k, new object[] { k, EventArgs.Empty });
+            }
+            string datei = Directory.GetFiles(Path.GetTempPath(), "*.html*").Except(vorher).Single(f => File.ReadAllText(f).Contains("Sp - Kosten"));
+            string inhalt = File.ReadAllText(datei);
+            File.Delete(datei);
+            Assert.EndsWith(".html", datei);
+            Assert.DoesNotContain("ProgId content=Excel.Sheet", inhalt);
+            // Die Reihen der Tabelle Sp sind m³ (Stammdaten.getWärmespeichervolumen).
+            Assert.Contains("Speichervolumen in m&sup3;, bis", inhalt);
+        }
+
+        [Fact]
         public void Zahl_FormatStilUndZeilen()
         {
             // Format 0..4 = Klassen xl24..xl28 des XLS-Kopfes, deutsche Zahlen.
