@@ -270,8 +270,10 @@ namespace Alterel.Nongui
         {
             // Ziel 1: An-/Verbindungsleitung (KMRDN101), sonst Haupt-/Transportleitung (KMRDN102).
             // Ohne DN (NaN) wird der DN für die Teilstreckenleistung bestimmt, sonst die Zeile des
-            // vorhandenen DN genommen. Das Druckgefälle in Pa/m steigt quadratisch mit dem Förderstrom:
-            // R = Rmax * (qts / Leistungsgrenze der Zeile)². NaN, wenn kein DN passt.
+            // vorhandenen DN genommen. Das Druckgefälle steigt quadratisch mit dem Förderstrom:
+            // R = Rmax * (qts / Leistungsgrenze der Zeile)², Rmax der Tabelle in Pa/m. Geliefert wird
+            // es in mWS/m, umgerechnet wie in HilfsformularFörderhöhe: R / (Dichte * g), g = 9,81 m/s².
+            // NaN, wenn kein DN passt.
             string tabelle = ziel == 1 ? "KMRDN101" : "KMRDN102";
             XmlElement w;
             if (Double.IsNaN(dn))
@@ -295,7 +297,7 @@ namespace Alterel.Nongui
                 return Double.NaN;
             double grenze = tabellenzahl(w.GetAttribute("reihe"));
             double rmax = tabellenzahl(w.GetAttribute("rmax"));
-            return rmax * (qts / grenze) * (qts / grenze);
+            return rmax * (qts / grenze) * (qts / grenze) / (getVorschlagswert("standardDichte") * 9.81);
         }
 
         public static double getElektrVerbrauch(Energie e, double leistung)

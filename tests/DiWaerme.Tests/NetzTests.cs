@@ -188,7 +188,7 @@ namespace DiWaerme.Tests
             double erwartet = Stammdaten.getDruckverlust(2, haupt.getQTS(), dt, double.NaN) * haupt.getTrassenmeter()
                 + Stammdaten.getDruckverlust(1, anschluss.getQTS(), dt, double.NaN) * anschluss.getTrassenmeter();
             Assert.True(erwartet > 0);
-            Assert.Equal(erwartet, Convert.ToDouble(((TextBox)feld(netz, "textBoxDruckverlustS1")).Text), 0);
+            Assert.Equal(erwartet, Convert.ToDouble(((TextBox)feld(netz, "textBoxDruckverlustS1")).Text), 2);
 
             // Begründung der Dämmreihe über den Begründungstext (SubformularBegründung).
             Begründungstext kmr = (Begründungstext)feld(netz, "begründungstextKMR");

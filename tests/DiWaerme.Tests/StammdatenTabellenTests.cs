@@ -45,9 +45,10 @@ namespace DiWaerme.Tests
         [Fact]
         public void Druckverlust_quadratischUndNaNOhnePassendenDN()
         {
-            // An der Leistungsgrenze der Zeile das volle Rmax, bei halber Leistung ein Viertel.
-            Assert.Equal(250, Stammdaten.getDruckverlust(1, 30, 20, Double.NaN), 6);
-            Assert.Equal(62.5, Stammdaten.getDruckverlust(1, 15, 20, 20), 6);
+            // An der Leistungsgrenze der Zeile das volle Rmax, bei halber Leistung ein Viertel; in
+            // mWS/m, wie die Strangdruckverluste es anzeigen: 250 Pa/m / (983,2 kg/m³ * 9,81 m/s²).
+            Assert.Equal(0.02592, Stammdaten.getDruckverlust(1, 30, 20, Double.NaN), 5);
+            Assert.Equal(0.00648, Stammdaten.getDruckverlust(1, 15, 20, 20), 5);
             // Vorhandener DN, den die Tabelle nicht kennt, und Leistung hinter der letzten Reihe: NaN.
             Assert.True(Double.IsNaN(Stammdaten.getDruckverlust(2, 100, 20, 21)));
             Assert.True(Double.IsNaN(Stammdaten.getDruckverlust(2, 1e9, 20, Double.NaN)));
