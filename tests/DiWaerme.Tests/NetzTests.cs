@@ -215,6 +215,8 @@ namespace DiWaerme.Tests
             Assert.Equal("100,0", ((TextBox)feld(netz, "textBoxProzentKV1")).Text);
             ((CheckBox)feld(netz, "checkBoxAktivKV2")).Checked = true;
             ((TextBox)feld(netz, "textBoxProzentKV2")).Text = "40";
+            Assert.Equal("30", ((TextBox)feld(netz, "textBoxSpreizungKV2")).Text);
+            ((TextBox)feld(netz, "textBoxSpreizungKV2")).Text = "20";
             klick(netz, "buttonOk_Click");
             Assert.True(netz.IsDisposed);
 
@@ -232,9 +234,13 @@ namespace DiWaerme.Tests
             Projekt wieder = speichernUndLaden();
             Assert.False(wieder.kompaktverteiler[1].inaktiv);
             Assert.Equal(40, wieder.kompaktverteiler[1].prozent);
+            Assert.Equal(20, wieder.kompaktverteiler[1].spreizung);
             fenster.projekt = wieder;
             auswahl.InlayAuswahl_EnabledChanged(null, null);
             Assert.True(((Button)feld(auswahl, "buttonVerteilerstränge2")).Enabled);
+            // Die gespeicherte Spreizung zeigen die Netzdaten wieder.
+            netz = öffne<InlayNetzdaten>("buttonNetzdaten");
+            Assert.Equal("20", ((TextBox)feld(netz, "textBoxSpreizungKV2")).Text);
         }
 
         private SubformularVerteilerstränge verteilerstränge(Action<SubformularVerteilerstränge> bedienen, params Tuple<Func<Form, bool>, Action<Form>>[] weitere)

@@ -39,13 +39,14 @@ namespace Alterel.Gui.Forms
 		private System.ComponentModel.Container components = null;
 
 		/// <summary>
-		/// Förderhöhe der Pumpe vor einem Kompaktverteiler.
+		/// Förderhöhe der Pumpe vor einem Kompaktverteiler. Die Temperaturspreizung ist die
+		/// Spreizung des Verteilers (Netzdaten, Berichte).
 		/// </summary>
 		public HilfsformularFörderhöhe(Kompaktverteiler kv)
 		{
 			InitializeComponent();
 			curKompaktverteiler = kv;
-			anzeigen(kv.rohrlänge, kv.druckverlust, kv.dichte, kv.wärmekapazität, kv.temperaturspreizung, kv.spreizung);
+			anzeigen(kv.rohrlänge, kv.druckverlust, kv.dichte, kv.wärmekapazität, kv.spreizung, kv.spreizung);
 		}
 
 		/// <summary>
@@ -348,7 +349,7 @@ namespace Alterel.Gui.Forms
 				curKompaktverteiler.druckverlust = druckverlust;
 				curKompaktverteiler.dichte = dichte;
 				curKompaktverteiler.wärmekapazität = wärmekapazität;
-				curKompaktverteiler.temperaturspreizung = temperaturspreizung;
+				curKompaktverteiler.spreizung = temperaturspreizung;
 			}
 			if (curVerteilerstrang != null)
 			{

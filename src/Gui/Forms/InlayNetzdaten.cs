@@ -128,6 +128,10 @@ namespace Alterel.Gui.Forms
         private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxFörderhöheKV2;
         private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxFörderhöheKV3;
         private System.Windows.Forms.CheckBox checkBoxPumpeVorKV;
+        private System.Windows.Forms.Label label31;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxSpreizungKV1;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxSpreizungKV2;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxSpreizungKV3;
 
 		/// <summary>
 		/// Initialisiert eine neue Instanz der Klasse <see cref="InlayNetzdaten"/>.
@@ -285,6 +289,10 @@ namespace Alterel.Gui.Forms
             this.textBoxFörderhöheKV2 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
             this.textBoxFörderhöheKV3 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
             this.checkBoxPumpeVorKV = new System.Windows.Forms.CheckBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.textBoxSpreizungKV1 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.textBoxSpreizungKV2 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.textBoxSpreizungKV3 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
             this.groupBox1.SuspendLayout();
             this.groupBoxS5.SuspendLayout();
             this.groupBoxS4.SuspendLayout();
@@ -1449,9 +1457,13 @@ namespace Alterel.Gui.Forms
             this.groupBoxKV.Controls.Add(this.textBoxProzentKV3);
             this.groupBoxKV.Controls.Add(this.textBoxFörderhöheKV3);
             this.groupBoxKV.Controls.Add(this.checkBoxPumpeVorKV);
+            this.groupBoxKV.Controls.Add(this.label31);
+            this.groupBoxKV.Controls.Add(this.textBoxSpreizungKV1);
+            this.groupBoxKV.Controls.Add(this.textBoxSpreizungKV2);
+            this.groupBoxKV.Controls.Add(this.textBoxSpreizungKV3);
             this.groupBoxKV.Location = new System.Drawing.Point(678, 30);
             this.groupBoxKV.Name = "groupBoxKV";
-            this.groupBoxKV.Size = new System.Drawing.Size(304, 132);
+            this.groupBoxKV.Size = new System.Drawing.Size(392, 132);
             this.groupBoxKV.TabIndex = 2;
             this.groupBoxKV.TabStop = false;
             this.groupBoxKV.Text = "Kompaktverteiler";
@@ -1587,6 +1599,54 @@ namespace Alterel.Gui.Forms
             this.checkBoxPumpeVorKV.TabIndex = 11;
             this.checkBoxPumpeVorKV.Text = "Pumpe vor Kompaktverteiler";
             // 
+            // label31
+            // 
+            this.label31.Location = new System.Drawing.Point(304, 12);
+            this.label31.Name = "label31";
+            this.label31.Size = new System.Drawing.Size(84, 18);
+            this.label31.TabIndex = 12;
+            this.label31.Text = "Spreizung [K]";
+            this.label31.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // textBoxSpreizungKV1
+            // 
+            this.textBoxSpreizungKV1.Fehlermeldung = null;
+            this.textBoxSpreizungKV1.Location = new System.Drawing.Point(304, 32);
+            this.textBoxSpreizungKV1.MaxValue = null;
+            this.textBoxSpreizungKV1.MinValue = null;
+            this.textBoxSpreizungKV1.Name = "textBoxSpreizungKV1";
+            this.textBoxSpreizungKV1.Nachkommastellen = 0;
+            this.textBoxSpreizungKV1.Size = new System.Drawing.Size(56, 20);
+            this.textBoxSpreizungKV1.TabIndex = 13;
+            this.textBoxSpreizungKV1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxSpreizungKV1.TextStandard = null;
+            // 
+            // textBoxSpreizungKV2
+            // 
+            this.textBoxSpreizungKV2.Fehlermeldung = null;
+            this.textBoxSpreizungKV2.Location = new System.Drawing.Point(304, 56);
+            this.textBoxSpreizungKV2.MaxValue = null;
+            this.textBoxSpreizungKV2.MinValue = null;
+            this.textBoxSpreizungKV2.Name = "textBoxSpreizungKV2";
+            this.textBoxSpreizungKV2.Nachkommastellen = 0;
+            this.textBoxSpreizungKV2.Size = new System.Drawing.Size(56, 20);
+            this.textBoxSpreizungKV2.TabIndex = 14;
+            this.textBoxSpreizungKV2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxSpreizungKV2.TextStandard = null;
+            // 
+            // textBoxSpreizungKV3
+            // 
+            this.textBoxSpreizungKV3.Fehlermeldung = null;
+            this.textBoxSpreizungKV3.Location = new System.Drawing.Point(304, 80);
+            this.textBoxSpreizungKV3.MaxValue = null;
+            this.textBoxSpreizungKV3.MinValue = null;
+            this.textBoxSpreizungKV3.Name = "textBoxSpreizungKV3";
+            this.textBoxSpreizungKV3.Nachkommastellen = 0;
+            this.textBoxSpreizungKV3.Size = new System.Drawing.Size(56, 20);
+            this.textBoxSpreizungKV3.TabIndex = 15;
+            this.textBoxSpreizungKV3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxSpreizungKV3.TextStandard = null;
+            // 
             // InlayNetzdaten
             // 
             this.Controls.Add(this.groupBoxKV);
@@ -1716,11 +1776,13 @@ namespace Alterel.Gui.Forms
 		/// <param name="e">Param. "EventArgs".</param>
 		private void textBoxFörderhöheKV1_DoubleClick(object sender, System.EventArgs e)
 		{
+            base.curProjekt.kompaktverteiler[0].spreizung = zuZahl(this.textBoxSpreizungKV1.Text);
             HilfsformularFörderhöhe hf = new HilfsformularFörderhöhe(base.curProjekt.kompaktverteiler[0]);
             hf.OnVChanged += new HilfsformularVorlage.VChanged(FörderhöheGeändertKV1);
             hf.Left = base.Parent.Parent.Left + (this.Width - hf.Width) / 2;
             hf.Top = base.Parent.Parent.Top + (this.Height - hf.Height) / 2;
-			hf.ShowDialog(this);
+			if (hf.ShowDialog(this) == DialogResult.OK)
+				this.textBoxSpreizungKV1.Text = base.curProjekt.kompaktverteiler[0].spreizung.ToString();
 		}
 
 		/// <summary>
@@ -1730,13 +1792,15 @@ namespace Alterel.Gui.Forms
 		/// <param name="e">Param. "EventArgs".</param>
 		private void textBoxFörderhöheKV2_DoubleClick(object sender, System.EventArgs e)
 		{
+            base.curProjekt.kompaktverteiler[1].spreizung = zuZahl(this.textBoxSpreizungKV2.Text);
             HilfsformularFörderhöhe hf = new HilfsformularFörderhöhe(base.curProjekt.kompaktverteiler[1]);
             hf.OnVChanged += new HilfsformularVorlage.VChanged(FörderhöheGeändertKV2);
             // The helper form is centred on this screen's size but placed relative to the
             // grandparent window's position.
             hf.Left = base.Parent.Parent.Left + (this.Width - hf.Width) / 2;
             hf.Top = base.Parent.Parent.Top + (this.Height - hf.Height) / 2;
-			hf.ShowDialog(this);
+			if (hf.ShowDialog(this) == DialogResult.OK)
+				this.textBoxSpreizungKV2.Text = base.curProjekt.kompaktverteiler[1].spreizung.ToString();
 		}
 
 		/// <summary>
@@ -1746,11 +1810,13 @@ namespace Alterel.Gui.Forms
 		/// <param name="e">Param. "EventArgs".</param>
 		private void textBoxFörderhöheKV3_DoubleClick(object sender, System.EventArgs e)
 		{
+            base.curProjekt.kompaktverteiler[2].spreizung = zuZahl(this.textBoxSpreizungKV3.Text);
             HilfsformularFörderhöhe hf = new HilfsformularFörderhöhe(base.curProjekt.kompaktverteiler[2]);
             hf.OnVChanged += new HilfsformularVorlage.VChanged(FörderhöheGeändertKV3);
             hf.Left = base.Parent.Parent.Left + (this.Width - hf.Width) / 2;
             hf.Top = base.Parent.Parent.Top + (this.Height - hf.Height) / 2;
-			hf.ShowDialog(this);
+			if (hf.ShowDialog(this) == DialogResult.OK)
+				this.textBoxSpreizungKV3.Text = base.curProjekt.kompaktverteiler[2].spreizung.ToString();
 		}
 
 		private void FörderhöheGeändertKV1(object sender, double dbl)
@@ -2002,18 +2068,21 @@ namespace Alterel.Gui.Forms
 			else kv[0].inaktiv = true;
 			kv[0].prozent = zuZahl(this.textBoxProzentKV1.Text);
 			kv[0].förderhöhe = zuZahl(this.textBoxFörderhöheKV1.Text);
+			kv[0].spreizung = zuZahl(this.textBoxSpreizungKV1.Text);
 
 			if (this.checkBoxAktivKV2.Checked)
 				kv[1].inaktiv = false;
 			else kv[1].inaktiv = true;
 			kv[1].prozent = zuZahl(this.textBoxProzentKV2.Text);
 			kv[1].förderhöhe = zuZahl(this.textBoxFörderhöheKV2.Text);
+			kv[1].spreizung = zuZahl(this.textBoxSpreizungKV2.Text);
 
 			if (this.checkBoxAktivKV3.Checked)
 				kv[2].inaktiv = false;
 			else kv[2].inaktiv = true;
 			kv[2].prozent = zuZahl(this.textBoxProzentKV3.Text);
 			kv[2].förderhöhe = zuZahl(this.textBoxFörderhöheKV3.Text);
+			kv[2].spreizung = zuZahl(this.textBoxSpreizungKV3.Text);
 
 			base.curProjekt.pumpeVorKV = this.checkBoxPumpeVorKV.Checked;
 			#endregion
@@ -2848,18 +2917,22 @@ namespace Alterel.Gui.Forms
 				this.textBoxProzentKV1.Text = kv[0].prozent.ToString();
 			if (!double.IsNaN(kv[0].förderhöhe))
 				this.textBoxFörderhöheKV1.Text = kv[0].förderhöhe.ToString();
+			// Without a stored spread the box proposes 30 K, the value Kompaktverteiler falls back to.
+			this.textBoxSpreizungKV1.Text = (double.IsNaN(kv[0].spreizung) ? 30 : kv[0].spreizung).ToString();
 
 			this.checkBoxAktivKV2.Checked = !kv[1].inaktiv;
 			if (!double.IsNaN(kv[1].prozent))
 				this.textBoxProzentKV2.Text = kv[1].prozent.ToString();
 			if (!double.IsNaN(kv[1].förderhöhe))
 				this.textBoxFörderhöheKV2.Text = kv[1].förderhöhe.ToString();
+			this.textBoxSpreizungKV2.Text = (double.IsNaN(kv[1].spreizung) ? 30 : kv[1].spreizung).ToString();
 
 			this.checkBoxAktivKV3.Checked = !kv[2].inaktiv;
 			if (!double.IsNaN(kv[2].prozent))
 				this.textBoxProzentKV3.Text = kv[2].prozent.ToString();
 			if (!double.IsNaN(kv[2].förderhöhe))
 				this.textBoxFörderhöheKV3.Text = kv[2].förderhöhe.ToString();
+			this.textBoxSpreizungKV3.Text = (double.IsNaN(kv[2].spreizung) ? 30 : kv[2].spreizung).ToString();
 
 			this.checkBoxPumpeVorKV.Checked = dest.pumpeVorKV;
 
