@@ -99,7 +99,6 @@ namespace Alterel.Gui.Forms
         private TextBoxNurKommazahl textBoxSummeMW;
         private Label label41;
 		private Boolean pumpeVorKV;
-		private bool stay = false;
 
 		public SubformularVerteilerstränge( Nongui.Projekt p, int nr, double l, Boolean pvk )
 		{					
@@ -1334,10 +1333,8 @@ namespace Alterel.Gui.Forms
 					if ( MessageBox.Show( this, "Die Summe der prozentualen Leistungsaufteilung ergibt nicht 100,0%! "
 						+ "Wollen Sie trotzdem fortfahren?", "Leistungsaufteilung", MessageBoxButtons.YesNo ) == DialogResult.No )
 					{
-						// Setting stay and returning before any field is written leaves the
-						// distributor object unchanged, so answering No discards nothing the user
-						// entered in the form.
-						stay = true;					
+						// Returning before any field is written leaves the distributor object
+						// unchanged, so answering No discards nothing the user entered in the form.
 						return;
 					}
 				}
@@ -1853,8 +1850,7 @@ namespace Alterel.Gui.Forms
 			{
 				// With two branches the other absolute value becomes the remainder of the total,
 				// for example 2.5 − 1.0 = 1.5 MW.
-				double restLeistung = Convert.ToDouble( textBoxLeistung.Text )
-					- Convert.ToDouble( textBoxAbsLeistungVS1.Text );
+				double restLeistung = leistung - Convert.ToDouble( textBoxAbsLeistungVS1.Text );
 				textBoxAbsLeistungVS2.Text = restLeistung.ToString();
 			}
 			#endregion
@@ -1921,8 +1917,7 @@ namespace Alterel.Gui.Forms
 			#region Rest für BS = 2
 			if ( comboBoxAnzahl.Text == "2" )
 			{
-				double restLeistung = Convert.ToDouble( textBoxLeistung.Text )
-					- Convert.ToDouble( textBoxAbsLeistungVS2.Text );
+				double restLeistung = leistung - Convert.ToDouble( textBoxAbsLeistungVS2.Text );
 				textBoxAbsLeistungVS1.Text = restLeistung.ToString();
 			}
 			#endregion
