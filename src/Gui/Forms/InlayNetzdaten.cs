@@ -3404,7 +3404,8 @@ namespace Alterel.Gui.Forms
 			{
                 curProjekt = base.curProjekt,
                 Size = base.Parent.Size,
-                Dock = DockStyle.Bottom
+                Dock = DockStyle.Bottom,
+                Titel = "Dateneingabe: Strangdruckverlust"
             };
 			this.Enabled = false;
             idv.OnListeGeändert += new InlayDruckverlust.ListeGeändert(this.listeGeändert);
