@@ -148,66 +148,22 @@ namespace Alterel.Nongui
                     wei += g;
                 }
 
-                // Extra cost for water treatment starts at 0, so the final sum stays valid when
-                // bwt is off.
+                // The extra cost for condensing technology starts at 0, so the final sum stays
+                // valid when bwt is off.
                 mehrkosten = 0;
                 if (bwt)
                 {
                     if (energie == Energie.KO || energie == Energie.EG || energie == Energie.HPeEG)
                     {
                         // A stored extra cost is used only for units 0 and 1 and for KO, EG or
-                        // HPeEG. Any other case keeps NaN and falls through to the table
-                        // calculation below.
+                        // HPeEG. Any other case keeps NaN and falls through to the table value.
                         if (nr == 0)
                             mehrkosten = MehrkostenWE1[energie];
                         if (nr == 1)
                             mehrkosten = MehrkostenWE2[energie];
                     }
-                    // The extra cost is the price with water treatment minus the price without it,
-                    // for the same output, scaled by the price factor. Example: 52,000 with and
-                    // 48,000 without at factor 1.1 gives 4,400.
                     if (double.IsNaN(mehrkosten))
-                    {
-                        double prozent = wärmeerzeuger[nr].prozent;
-                        if (reg)
-                            prozent = wärmeerzeuger[nr].prozentReg;
-                        // prozent is a percentage of total plant output. For example, 40 % of 500
-                        // kW gives 200 kW for this unit.
-                        double leistung = prozent * getGesamtanlagenleistung(false);
-                        leistung /= 100;
-
-                        bool mehrkessel = isMehrkessel(energie);
-                        double wertT = 0;
-                        mehrkosten = 0;
-
-                        if (energie == Energie.EG || energie == Energie.KO)
-                        {
-                            mehrkosten = Stammdaten.holeKostenWaermeerzeuger(abgasschalldämpfer, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, energie, true, mehrkessel);
-                            wertT = Stammdaten.holeKostenWaermeerzeuger(abgasschalldämpfer, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, energie, false, mehrkessel);
-                        }
-                        // Pellet units are priced without an exhaust silencer both with and
-                        // without water treatment, so the difference covers only the water
-                        // treatment.
-                        if (energie == Energie.HPe || (energie == Energie.HPeEG && wärmeerzeuger[nr].HPe) || (energie == Energie.HPeHEL && wärmeerzeuger[nr].HPe))
-                        {
-                            mehrkosten = Stammdaten.holeKostenWaermeerzeuger(false, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, energie, true, mehrkessel);
-                            wertT = Stammdaten.holeKostenWaermeerzeuger(false, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, energie, false, mehrkessel);
-                        }
-                        if (energie == Energie.HPeHEL && !wärmeerzeuger[nr].HPe)
-                        {
-                            mehrkosten = Stammdaten.holeKostenWaermeerzeuger(abgasschalldämpfer, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, Energie.HEL, true, mehrkessel);
-                            wertT = Stammdaten.holeKostenWaermeerzeuger(abgasschalldämpfer, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, Energie.HEL, false, mehrkessel);
-                        }
-                        if (energie == Energie.HPeEG && !wärmeerzeuger[nr].HPe)
-                        {
-                            mehrkosten = Stammdaten.holeKostenWaermeerzeuger(abgasschalldämpfer, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, Energie.EG, true, mehrkessel);
-                            wertT = Stammdaten.holeKostenWaermeerzeuger(abgasschalldämpfer, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, Energie.EG, false, mehrkessel);
-                        }
-                        // If none of the energy cases above matched, both values stay 0 and the
-                        // extra cost is 0.
-                        mehrkosten -= wertT;
-                        mehrkosten *= faktor;
-                    }
+                        mehrkosten = holeMehrkostenBrennwerttechnik(nr, energie);
                 }
                 // Table fallback for the boiler, used only when no supplied value exists for this
                 // unit.
@@ -272,8 +228,8 @@ namespace Alterel.Nongui
                         AS2 = false;
                     }
 
-                    // raus is always false here, so this is the table price without water
-                    // treatment. That cost is carried separately in mehrkosten.
+                    // raus is always false here, so this is the table price without condensing
+                    // technology. That cost is carried separately in mehrkosten.
                     wei = Stammdaten.holeKostenWaermeerzeuger(AS2, wärmeerzeuger[nr].elektrofilteranlage, schalldämmhaube, temp, energie, raus, mehrkessel);
 
                     if (!double.IsNaN(asKosten))
@@ -283,13 +239,66 @@ namespace Alterel.Nongui
                     wei *= faktor;
                 }
 
-                // Rounding is applied once to the sum of the boiler cost and the water-treatment
-                // extra cost. Each part is not rounded separately here.
+                // Rounding is applied once to the sum of the boiler cost and the extra cost for
+                // condensing technology. Each part is not rounded separately here.
                 if (rounding)
                     return Stammdaten.Aufrunden(wei + mehrkosten, 100);
                 else
                     return wei + mehrkosten;
             }
+        }
+
+        /// <summary>
+        /// Table extra cost of condensing technology for unit nr (0-based): the price with
+        /// condensing technology minus the price without it, for the same output, scaled by the
+        /// "We" price factor (1.0 if it is not set). Example: 52,000 with and 48,000 without at
+        /// factor 1.1 gives 4,400. holeKostenWärmeerzeuger uses it while no extra cost is entered
+        /// in MehrkostenWE1/WE2; the energy-carrier inlay proposes it.
+        /// </summary>
+        public double holeMehrkostenBrennwerttechnik(int nr, Energie energie)
+        {
+            bool reg = energie == Energie.HPe || energie == Energie.HPeEG || energie == Energie.HPeHEL;
+            double faktor = preisfaktoren.holeFaktor("We");
+            if (double.IsNaN(faktor))
+                faktor = 1.0;
+            double prozent = wärmeerzeuger[nr].prozent;
+            if (reg)
+                prozent = wärmeerzeuger[nr].prozentReg;
+            // prozent is a percentage of total plant output. For example, 40 % of 500 kW gives
+            // 200 kW for this unit.
+            double leistung = prozent * getGesamtanlagenleistung(false);
+            leistung /= 100;
+
+            bool mehrkessel = isMehrkessel(energie);
+            double wertT = 0;
+            double mehrkosten = 0;
+
+            if (energie == Energie.EG || energie == Energie.KO)
+            {
+                mehrkosten = Stammdaten.holeKostenWaermeerzeuger(abgasschalldämpfer, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, energie, true, mehrkessel);
+                wertT = Stammdaten.holeKostenWaermeerzeuger(abgasschalldämpfer, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, energie, false, mehrkessel);
+            }
+            // Pellet units are priced without an exhaust silencer both with and without
+            // condensing technology, so the difference covers only the condensing technology.
+            if (energie == Energie.HPe || (energie == Energie.HPeEG && wärmeerzeuger[nr].HPe) || (energie == Energie.HPeHEL && wärmeerzeuger[nr].HPe))
+            {
+                mehrkosten = Stammdaten.holeKostenWaermeerzeuger(false, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, energie, true, mehrkessel);
+                wertT = Stammdaten.holeKostenWaermeerzeuger(false, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, energie, false, mehrkessel);
+            }
+            if (energie == Energie.HPeHEL && !wärmeerzeuger[nr].HPe)
+            {
+                mehrkosten = Stammdaten.holeKostenWaermeerzeuger(abgasschalldämpfer, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, Energie.HEL, true, mehrkessel);
+                wertT = Stammdaten.holeKostenWaermeerzeuger(abgasschalldämpfer, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, Energie.HEL, false, mehrkessel);
+            }
+            if (energie == Energie.HPeEG && !wärmeerzeuger[nr].HPe)
+            {
+                mehrkosten = Stammdaten.holeKostenWaermeerzeuger(abgasschalldämpfer, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, Energie.EG, true, mehrkessel);
+                wertT = Stammdaten.holeKostenWaermeerzeuger(abgasschalldämpfer, wärmeerzeuger[nr].elektrofilteranlage, wärmeerzeuger[nr].schalldämmhaube, leistung, Energie.EG, false, mehrkessel);
+            }
+            // If none of the energy cases above matched, both values stay 0 and the extra cost is
+            // 0.
+            mehrkosten -= wertT;
+            return mehrkosten * faktor;
         }
 
         public double holeKapitaldienstPlanungWVN(bool MPL)
