@@ -167,6 +167,30 @@ namespace DiWaerme.Tests
             }
         }
 
+        /// <summary>
+        /// Mehrkosten Brennwerttechnik: der Dialog schlägt den Tabellenwert vor; ein für
+        /// Wärmeerzeuger 1 eingetragener Wert ersetzt ihn in den WEA-Investitionskosten der ZdvK
+        /// (Erdgas, Wärmeerzeuger 1 mit BWT). Die Kesselkosten sind auf 100 € aufgerundet.
+        /// </summary>
+        [Fact]
+        public void MehrkostenBrennwerttechnikErsetzenDenTabellenwert()
+        {
+            Projekt pr = fossilesProjekt();
+            pr.wärmeerzeuger[0].prozent = 100;
+            pr.wärmeerzeuger[0].BWT = true;
+            double vorher = pr.holeInvestitionskosten(Energie.EG, 2, false);
+
+            HilfsformularMehrkostenBrennwerttechnik h = new HilfsformularMehrkostenBrennwerttechnik(pr, Energie.EG);
+            TextBoxNurKommazahl we1 = feld<TextBoxNurKommazahl>(h, "textBoxWE1");
+            double vorschlag = Convert.ToDouble(we1.TextStandard);
+            Assert.Equal(pr.holeMehrkostenBrennwerttechnik(0, Energie.EG), vorschlag, 0);
+            we1.Text = "50000";
+            klick(h, "buttonOk_Click");
+
+            Assert.Equal(50000, pr.MehrkostenWE1[Energie.EG]);
+            Assert.InRange(pr.holeInvestitionskosten(Energie.EG, 2, false) - vorher, 50000 - vorschlag - 100, 50000 - vorschlag + 100);
+        }
+
         private static double produkt(string lagerung)
         {
             string[] teile = lagerung.Split('x');

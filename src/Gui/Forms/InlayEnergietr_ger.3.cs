@@ -832,6 +832,26 @@ namespace Alterel.Gui.Forms
             h.ShowDialog(this);
         }
 
+        private void buttonHELMehrkosten_Click(object sender, EventArgs e)
+        {
+            new HilfsformularMehrkostenBrennwerttechnik(curProjekt, Energie.HEL).ShowDialog(this);
+        }
+
+        private void buttonEGMehrkosten_Click(object sender, EventArgs e)
+        {
+            new HilfsformularMehrkostenBrennwerttechnik(curProjekt, Energie.EG).ShowDialog(this);
+        }
+
+        private void buttonKOMehrkosten_Click(object sender, EventArgs e)
+        {
+            new HilfsformularMehrkostenBrennwerttechnik(curProjekt, Energie.KO).ShowDialog(this);
+        }
+
+        private void buttonHPeEGMehrkosten_Click(object sender, EventArgs e)
+        {
+            new HilfsformularMehrkostenBrennwerttechnik(curProjekt, Energie.HPeEG).ShowDialog(this);
+        }
+
         private void comboBoxWTAnzahl_SelectedIndexChanged(object sender, EventArgs e)
         {
             // SelectedItem must be set, and both the text and the standard of the HZ field must

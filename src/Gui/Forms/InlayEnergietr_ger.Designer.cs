@@ -747,6 +747,7 @@ namespace Alterel.Gui.Forms
             this.buttonHELMehrkosten.Size = new System.Drawing.Size(210, 22);
             this.buttonHELMehrkosten.TabIndex = 19;
             this.buttonHELMehrkosten.Text = "Mehrkosten Brennwerttechnik";
+            this.buttonHELMehrkosten.Click += new System.EventHandler(this.buttonHELMehrkosten_Click);
             // 
             // radioButtonHELOberirdisch
             // 
@@ -1369,6 +1370,7 @@ namespace Alterel.Gui.Forms
             this.buttonEGMehrkosten.Size = new System.Drawing.Size(210, 22);
             this.buttonEGMehrkosten.TabIndex = 74;
             this.buttonEGMehrkosten.Text = "Mehrkosten Brennwerttechnik";
+            this.buttonEGMehrkosten.Click += new System.EventHandler(this.buttonEGMehrkosten_Click);
             // 
             // label39
             // 
@@ -2218,6 +2220,7 @@ namespace Alterel.Gui.Forms
             this.buttonKOMehrkosten.Size = new System.Drawing.Size(210, 22);
             this.buttonKOMehrkosten.TabIndex = 148;
             this.buttonKOMehrkosten.Text = "Mehrkosten Brennwerttechnik";
+            this.buttonKOMehrkosten.Click += new System.EventHandler(this.buttonKOMehrkosten_Click);
             // 
             // label82
             // 
@@ -6074,6 +6077,7 @@ namespace Alterel.Gui.Forms
             this.buttonHPeEGMehrkosten.Size = new System.Drawing.Size(210, 22);
             this.buttonHPeEGMehrkosten.TabIndex = 482;
             this.buttonHPeEGMehrkosten.Text = "Mehrkosten Brennwerttechnik";
+            this.buttonHPeEGMehrkosten.Click += new System.EventHandler(this.buttonHPeEGMehrkosten_Click);
             // 
             // tabPageHPeEG
             // 
