@@ -154,7 +154,9 @@ namespace Alterel.Berichte
                 else
                     UltimateBericht.startPage = UltimateBericht.endPage = 0;
                 // The document's page handler must read startPage/endPage during this call, so
-                // they are set beforehand.
+                // they are set beforehand. Mono's preview leaves its own controller on the shared
+                // document; a fresh standard one sends the job to the printer.
+                this.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
                 this.Document.Print();
             }
             // This reset runs even after Cancel. It only touches this local dialog's settings,
@@ -179,6 +181,10 @@ namespace Alterel.Berichte
         /// </summary>
         private void MyPrintDialog_Load(object sender, EventArgs e)
         {
+            // All report dialogs share one document. Mono's preview keeps a controller that is
+            // already a PrintControllerWithStatusDialog, even one an earlier preview left behind,
+            // and would draw into that preview; a fresh standard controller makes it wrap its own.
+            this.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
             // Reports exported to Word. They get the export button enabled and relabelled "Word";
             // this list must match the "DOC" branch in ExcelAnsicht.
             List<string> stringList = new List<string>()
