@@ -71,6 +71,20 @@ namespace Alterel.Berichte
           int charFrom,
           int charTo)
         {
+            // Without user32/gdi32 (Mono) the box's plain text from charFrom is laid out in its
+            // font in the same inset area instead: only whole lines that fit, returning the first
+            // character that did not fit, as EM_FORMATRANGE does.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                System.Drawing.RectangleF area = System.Drawing.RectangleF.FromLTRB(targetArea.Left + fmm, targetArea.Top + fmm, targetArea.Right - fmm, targetArea.Bottom - fmm);
+                string text = this.Text.Substring(charFrom, charTo - charFrom);
+                System.Drawing.StringFormat format = new System.Drawing.StringFormat(System.Drawing.StringFormatFlags.LineLimit);
+                int chars, lines;
+                e.Graphics.MeasureString(text, this.Font, area.Size, format, out chars, out lines);
+                if (!measureOnly)
+                    e.Graphics.DrawString(text.Substring(0, chars), this.Font, System.Drawing.Brushes.Black, area, format);
+                return charFrom + chars;
+            }
             PrintableRichTextBox.STRUCT_CHARRANGE structCharrange;
             structCharrange.cpMin = charFrom;
             structCharrange.cpMax = charTo;
@@ -89,10 +103,6 @@ namespace Alterel.Berichte
             this.BackColor = System.Drawing.Color.Green;
             System.Drawing.Graphics graphics = e.Graphics;
             nint hdc = graphics.GetHdc();
-            // Ohne user32/gdi32 (Mono) werfen die Aufrufe unten; der Gerätekontext wird trotzdem
-            // freigegeben, sonst bricht der Finalizer des Graphics-Objekts das Programm ab.
-            try
-            {
             // Mode 1 is TRANSPARENT, so text is drawn without filling its background over the
             // page.
             PrintableRichTextBox.SetBkMode(hdc, 1);
@@ -115,12 +125,8 @@ namespace Alterel.Berichte
             // sent right after each call here, and again in FormatRangeDone.
             PrintableRichTextBox.SendMessage(this.Handle, EM_FORMATRANGE, num, zero);
             Marshal.FreeCoTaskMem(allocated);
+            graphics.ReleaseHdc(hdc);
             return result;
-            }
-            finally
-            {
-                graphics.ReleaseHdc(hdc);
-            }
         }
 
         /// <summary>

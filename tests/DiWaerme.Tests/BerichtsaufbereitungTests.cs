@@ -11,8 +11,7 @@ namespace DiWaerme.Tests
     /// <summary>
     /// Erläuterungsbericht und Begründungstexte (FormBerichtsaufbereitung) aus der Auswahl:
     /// Textbaustein des Energieträgers, bearbeiteter Text im Projekt, RTF- und DOC-Export.
-    /// Unter Mono druckt PrintableRichTextBox nicht (user32/gdi32): die Vorschau des
-    /// Erläuterungsberichts meldet den Fehler, ihr Word-Knopf schreibt die RTF-Datei trotzdem.
+    /// Unter Mono setzt PrintableRichTextBox die Absätze ohne user32/gdi32 als reinen Text.
     /// </summary>
     public class BerichtsaufbereitungTests : IDisposable
     {
@@ -53,11 +52,15 @@ namespace DiWaerme.Tests
                 Textpaar w1 = Textpaar(f, "WEA_EG_421M_W1");
                 gezeigt = w1.textBox1.Text;
                 w1.textBox1.Text = "Zwei Brennwertkessel in Kaskade, Nr. 4711";
-                // Vorschau (Mono: Fehlermeldung des Drucks) und Word-Export als RTF.
+                // Vorschau und Word-Export als RTF.
                 Berichtsumgebung.Klick(f, "buttonDrucken_Click");
                 Berichtsumgebung.Feld<Button>(f, "buttonOk").PerformClick();
             });
 
+            // FormatRange gibt je Absatz das erste nicht gesetzte Zeichen zurück: die Vorschau
+            // verteilt die Absätze ohne Fehlermeldung auf mehrere Seiten.
+            Assert.Empty(u.meldungen);
+            Assert.True(u.seiten.Single() > 1);
             // Der Baustein für Erdgas, nicht der für Heizöl.
             Assert.Contains("Gas-Brennwertkessel", gezeigt);
             Assert.Equal("ErläuterungsberichtWEA", UltimateBericht.bericht);
