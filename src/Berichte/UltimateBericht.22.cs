@@ -120,9 +120,9 @@ namespace Alterel.Berichte
             rectf.Height -= h;
 
             protokollAbschnitt("1", "Bemessung");
-            protokollZeile("", "Gesamtanlagenleistung", "Q{Anl}", pr.getGesamtanlagenleistung(true), pr.getGesamtanlagenleistung(false), "kW");
+            protokollZeile("", "Gesamtanlagenleistung", "Q{Anl}", pr.getGesamtanlagenleistung(true), pr.getGesamtanlagenleistung(false), "MW");
             for (int i = 0; i < pr.AnzahlWE && i < 3; i++)
-                protokollZeile("", "Leistung Wärmeerzeuger " + (i + 1), "Q{WE" + (i + 1) + "}", pr.getLeistungWE(i, energie, true), pr.getLeistungWE(i, energie, false), "kW");
+                protokollZeile("", "Leistung Wärmeerzeuger " + (i + 1), "Q{WE" + (i + 1) + "}", pr.getLeistungWE(i, energie, true), pr.getLeistungWE(i, energie, false), "MW");
             protokollZeile("", "Lagerkapazität", "V{Lag}", pr.getLagerkapazität(energie, true), pr.getLagerkapazität(energie, false), "m³");
             protokollAbschnitt("2", "Investitionskosten K(Inv)");
             protokollZeile("", "Baukonstruktion", "K(300)", pr.holeKostenBaukonstruktion(energie, true), pr.holeKostenBaukonstruktion(energie, false), "€");
