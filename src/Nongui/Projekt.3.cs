@@ -339,7 +339,7 @@ namespace Alterel.Nongui {
           }
 
           // Datenpunkte für Heizöl-Heizung.
-          if (energie == Energie.NONE || energie == Energie.HPeHEL) {
+          if (energie == Energie.HEL || energie == Energie.HPeHEL) {
             if (leistung <= Stammdaten.getMaxF4()) {
               datenpunkte = Convert.ToInt16(Stammdaten.getInstance().getValue("Dp019L", "F4", bedeutung));
             } else {
@@ -1064,7 +1064,7 @@ namespace Alterel.Nongui {
             if (energie == Energie.HPeHEL && energieTeil == Energie.NONE)
                 return this.getLagerbehälter(energie, HPEvorgabe, energieTeil);
 
-            else if (energie == Energie.NONE)
+            else if (energie == Energie.HEL)
                 return this.getLagerbehälter(energie, HELvorgabe);
             else
                 if (energie == Energie.KHEL || energie == Energie.KO)
@@ -1126,7 +1126,7 @@ namespace Alterel.Nongui {
                     }
                 }
             }
-            if (energie == Energie.NONE)
+            if (energie == Energie.HEL)
             {
                 try
                 {
