@@ -354,6 +354,7 @@ namespace Alterel.Nongui
             switch (n)
             {
                 case "instandhaltungWEA": return Stammdaten.getVorschlagswert("standardInstandhaltungWEA");
+                case "instandhaltungWH": return Stammdaten.getVorschlagswert("standardInstandhaltungWH");
                 case "hilfsenergiekosten": return Stammdaten.getVorschlagswert("standardHilfsenergiekosten");
                 case "zinssatz": return Stammdaten.getVorschlagswert("standardZinssatz");
                 case "220": return Stammdaten.getVorschlagswert("nutzungsdauer220"); // Nutzungsdauer
