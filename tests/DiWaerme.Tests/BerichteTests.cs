@@ -230,6 +230,47 @@ namespace DiWaerme.Tests
             Assert.Contains("<td class=\"xl24\" style=\"text-align: right\">0,80</td>", xls);
             Assert.Matches(@"\.xl24\s*\{mso-number-format:Standard;\}", xls);
             Assert.Matches("<td class=\"xl25\" style=\"text-align: right\">[0-9.]+</td>", xls);
+            // Jahreskosten der WH (letzte Spalte der Zeile 5) mit dem Instandhaltungsfaktor der Stammdaten.
+            Assert.Matches("right\">[0-9.]+</td></tr><tr><td>6</td>", xls);
+        }
+
+        [Fact]
+        public void BerechnungsprotokollWEA_LeistungenInMW()
+        {
+            u = new Berichtsumgebung(Berichtsumgebung.TestProjekt());
+            u.Knopf("buttonBerechnungsprotokollWEA_Click", f =>
+            {
+                Berichtsumgebung.Wähle(f, "listViewSeiten", "Heizöl");
+                Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+            });
+
+            Assert.Empty(u.meldungen);
+            Assert.Matches("Gesamtanlagenleistung</td>((?!</tr>).)*<b>0,80</b></td><td >MW</td></tr>", u.Text(0));
+            Assert.Matches("Leistung W&auml;rmeerzeuger 1</td>((?!</tr>).)*<b>0,80</b></td><td >MW</td></tr>", u.Text(0));
+        }
+
+        /// <summary>
+        /// Heizöl mit zwei Wärmeerzeugern: Feuerung und Lagerbehälter zählen ihre Datenpunkte aus
+        /// Dp019L, statt die Marke int.MinValue in die Summe zu tragen.
+        /// </summary>
+        [Fact]
+        public void Datenpunktanzahl_HeizölMitZweiWärmeerzeugern()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.liegenschaft.bva = 1800;
+            p.liegenschaft.fV = 1;
+            p.AnzahlWE = 2;
+            p.wärmeerzeuger[0].prozent = 60;
+            p.wärmeerzeuger[1].prozent = 40;
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonDatenpunktanzahl_Click", f =>
+            {
+                Berichtsumgebung.Wähle(f, "listViewSeiten", "Heizöl");
+                Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+            });
+
+            Assert.Empty(u.meldungen);
+            Assert.Matches("<tr><td>WEA</td><td>([1-9][0-9]*)</td><td>\\1</td>", u.Text(0));
         }
 
         [Fact]
