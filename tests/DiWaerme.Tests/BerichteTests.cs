@@ -235,9 +235,12 @@ namespace DiWaerme.Tests
         }
 
         [Fact]
-        public void BerechnungsprotokollWEA_LeistungenInMW()
+        public void BerechnungsprotokollWEA_LeistungenInMWBrennstoffkostenInEuro()
         {
-            u = new Berichtsumgebung(Berichtsumgebung.TestProjekt());
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.liegenschaft.bva = 1800;
+            p.liegenschaft.fV = 1;
+            u = new Berichtsumgebung(p);
             u.Knopf("buttonBerechnungsprotokollWEA_Click", f =>
             {
                 Berichtsumgebung.Wähle(f, "listViewSeiten", "Heizöl");
@@ -247,6 +250,8 @@ namespace DiWaerme.Tests
             Assert.Empty(u.meldungen);
             Assert.Matches("Gesamtanlagenleistung</td>((?!</tr>).)*<b>0,80</b></td><td >MW</td></tr>", u.Text(0));
             Assert.Matches("Leistung W&auml;rmeerzeuger 1</td>((?!</tr>).)*<b>0,80</b></td><td >MW</td></tr>", u.Text(0));
+            // Heizöl in m³ (MWh / kWh/l) zum Preis in €/m³: für 0,8 MW ein sechsstelliger Betrag.
+            Assert.Matches("Brennstoffkosten</td>((?!</tr>).)*<b>\\d{3}\\.\\d{3},00</b></td><td >&euro;/a</td></tr>", u.Text(0));
         }
 
         /// <summary>

@@ -639,7 +639,7 @@ namespace Alterel.Gui.Forms
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(62, 20);
             this.label5.TabIndex = 9;
-            this.label5.Text = "€/l";
+            this.label5.Text = "€/m³";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label6
@@ -1026,7 +1026,7 @@ namespace Alterel.Gui.Forms
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(62, 20);
             this.label24.TabIndex = 46;
-            this.label24.Text = "€/l";
+            this.label24.Text = "€/m³";
             this.label24.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // tabPageHEL
@@ -1986,7 +1986,7 @@ namespace Alterel.Gui.Forms
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(62, 20);
             this.label71.TabIndex = 125;
-            this.label71.Text = "€/l";
+            this.label71.Text = "€/m³";
             this.label71.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label72
@@ -4747,7 +4747,7 @@ namespace Alterel.Gui.Forms
             this.label199.Name = "label199";
             this.label199.Size = new System.Drawing.Size(62, 20);
             this.label199.TabIndex = 365;
-            this.label199.Text = "€/l";
+            this.label199.Text = "€/m³";
             this.label199.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label200
