@@ -18,12 +18,15 @@ namespace DiWaerme.Tests
         private const BindingFlags Privat = BindingFlags.Instance | BindingFlags.NonPublic;
         private readonly string ordner = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
         private readonly Form1 hauptfenster;
+        // Die Registry gehört dem Benutzer: der zuletzt benutzte Ordner wird nach dem Test zurückgesetzt.
+        private readonly string lastPathVorher;
 
         public StartTests()
         {
             Umgebung.Einrichten();
             Directory.CreateDirectory(ordner);
             hauptfenster = new Form1();
+            lastPathVorher = hauptfenster.getLastPath();
             hauptfenster.setLastPath(ordner);
             // Der Start prüft Stamm- und Textbausteindaten; eine Fehlermeldung dabei wird
             // geschlossen und lässt den Test scheitern.
@@ -38,6 +41,7 @@ namespace DiWaerme.Tests
                 f.projekt.beenden();
                 f.Dispose();
             }
+            hauptfenster.setLastPath(lastPathVorher);
             hauptfenster.Dispose();
             Directory.Delete(ordner, true);
         }
