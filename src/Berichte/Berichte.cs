@@ -60,9 +60,9 @@ namespace Alterel.Berichte
                     spalten[n] = Energie.EG;
                     n++;
                 }
-                // The combined gas/oil column appears only from the minimum total plant output in
-                // the master data upwards.
-                if (!pr.KOignore && (curProjekt.getGesamtanlagenleistung() >= Stammdaten.getVorschlagswert("minGesamtanlagenleistung")))
+                // The combined gas/oil column appears only from 1 MW total plant output upwards,
+                // as in the preview.
+                if (!pr.KOignore && (curProjekt.getGesamtanlagenleistung() >= 1))
                 {
                     sw.Write("<td>Erdgas/HEL</td>");
                     indexKO = n;
@@ -478,7 +478,7 @@ namespace Alterel.Berichte
                 sw.Write(zahl(pr.getGesamtanlagenleistung(), 3, 0, 1));
             }
             sw.WriteLine("</tr>");
-            sw.Write("<tr><td style=\"text-align: left\">2</td><td colspan=\"3\">Jahresvolllaststunden</td><td>bva</td><td>MW</td>");
+            sw.Write("<tr><td style=\"text-align: left\">2</td><td colspan=\"3\">Jahresvolllaststunden</td><td>bva</td><td>h/a</td>");
             for (int i = 0; i < n; i++)
             {
                 sw.Write(zahl(pr.liegenschaft.bva, 1, 0, 1));
@@ -649,7 +649,7 @@ namespace Alterel.Berichte
                     preis = curProjekt.@get("Arbeitspreis", Energie.FW);
                     if (Double.IsNaN(preis))
                     {
-                        preis = curProjekt.getWertebereich("Arbeitspreis")[1];
+                        preis = curProjekt.getWertebereich("ArbeitspreisFW")[1];
                     }
                     sw.WriteLine(Stammdaten.toHTML("<td style=\"text-align: right\">" + preis.ToString("#,##0.00 €/MWh") + "</td>"));
                 }

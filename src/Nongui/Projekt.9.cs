@@ -309,7 +309,7 @@ namespace Alterel.Nongui
             {
                 // The combined-heat-and-power heat quantity is subtracted before dividing, so only
                 // the remaining heat needs fuel.
-                re = (liegenschaft.QWa - getBHKWJahreswärmemenge()) / (heizwert[Energie.KHEL] * KO1ohne);
+                re = (getJahreswärmebedarf() - getBHKWJahreswärmemenge()) / (heizwert[Energie.KHEL] * KO1ohne);
             }
 
             return re;

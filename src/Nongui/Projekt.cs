@@ -47,8 +47,8 @@ namespace Alterel.Nongui
 		public bool HPeIgnore;
 		public bool HPeHELignore;
 		public bool HPeEGignore;
-		private double EGqhd;
-		private double KO2qhd;
+		private double EGqhd = double.NaN;
+		private double KO2qhd = double.NaN;
 		/// <summary>
 		/// Hartkodierte Eigenschaft: Soll Fernwärmeanschluss "durchgereicht" werden?
 		/// </summary>

@@ -399,7 +399,7 @@ namespace Alterel.Nongui
 
         public static ArrayList getLagerungen(bool oberirdisch)
         {
-            // Die Heizöllagerbehälter "Anzahl x Liter" in aufsteigender Größe: Lb1 oberirdisch, Lb2 unterirdisch.
+            // Die Heizöllagerbehälter "Anzahl x Inhalt in m³" in aufsteigender Größe: Lb1 oberirdisch, Lb2 unterirdisch.
             return tabellenschlüssel(oberirdisch ? "Lb1" : "Lb2", "reihe");
         }
 
@@ -423,9 +423,11 @@ namespace Alterel.Nongui
                 g2 = tabellenzahl(w.SelectSingleNode("max").InnerText);
                 return tabellenzahl(w.SelectSingleNode("standard").InnerText);
             }
-            g1 = eintragswert(bereichseintrag(tabelle, "spalte", "Min", "reihe", leistung));
+            // Aufrufer dürfen g1 und g2 auf dieselbe Variable legen: der Mindestwert wird zuletzt gesetzt.
+            double min = eintragswert(bereichseintrag(tabelle, "spalte", "Min", "reihe", leistung));
             g2 = eintragswert(bereichseintrag(tabelle, "spalte", "Max", "reihe", leistung));
-            return g1;
+            g1 = min;
+            return min;
         }
 
         public static double getMaxF4()

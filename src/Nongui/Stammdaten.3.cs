@@ -136,7 +136,7 @@ namespace Alterel.Nongui
 
         public static double holeKostenLagerbehälter(string typ, bool oberirdisch)
         {
-            // Heizöllagerbehälter "Anzahl x Liter": Lb1 oberirdisch, Lb2 unterirdisch.
+            // Heizöllagerbehälter "Anzahl x Inhalt in m³": Lb1 oberirdisch, Lb2 unterirdisch.
             return eintragswert(tabelleneintrag(oberirdisch ? "Lb1" : "Lb2", typ, "Kosten"));
         }
 

@@ -278,6 +278,34 @@ namespace DiWaerme.Tests
             Assert.Matches("<tr><td>WEA</td><td>([1-9][0-9]*)</td><td>\\1</td>", u.Text(0));
         }
 
+        /// <summary>
+        /// Auswerteblatt WEA ab 1 MW mit der Spalte Erdgas/HEL: ohne eingegebenes Q(Wa) findet
+        /// auch der Zweistoffbetrieb seinen Heizöllagerbehälter, so dass weder Datenpunkte noch
+        /// Kosten die Marke int.MinValue tragen.
+        /// </summary>
+        [Fact]
+        public void AuswerteblattWEA_ZweistoffspalteMitLagerbehälter()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.liegenschaft.QN = 1.2;
+            p.liegenschaft.bva = 1800;
+            p.liegenschaft.fV = 1;
+            p.KOignore = false;
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonAuswerteblattWEA_Click", f =>
+            {
+                Berichtsumgebung.Wähle(f, "listViewSeiten", "fossil");
+                Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+            });
+
+            Assert.Empty(u.meldungen);
+            string xls = u.Text(0);
+            Assert.Contains("<td>Erdgas/HEL</td>", xls);
+            Assert.Contains("<td>" + p.getLagerbehälter(Energie.KO) + "</td>", xls.Replace("<td style=\"text-align: right\">", "<td>"));
+            Assert.DoesNotMatch(">-[0-9]", xls);
+            Assert.Contains("<td>bva</td><td>h/a</td>", xls);
+        }
+
         [Fact]
         public void WHÜbersicht_SeitenzählungUndZeileJeHausstation()
         {

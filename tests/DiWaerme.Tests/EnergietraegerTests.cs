@@ -47,7 +47,7 @@ namespace DiWaerme.Tests
             Directory.Delete(ordner, true);
         }
 
-        /// <summary>Ein fossiles Projekt: 1,32 MW Anlagenleistung, 200.000 kWh/a Jahreswärmebedarf, ein Wärmeerzeuger.</summary>
+        /// <summary>Ein fossiles Projekt: 1,32 MW Anlagenleistung, 2.000 MWh/a Jahreswärmebedarf, ein Wärmeerzeuger.</summary>
         private static Projekt fossilesProjekt()
         {
             Projekt pr = new Projekt();
@@ -59,7 +59,7 @@ namespace DiWaerme.Tests
             pr.verlustfaktorEingabe = true;
             pr.liegenschaft.f1 = 1.1;
             pr.liegenschaft.eingabe = 2;
-            pr.liegenschaft.QWa = 200000;
+            pr.liegenschaft.QWa = 2000;
             pr.anzahlWE = 1;
             pr.anzahlWEReg = 0;
             pr.wärmeerzeuger[0] = new Wärmeerzeuger();
@@ -165,6 +165,32 @@ namespace DiWaerme.Tests
                 Assert.Equal(erwartet, behälter.Text);
                 Assert.Equal(Math.Round(produkt(erwartet) / verbrauch * 100).ToString("#,##0"), berechnung.Text);
             }
+            // Mit der vorgeschlagenen Vorgabe wählen die Berichte denselben Behälter wie die Maske.
+            vorgabe.Text = vorgabe.TextStandard;
+            aufruf(inlay, "calc");
+            klick(inlay, "buttonOk_Click");
+            Assert.Equal(behälter.Text, pr.getLagerbehälter(Energie.HEL));
+        }
+
+        /// <summary>
+        /// Ein neues Projekt: Q(h,d) folgt nach dem OK der Rechnung (weder 0 noch ein fester
+        /// Vorschlag); der Fernwärme-Arbeitspreis in €/MWh gibt Arbeitskosten in der Größe derer
+        /// für Erdgas.
+        /// </summary>
+        [Fact]
+        public void NeuesProjekt_QhdFolgtDerRechnungFernwärmeInEuroJeMWh()
+        {
+            Projekt neu = fossilesProjekt();
+            neu.wärmeerzeuger[0].prozent = neu.wärmeerzeuger[0].anteil = 100;
+            InlayEnergieträger inlay = öffne(neu);
+            Projekt pr = fenster.projekt;
+            klick(inlay, "buttonOk_Click");
+
+            double qhd = pr.getWeLeistung(false) / Stammdaten.getVorschlagswert("standardMaxKesselwirkungsgrad")
+                * pr.EGbrennwert / pr.heizwert[Energie.EG] * Stammdaten.getVorschlagswert("standardKesselvolllaststunden") * 1000;
+            Assert.Equal(qhd, pr.EGQhd, 2);
+            Assert.Equal(qhd, pr.KO2Qhd, 2);
+            Assert.InRange(pr.holeArbeitskosten(Energie.FW, 1) / pr.holeArbeitskosten(Energie.EG, 1), 0.5, 2);
         }
 
         /// <summary>

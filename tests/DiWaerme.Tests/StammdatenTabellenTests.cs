@@ -111,11 +111,13 @@ namespace DiWaerme.Tests
             double g1, g2;
             Assert.Equal(40, Stammdaten.getLagerVorgabe(0.8, Energie.HEL, out g1, out g2));
             Assert.Equal(80, g2);
+            // Projekt.getLagerVorgabe legt beide Grenzen in eine Variable und erwartet den Mindestwert.
+            Assert.Equal(40, Stammdaten.getLagerVorgabe(0.8, Energie.HEL, out g1, out g1));
             Assert.Equal(25, Stammdaten.getLagerVorgabe(0.8, Energie.HPe, out g1, out g2));
             Assert.Equal(15, g1);
             Assert.True(Double.IsNaN(Stammdaten.getLagerVorgabe(1000, Energie.HPe, out g1, out g2)));
-            Assert.Equal("1x1000", Stammdaten.getLagerungen(true)[0]);
-            Assert.Equal("1x3000", Stammdaten.getLagerungen(false)[0]);
+            Assert.Equal("1x5", Stammdaten.getLagerungen(true)[0]);
+            Assert.Equal("1x5", Stammdaten.getLagerungen(false)[0]);
 
             Assert.Equal(8, Stammdaten.getSchneckensystemVorgabe(Lager.VWLager, 30));
             Assert.True(Double.IsNaN(Stammdaten.getSchneckensystemVorgabe(Lager.VWLager, 1 + Stammdaten.getMaxLagervolumen(Lager.VWLager))));
@@ -150,8 +152,8 @@ namespace DiWaerme.Tests
             Assert.True(Double.IsNaN(Stammdaten.holeKostenPGA(0.8, Energie.EG, 2)));
             Assert.Equal(0, Stammdaten.holeKostenPGA(0.2, Energie.HPe, 3));
             Assert.True(Stammdaten.holeKostenPGA(0.8, Energie.HPeHEL, 3) > 0);
-            Assert.Equal(2100, Stammdaten.holeKostenLagerbehälter("2x1000", true));
-            Assert.True(Double.IsNaN(Stammdaten.holeKostenLagerbehälter("2x1000", false)));
+            Assert.Equal(17000, Stammdaten.holeKostenLagerbehälter("2x10", true));
+            Assert.True(Double.IsNaN(Stammdaten.holeKostenLagerbehälter("2x10", false)));
             Assert.Equal(12 * 1300, Stammdaten.holeKostenSchornsteinanlage(2, 12, 0.8));
             Assert.True(Double.IsNaN(Stammdaten.holeKostenSchornsteinanlage(2, int.MinValue, 0.8)));
             Assert.True(Double.IsNaN(Stammdaten.holeKostenWärmeübergabestation(21, "WSD-A", false, false)));

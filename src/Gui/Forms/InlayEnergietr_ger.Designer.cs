@@ -846,7 +846,7 @@ namespace Alterel.Gui.Forms
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(42, 20);
             this.label13.TabIndex = 29;
-            this.label13.Text = "l";
+            this.label13.Text = "m³";
             this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label14
@@ -917,7 +917,7 @@ namespace Alterel.Gui.Forms
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(42, 20);
             this.label17.TabIndex = 36;
-            this.label17.Text = "l";
+            this.label17.Text = "m³";
             this.label17.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label18
@@ -1465,7 +1465,7 @@ namespace Alterel.Gui.Forms
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(62, 20);
             this.label44.TabIndex = 83;
-            this.label44.Text = "€/kW";
+            this.label44.Text = "€/(kWh/d)";
             this.label44.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label45
@@ -1498,7 +1498,7 @@ namespace Alterel.Gui.Forms
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(62, 20);
             this.label46.TabIndex = 86;
-            this.label46.Text = "kW";
+            this.label46.Text = "kWh/d";
             this.label46.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label47
@@ -2130,7 +2130,7 @@ namespace Alterel.Gui.Forms
             this.label77.Name = "label77";
             this.label77.Size = new System.Drawing.Size(42, 20);
             this.label77.TabIndex = 139;
-            this.label77.Text = "l";
+            this.label77.Text = "m³";
             this.label77.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label78
@@ -2201,7 +2201,7 @@ namespace Alterel.Gui.Forms
             this.label81.Name = "label81";
             this.label81.Size = new System.Drawing.Size(42, 20);
             this.label81.TabIndex = 146;
-            this.label81.Text = "l";
+            this.label81.Text = "m³";
             this.label81.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // buttonKOBetriebskosten
@@ -2545,7 +2545,7 @@ namespace Alterel.Gui.Forms
             this.label100.Name = "label100";
             this.label100.Size = new System.Drawing.Size(62, 20);
             this.label100.TabIndex = 178;
-            this.label100.Text = "€/kW";
+            this.label100.Text = "€/(kWh/d)";
             this.label100.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label101
@@ -2578,7 +2578,7 @@ namespace Alterel.Gui.Forms
             this.label102.Name = "label102";
             this.label102.Size = new System.Drawing.Size(62, 20);
             this.label102.TabIndex = 181;
-            this.label102.Text = "kW";
+            this.label102.Text = "kWh/d";
             this.label102.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label103
@@ -3102,7 +3102,7 @@ namespace Alterel.Gui.Forms
             this.textBoxFWArbeitspreis.Location = new System.Drawing.Point(704, 8);
             this.textBoxFWArbeitspreis.MaxValue = null;
             this.textBoxFWArbeitspreis.MinValue = null;
-            this.textBoxFWArbeitspreis.Nachkommastellen = 4;
+            this.textBoxFWArbeitspreis.Nachkommastellen = 2;
             this.textBoxFWArbeitspreis.Name = "textBoxFWArbeitspreis";
             this.textBoxFWArbeitspreis.Size = new System.Drawing.Size(80, 20);
             this.textBoxFWArbeitspreis.TabIndex = 222;
@@ -3116,7 +3116,7 @@ namespace Alterel.Gui.Forms
             this.label122.Name = "label122";
             this.label122.Size = new System.Drawing.Size(62, 20);
             this.label122.TabIndex = 223;
-            this.label122.Text = "€/kWh";
+            this.label122.Text = "€/MWh";
             this.label122.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label123
@@ -4890,7 +4890,7 @@ namespace Alterel.Gui.Forms
             this.label205.Name = "label205";
             this.label205.Size = new System.Drawing.Size(42, 20);
             this.label205.TabIndex = 379;
-            this.label205.Text = "l";
+            this.label205.Text = "m³";
             this.label205.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label206
@@ -5860,7 +5860,7 @@ namespace Alterel.Gui.Forms
             this.label250.Name = "label250";
             this.label250.Size = new System.Drawing.Size(62, 20);
             this.label250.TabIndex = 462;
-            this.label250.Text = "€/kW";
+            this.label250.Text = "€/(kWh/d)";
             this.label250.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label251
@@ -5892,7 +5892,7 @@ namespace Alterel.Gui.Forms
             this.label252.Name = "label252";
             this.label252.Size = new System.Drawing.Size(62, 20);
             this.label252.TabIndex = 465;
-            this.label252.Text = "kW";
+            this.label252.Text = "kWh/d";
             this.label252.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label253
