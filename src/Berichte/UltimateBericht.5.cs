@@ -645,7 +645,7 @@ namespace Alterel.Berichte
                 sfA.Alignment = StringAlignment.Near;
                 g.DrawString("St", mLA, blackA, rectTextA.X + rectTextA.Width * 0.52f, yPos, sfA);
                 sfA.Alignment = StringAlignment.Far;
-                g.DrawString(curProjekt.begründungen.holeBegründung("KKhardware"), mLBoldA, blackA, rectTextA.X + rectTextA.Width * 0.95f, yPos, sfA);
+                g.DrawString(curProjekt.begründungen.holeBegründung("KKinselzentrale"), mLBoldA, blackA, rectTextA.X + rectTextA.Width * 0.95f, yPos, sfA);
                 sfA.Alignment = StringAlignment.Near;
                 g.DrawString("St", mLA, blackA, rectTextA.X + rectTextA.Width * 0.95f, yPos, sfA);
                 yPos += g.MeasureString("Wg", mLBoldA, 1000, sfA).Height;
