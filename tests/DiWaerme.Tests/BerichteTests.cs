@@ -352,9 +352,10 @@ namespace DiWaerme.Tests
                 Berichtsumgebung.Wähle(f, "listViewEnergie", "Heizöl");
                 Berichtsumgebung.Klick(f, "button1_Click");
             });
-            // Die Zusammenfassung kehrt mit OK zur Auswahl zurück, die sie zeigt.
+            // Die Zusammenfassung kehrt nach OK ihrer Einträge mit OK zur Auswahl zurück, die sie zeigt.
             u.Knopf("buttonKostenkontrollblätter_Click", f =>
             {
+                if (f is SubformularBauumfang) { Berichtsumgebung.Klick(f, "buttonOk_Click"); return; }
                 Berichtsumgebung.Feld<RadioButton>(f, "radioButtonZusammenfassung").Checked = true;
                 Berichtsumgebung.Klick(f, "button1_Click");
             });
@@ -367,6 +368,42 @@ namespace DiWaerme.Tests
             Assert.EndsWith(".html.doc", u.dateien[1]);
             Assert.Contains("Zusammenfassung (Kurzbeschreibung) des Bauumfanges", u.Text(1));
             Assert.Equal(2, u.seiten[1]);
+        }
+
+        /// <summary>
+        /// Die Einträge der Zusammenfassung (Begründungstexte KK…) vor ihrer Vorschau: Abbrechen
+        /// kehrt zum Dialog zurück und schreibt nichts; OK schreibt nur die geänderten Felder, die
+        /// der Export an ihren Stellen zeigt (Teilsanierung und weiter nutzbar der WH wie die Vorschau).
+        /// </summary>
+        [Fact]
+        public void Kostenkontrollblätter_EinträgeDerZusammenfassungOderAbbrechen()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.begründungen.setzeBegründung("KKVtrassenmeter", "850");
+            u = new Berichtsumgebung(p);
+            Func<Form, string, TextBox> feld = (f, s) => (TextBox)f.Controls.Find(s, true).Single();
+            u.Knopf("buttonKostenkontrollblätter_Click", f =>
+            {
+                if (!(f is SubformularBauumfang)) { Berichtsumgebung.Klick(f, "button1_Click"); return; }
+                Assert.Equal("850", feld(f, "KKVtrassenmeter").Text);
+                feld(f, "KKVtrassenmeter").Text = "9";
+                Berichtsumgebung.Feld<Button>(f, "buttonCancel").PerformClick();
+            });
+            Assert.Empty(u.dateien);
+            Assert.Equal("850", p.begründungen.holeBegründung("KKVtrassenmeter"));
+            Assert.False(p.Modified);
+
+            u.Knopf("buttonKostenkontrollblätter_Click", f =>
+            {
+                if (!(f is SubformularBauumfang)) { Berichtsumgebung.Klick(f, "button1_Click"); return; }
+                feld(f, "KKVtyp1T").Text = "2";
+                feld(f, "KKVtyp1W").Text = "1";
+                Berichtsumgebung.Klick(f, "buttonOk_Click");
+            });
+            Assert.True(p.Modified);
+            Assert.Equal(3, p.begründungen.Count);
+            Assert.Contains("<td>- Trassenmeter</td><td align=\"right\"><b>850</b></td><td>lfdm</td>", u.Text(0));
+            Assert.Matches("Typ 1 [^<]*</td>((?!</tr>).)*<b>2</b></td><td>St</td><td align=\"right\"><b>1</b></td><td>St</td></tr>", u.Text(0));
         }
 
         /// <summary>

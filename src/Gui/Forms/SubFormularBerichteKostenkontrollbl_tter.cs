@@ -437,6 +437,9 @@ namespace Alterel.Gui.Forms
 			{
 				ok();return;
 			}
+			// The summary prints the project's KK… justification texts; they are edited first, and
+			// Abbrechen there returns to this dialog.
+			if(new SubformularBauumfang(curProjekt).ShowDialog(this)!=DialogResult.OK)return;
 			DialogResult=DialogResult.OK;
 			Close();			
 		}
