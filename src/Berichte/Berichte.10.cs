@@ -86,10 +86,10 @@ namespace Alterel.Berichte
 				sumGes += inErde+überErde+imGeb;
 
                 // The cost table key is built in two steps. WVN1 or WVN2 is chosen by soil class
-                // (classes starting with "3" use WVN1). The price factor is read with this
+                // (classes starting with "B" use WVN1). The price factor is read with this
                 // 3-character key, before the route-length digit is appended.
                 string dropDon = "WVN";
-                if (curProjekt.wvn.bodenklasse.StartsWith("3"))
+                if (curProjekt.wvn.bodenklasse.StartsWith("B"))
                     dropDon += "1";
                 else
                     dropDon += "2";

@@ -234,6 +234,22 @@ namespace DiWaerme.Tests
             Assert.Matches("right\">[0-9.]+</td></tr><tr><td>6</td>", xls);
         }
 
+        /// <summary>Bodenklasse B: die Trassen im Erdreich kosten nach Tabelle WVN11, wie in der Vorschau.</summary>
+        [Fact]
+        public void AuswerteblattWVN_BodenklasseBNachTabelleWVN11()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.wvn.bodenklasse = "B";
+            WVNStrang strang = p.wvn.stränge[0];
+            double dn = ((WVNTeilstrecke)strang.teilstrecken[0]).getDN(strang);
+            double preis = Stammdaten.getInstance().getValue("WVN11", dn.ToString(), "Mittelwert");
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonAuswerteblattWVN_Click", null);
+
+            Assert.Empty(u.meldungen);
+            Assert.Matches("<td>" + dn + "</td>(<td[^>]*>[^<]*</td>){2}<td[^>]*>" + preis.ToString("#,##0") + "</td>", u.Text(0));
+        }
+
         [Fact]
         public void BerechnungsprotokollWEA_LeistungenInMWBrennstoffkostenInEuro()
         {
