@@ -244,16 +244,16 @@ namespace Alterel.Berichte
             if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + pr.wvn.getMessdosenWEA() + "</td><td>Stück</td><td colspan=7>FÜW - Messdosen in den WEA - (1x je Strang)</td>" + zahl(messdose, 1, 0, 1) + "<td>&euro;/Stck=</td>" + zahl(kostenzentralgeräte, 1, 0, 1) + "</tr>"));
             sumKostenWVN += kostenzentralgeräte;
             kostenzentralgeräte = pr.holeKostenGrundwasserabsenkung(false);
-            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + pr.wvn.grundwasserabsenkung + "</td><td>Stück</td><td colspan=7>Grundwasserabsenkung</td>" + zahl(grundwasserabsenkung, 1, 0, 1) + "<td>&euro;/Stck=</td>" + zahl(kostenzentralgeräte, 1, 0, 1) + "</tr>"));
+            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + menge(pr.wvn.grundwasserabsenkung) + "</td><td>Stück</td><td colspan=7>Grundwasserabsenkung</td>" + zahl(grundwasserabsenkung, 1, 0, 1) + "<td>&euro;/Stck=</td>" + zahl(kostenzentralgeräte, 1, 0, 1) + "</tr>"));
             sumKostenWVN += kostenzentralgeräte;
             kostenzentralgeräte = pr.holeKostenFahrbahnunterpressungen(false);
-            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + pr.wvn.fahrbahnunterpressung + "</td><td>Stück</td><td colspan=7>Fahrbahnunterpressung (bis 10m Trassenlänge)</td>" + zahl(fahrbahnunterpressung, 1, 0, 1) + "<td>&euro;/Stck=</td>" + zahl(kostenzentralgeräte, 1, 0, 1) + "</tr>"));
+            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + menge(pr.wvn.fahrbahnunterpressung) + "</td><td>Stück</td><td colspan=7>Fahrbahnunterpressung (bis 10m Trassenlänge)</td>" + zahl(fahrbahnunterpressung, 1, 0, 1) + "<td>&euro;/Stck=</td>" + zahl(kostenzentralgeräte, 1, 0, 1) + "</tr>"));
             sumKostenWVN += kostenzentralgeräte;
             kostenzentralgeräte = pr.holeKostenZusatzmeter(false);
-            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + pr.wvn.zusatzmeter + "</td><td>Trm</td><td colspan=7>jeder weitere Trm Fahrbahnunterpressung</td>" + zahl(mehrmeterfahrbahn, 1, 0, 1) + "<td>&euro;/Stck=</td>" + zahl(kostenzentralgeräte, 1, 0, 1) + "</tr>"));
+            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + menge(pr.wvn.zusatzmeter) + "</td><td>Trm</td><td colspan=7>jeder weitere Trm Fahrbahnunterpressung</td>" + zahl(mehrmeterfahrbahn, 1, 0, 1) + "<td>&euro;/Trm=</td>" + zahl(kostenzentralgeräte, 1, 0, 1) + "</tr>"));
             sumKostenWVN += kostenzentralgeräte;
             kostenzentralgeräte = pr.holeKostenHandschachtungen(false);
-            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + pr.wvn.handschachtungen + "</td><td>Stück</td><td colspan=7>Handschachtungen an Kreuzungspunkten mit Fremdleitungen</td>" + zahl(handschachtung, 1, 0, 1) + "<td>&euro;/Stck=</td>" + zahl(kostenzentralgeräte, 1, 0, 1) + "</tr>"));
+            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + menge(pr.wvn.handschachtungen) + "</td><td>Stück</td><td colspan=7>Handschachtungen an Kreuzungspunkten mit Fremdleitungen</td>" + zahl(handschachtung, 1, 0, 1) + "<td>&euro;/Stck=</td>" + zahl(kostenzentralgeräte, 1, 0, 1) + "</tr>"));
             sumKostenWVN += kostenzentralgeräte;
             
             // The WVN5 price factor scales the demolition and duct unit prices below. It defaults
@@ -262,28 +262,24 @@ namespace Alterel.Berichte
             if (double.IsNaN(baupreisFaktor))
                 baupreisFaktor = 1;
             double altleitungenHaubenkanal = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Altleitungen im Haubenkanal", "Trasse");
-            double haubenkanal = Nongui.Stammdaten.getInstance().getValue("WVN5", "Haubenkanal", "Trasse");
-            double altleitungenGeb = Nongui.Stammdaten.getInstance().getValue("WVN5", "Altleitungen im Gebäude", "Trasse");
+            double haubenkanal = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Haubenkanal", "Trasse");
+            double altleitungenGeb = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Altleitungen im Gebäude", "Trasse");
 
-            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + pr.wvn.leitungenHaubenkanal + "</td><td>Trm</td>" + "<td colspan=3 rowspan=3>Demontage von Alttrassenmeter in Bereichen die den Neubau behindern</td>" + "<td colspan=4>Altleitungen im Haubenkanal</td>" + zahl(altleitungenHaubenkanal, 1, 0, 1) + "<td>&euro;/Trm=</td>" + zahl(pr.holeKostenDemImHaubenkanal(false), 1, 0, 1) + "</tr>"));
+            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + menge(pr.wvn.leitungenHaubenkanal) + "</td><td>Trm</td>" + "<td colspan=3 rowspan=3>Demontage von Alttrassenmeter in Bereichen die den Neubau behindern</td>" + "<td colspan=4>Altleitungen im Haubenkanal</td>" + zahl(altleitungenHaubenkanal, 1, 0, 1) + "<td>&euro;/Trm=</td>" + zahl(pr.holeKostenDemImHaubenkanal(false), 1, 0, 1) + "</tr>"));
             // Only the holeKostenDemImHaubenkanal result counts toward the sum. The local unit
             // price above is used for display only.
             sumKostenWVN += pr.holeKostenDemImHaubenkanal(false);
 
-            // A cost from the building documents takes priority. Only when it is NaN is the cost
-            // computed as factor × unit price × metres.
-            double kostenBG59402 = pr.bauunterlage.holeKostenWVN("594_DH");
-            if (double.IsNaN(kostenBG59402))
-                kostenBG59402 = baupreisFaktor * haubenkanal * pr.wvn.haubenkanal;
+            // As in the row above, a cost from the building documents takes priority; otherwise
+            // factor × unit price × metres, and 0 when no metres were entered.
+            double kostenBG59402 = pr.holeKostenDemHaubenkanal(false);
 
-            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + pr.wvn.haubenkanal + "</td><td>Trm</td>" + "<td colspan=4>Haubenkanal</td>" + zahl(haubenkanal, 1, 0, 1) + "<td>&euro;/Trm=</td>" + zahl(kostenBG59402, 1, 0, 1) + "</tr>"));
+            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + menge(pr.wvn.haubenkanal) + "</td><td>Trm</td>" + "<td colspan=4>Haubenkanal</td>" + zahl(haubenkanal, 1, 0, 1) + "<td>&euro;/Trm=</td>" + zahl(kostenBG59402, 1, 0, 1) + "</tr>"));
             sumKostenWVN += kostenBG59402;
 
-            double kostenBG59403 = pr.bauunterlage.holeKostenWVN("594_DG");
-            if (double.IsNaN(kostenBG59403))
-                kostenBG59403 = baupreisFaktor * altleitungenGeb * pr.wvn.leitungenGeb;
+            double kostenBG59403 = pr.holeKostenDemImGebäude(false);
 
-            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + pr.wvn.leitungenGeb + "</td><td>Trm</td>" + "<td colspan=4>Freileitungen im Gebäude oder Außen</td>" + zahl(altleitungenGeb, 1, 0, 1) + "<td>&euro;/Trm=</td>" + zahl(kostenBG59403, 1, 0, 1) + "</tr>"));
+            if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + menge(pr.wvn.leitungenGeb) + "</td><td>Trm</td>" + "<td colspan=4>Freileitungen im Gebäude oder Außen</td>" + zahl(altleitungenGeb, 1, 0, 1) + "<td>&euro;/Trm=</td>" + zahl(kostenBG59403, 1, 0, 1) + "</tr>"));
             sumKostenWVN += kostenBG59403;
 
 
@@ -428,10 +424,10 @@ namespace Alterel.Berichte
             double bus = pr.holeAnnuitätsfaktor("480WVN");
             double gawert2 = curProjekt.holeAnnuitätsfaktor("770");
 
-            // Each cost group has its own annuity factor. a1 goes with building entries on the
-            // total component cost, a2 with route components, a3 with automation and a4 with
-            // planning.
-            double jahreskosten = regler * gesKostenAlles + faktor * gesKostenBaugruppen + bus * ergInvKosten + gawert2 * gawert;
+            // Each cost group has its own annuity factor, as the row label says: a1 goes with the
+            // building entries K(BG Geb), a2 with the route components K(BG WVN), a3 with
+            // automation and a4 with planning.
+            double jahreskosten = regler * summeKostenGeb + faktor * gesKostenBaugruppen + bus * ergInvKosten + gawert2 * gawert;
 
             // When project rounding is on, yearly amounts are rounded up to full tens.
             if (Nongui.Projekt.rounding)
@@ -465,6 +461,14 @@ namespace Alterel.Berichte
 			if (silentMode == "") beenden(); //Output schließen und externes Programm beenden
 			// The finished HTML file is opened with the program registered for it in Windows.
 			if (silentMode == "") System.Diagnostics.Process.Start(filename); //Ergebnisse anzeigen 
+		}
+
+		/// <summary>
+		/// Menge einer Zusatzmaßnahme für ihre Zelle; nicht eingegeben (NaN) bleibt die Zelle leer.
+		/// </summary>
+		private static string menge(double wert)
+		{
+			return double.IsNaN(wert) ? "" : wert.ToString();
 		}
 	}/* EOC */
 

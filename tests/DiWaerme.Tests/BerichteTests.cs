@@ -234,6 +234,37 @@ namespace DiWaerme.Tests
             Assert.Matches("right\">[0-9.]+</td></tr><tr><td>6</td>", xls);
         }
 
+        /// <summary>Letzter Betrag der Zeile (Nummer) im Auswerteblatt WVN, auf den label folgt.</summary>
+        private static double betrag(string xls, int zeile, string label)
+        {
+            string zahl = System.Text.RegularExpressions.Regex.Match(xls, "<tr><td>" + zeile + "</td>((?!</tr>).)*right\">(<b>)?([0-9.]+)(</b>)?</td>" + System.Text.RegularExpressions.Regex.Escape(label)).Groups[3].Value;
+            return Convert.ToDouble(zahl.Replace(".", ""));
+        }
+
+        /// <summary>
+        /// Ohne eingegebene Zusatzmengen bleiben deren Mengenzellen leer, Haubenkanal und Leitungen
+        /// im Gebäude zählen 0: K(WVN) ist eine Zahl. Der Kapitaldienst nimmt a1 nur für die
+        /// Gebäudeeinführungen (hier keine), wie die Zeile es nennt.
+        /// </summary>
+        [Fact]
+        public void AuswerteblattWVN_OhneZusatzmengenLeereZellenUndKostenDesNetzes()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonAuswerteblattWVN_Click", null);
+
+            Assert.Empty(u.meldungen);
+            string xls = u.Text(0);
+            Assert.Contains("<td></td><td>Trm</td><td colspan=4>Haubenkanal</td>", xls);
+            Assert.Contains("<td></td><td>Trm</td><td colspan=4>Freileitungen im Geb&auml;ude oder Au&szlig;en</td>", xls);
+            double bgWVN = betrag(xls, 33, "</tr>");
+            Assert.True(bgWVN > 0);
+            Assert.True(betrag(xls, 41, "<td>K(WVN)") >= bgWVN);
+            double kd = p.holeAnnuitätsfaktor("544") * bgWVN + p.holeAnnuitätsfaktor("480WVN") * betrag(xls, 39, "<td>K(GA)")
+                + p.holeAnnuitätsfaktor("770") * betrag(xls, 40, "<td>K(Plan)");
+            Assert.Equal(Stammdaten.Aufrunden(kd, 10), betrag(xls, 42, "<td>Kd"));
+        }
+
         /// <summary>Bodenklasse B: die Trassen im Erdreich kosten nach Tabelle WVN11, wie in der Vorschau.</summary>
         [Fact]
         public void AuswerteblattWVN_BodenklasseBNachTabelleWVN11()
