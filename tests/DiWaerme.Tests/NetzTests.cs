@@ -243,6 +243,56 @@ namespace DiWaerme.Tests
             Assert.Equal("20", ((TextBox)feld(netz, "textBoxSpreizungKV2")).Text);
         }
 
+        private static string knotenText(TreeNodeCollection knoten, string kg)
+        {
+            foreach (MyNode n in knoten)
+            {
+                if (n.kg == kg) return n.Text;
+                string t = knotenText(n.Nodes, kg);
+                if (t != null) return t;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void ZusatzmaßnahmenÜberDieNetzdatenImKostenbaumUndGespeichert()
+        {
+            neueHausstation();
+            WVNStrang strang = pr.wvn.stränge[0];
+            strang.inaktiv = false;
+            strang.dt = 30;
+            strang.tvMax = 90;
+            pr.wvn.buskabel = "ohne";
+            InlayNetzdaten netz = öffne<InlayNetzdaten>("buttonNetzdaten");
+            text(netz, "textBoxGrundwasserabsenkung", "2");
+            text(netz, "textBoxFahrbahnunterpressung", "1");
+            text(netz, "textBoxZusatzmeter", "4");
+            text(netz, "textBoxHandschachtungen", "3");
+            text(netz, "textBoxHaubenkanal", "15,5");
+            klick(netz, "buttonOk_Click");
+            Assert.True(netz.IsDisposed);
+            Assert.Equal(15.5, pr.wvn.haubenkanal);
+            // Leer bleibt nicht eingegeben.
+            Assert.True(double.IsNaN(pr.wvn.leitungenGeb));
+
+            InlayInfrastrukturWEA kosten = öffne<InlayInfrastrukturWEA>("buttonKostenWVN");
+            TreeNodeCollection baum = ((TreeView)feld(kosten, "treeView")).Nodes;
+            Assert.Equal("Grundwasserabsenkung [2 Stück]", knotenText(baum, "544_GA"));
+            Assert.Equal("Fahrbahnunterpressungen [1 Stück]", knotenText(baum, "544_FU"));
+            Assert.Equal("Zusatzmeter f. Fahrbahnunterpressungen [4 Trm]", knotenText(baum, "544_ZM"));
+            Assert.Equal("Handschachtungen [3 Stück]", knotenText(baum, "544_HS"));
+            Assert.Null(knotenText(baum, "594_DG"));
+            klick(kosten, "buttonAbbrechen_Dispose");
+
+            Projekt wieder = speichernUndLaden();
+            Assert.Equal(3, wieder.wvn.handschachtungen);
+            Assert.True(double.IsNaN(wieder.wvn.leitungenGeb));
+            fenster.projekt = wieder;
+            netz = öffne<InlayNetzdaten>("buttonNetzdaten");
+            Assert.Equal("15,5", ((TextBox)feld(netz, "textBoxHaubenkanal")).Text);
+            Assert.Equal("", ((TextBox)feld(netz, "textBoxLeitungenGeb")).Text);
+        }
+
         private SubformularVerteilerstränge verteilerstränge(Action<SubformularVerteilerstränge> bedienen, params Tuple<Func<Form, bool>, Action<Form>>[] weitere)
         {
             pr.kompaktverteiler[0].inaktiv = false;

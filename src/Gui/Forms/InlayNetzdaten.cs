@@ -132,6 +132,21 @@ namespace Alterel.Gui.Forms
         private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxSpreizungKV1;
         private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxSpreizungKV2;
         private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxSpreizungKV3;
+        private System.Windows.Forms.GroupBox groupBoxZusatzmaßnahmen;
+        private System.Windows.Forms.Label label32;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxGrundwasserabsenkung;
+        private System.Windows.Forms.Label label33;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxFahrbahnunterpressung;
+        private System.Windows.Forms.Label label34;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxZusatzmeter;
+        private System.Windows.Forms.Label label35;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxHandschachtungen;
+        private System.Windows.Forms.Label label36;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxLeitungenHaubenkanal;
+        private System.Windows.Forms.Label label37;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxHaubenkanal;
+        private System.Windows.Forms.Label label38;
+        private Alterel.Gui.Elements.TextBoxNurKommazahl textBoxLeitungenGeb;
 
 		/// <summary>
 		/// Initialisiert eine neue Instanz der Klasse <see cref="InlayNetzdaten"/>.
@@ -293,6 +308,21 @@ namespace Alterel.Gui.Forms
             this.textBoxSpreizungKV1 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
             this.textBoxSpreizungKV2 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
             this.textBoxSpreizungKV3 = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.groupBoxZusatzmaßnahmen = new System.Windows.Forms.GroupBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.textBoxGrundwasserabsenkung = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.label33 = new System.Windows.Forms.Label();
+            this.textBoxFahrbahnunterpressung = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.label34 = new System.Windows.Forms.Label();
+            this.textBoxZusatzmeter = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.label35 = new System.Windows.Forms.Label();
+            this.textBoxHandschachtungen = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.label36 = new System.Windows.Forms.Label();
+            this.textBoxLeitungenHaubenkanal = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.label37 = new System.Windows.Forms.Label();
+            this.textBoxHaubenkanal = new Alterel.Gui.Elements.TextBoxNurKommazahl();
+            this.label38 = new System.Windows.Forms.Label();
+            this.textBoxLeitungenGeb = new Alterel.Gui.Elements.TextBoxNurKommazahl();
             this.groupBox1.SuspendLayout();
             this.groupBoxS5.SuspendLayout();
             this.groupBoxS4.SuspendLayout();
@@ -301,6 +331,7 @@ namespace Alterel.Gui.Forms
             this.groupBoxS1.SuspendLayout();
             this.groupBox6.SuspendLayout();
             this.groupBoxKV.SuspendLayout();
+            this.groupBoxZusatzmaßnahmen.SuspendLayout();
             this.SuspendLayout();
             // 
             // buttonOk
@@ -1647,8 +1678,186 @@ namespace Alterel.Gui.Forms
             this.textBoxSpreizungKV3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textBoxSpreizungKV3.TextStandard = null;
             // 
+            // groupBoxZusatzmaßnahmen
+            // 
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.label32);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.textBoxGrundwasserabsenkung);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.label33);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.textBoxFahrbahnunterpressung);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.label34);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.textBoxZusatzmeter);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.label35);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.textBoxHandschachtungen);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.label36);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.textBoxLeitungenHaubenkanal);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.label37);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.textBoxHaubenkanal);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.label38);
+            this.groupBoxZusatzmaßnahmen.Controls.Add(this.textBoxLeitungenGeb);
+            this.groupBoxZusatzmaßnahmen.Location = new System.Drawing.Point(678, 168);
+            this.groupBoxZusatzmaßnahmen.Name = "groupBoxZusatzmaßnahmen";
+            this.groupBoxZusatzmaßnahmen.Size = new System.Drawing.Size(392, 196);
+            this.groupBoxZusatzmaßnahmen.TabIndex = 6;
+            this.groupBoxZusatzmaßnahmen.TabStop = false;
+            this.groupBoxZusatzmaßnahmen.Text = "Zusatzmaßnahmen und Demontage";
+            // 
+            // label32
+            // 
+            this.label32.Location = new System.Drawing.Point(8, 20);
+            this.label32.Name = "label32";
+            this.label32.Size = new System.Drawing.Size(280, 20);
+            this.label32.TabIndex = 0;
+            this.label32.Text = "Grundwasserabsenkung [Stück]:";
+            this.label32.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // textBoxGrundwasserabsenkung
+            // 
+            this.textBoxGrundwasserabsenkung.Fehlermeldung = null;
+            this.textBoxGrundwasserabsenkung.Location = new System.Drawing.Point(296, 20);
+            this.textBoxGrundwasserabsenkung.MaxValue = null;
+            this.textBoxGrundwasserabsenkung.MinValue = null;
+            this.textBoxGrundwasserabsenkung.Name = "textBoxGrundwasserabsenkung";
+            this.textBoxGrundwasserabsenkung.Nachkommastellen = 0;
+            this.textBoxGrundwasserabsenkung.Size = new System.Drawing.Size(56, 20);
+            this.textBoxGrundwasserabsenkung.TabIndex = 1;
+            this.textBoxGrundwasserabsenkung.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxGrundwasserabsenkung.TextStandard = "";
+            // 
+            // label33
+            // 
+            this.label33.Location = new System.Drawing.Point(8, 44);
+            this.label33.Name = "label33";
+            this.label33.Size = new System.Drawing.Size(280, 20);
+            this.label33.TabIndex = 2;
+            this.label33.Text = "Fahrbahnunterpressungen [Stück]:";
+            this.label33.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // textBoxFahrbahnunterpressung
+            // 
+            this.textBoxFahrbahnunterpressung.Fehlermeldung = null;
+            this.textBoxFahrbahnunterpressung.Location = new System.Drawing.Point(296, 44);
+            this.textBoxFahrbahnunterpressung.MaxValue = null;
+            this.textBoxFahrbahnunterpressung.MinValue = null;
+            this.textBoxFahrbahnunterpressung.Name = "textBoxFahrbahnunterpressung";
+            this.textBoxFahrbahnunterpressung.Nachkommastellen = 0;
+            this.textBoxFahrbahnunterpressung.Size = new System.Drawing.Size(56, 20);
+            this.textBoxFahrbahnunterpressung.TabIndex = 3;
+            this.textBoxFahrbahnunterpressung.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxFahrbahnunterpressung.TextStandard = "";
+            // 
+            // label34
+            // 
+            this.label34.Location = new System.Drawing.Point(8, 68);
+            this.label34.Name = "label34";
+            this.label34.Size = new System.Drawing.Size(280, 20);
+            this.label34.TabIndex = 4;
+            this.label34.Text = "Zusatzmeter f. Fahrbahnunterpressungen [Trm]:";
+            this.label34.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // textBoxZusatzmeter
+            // 
+            this.textBoxZusatzmeter.Fehlermeldung = null;
+            this.textBoxZusatzmeter.Location = new System.Drawing.Point(296, 68);
+            this.textBoxZusatzmeter.MaxValue = null;
+            this.textBoxZusatzmeter.MinValue = null;
+            this.textBoxZusatzmeter.Name = "textBoxZusatzmeter";
+            this.textBoxZusatzmeter.Nachkommastellen = 0;
+            this.textBoxZusatzmeter.Size = new System.Drawing.Size(56, 20);
+            this.textBoxZusatzmeter.TabIndex = 5;
+            this.textBoxZusatzmeter.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxZusatzmeter.TextStandard = "";
+            // 
+            // label35
+            // 
+            this.label35.Location = new System.Drawing.Point(8, 92);
+            this.label35.Name = "label35";
+            this.label35.Size = new System.Drawing.Size(280, 20);
+            this.label35.TabIndex = 6;
+            this.label35.Text = "Handschachtungen [Stück]:";
+            this.label35.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // textBoxHandschachtungen
+            // 
+            this.textBoxHandschachtungen.Fehlermeldung = null;
+            this.textBoxHandschachtungen.Location = new System.Drawing.Point(296, 92);
+            this.textBoxHandschachtungen.MaxValue = null;
+            this.textBoxHandschachtungen.MinValue = null;
+            this.textBoxHandschachtungen.Name = "textBoxHandschachtungen";
+            this.textBoxHandschachtungen.Nachkommastellen = 0;
+            this.textBoxHandschachtungen.Size = new System.Drawing.Size(56, 20);
+            this.textBoxHandschachtungen.TabIndex = 7;
+            this.textBoxHandschachtungen.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxHandschachtungen.TextStandard = "";
+            // 
+            // label36
+            // 
+            this.label36.Location = new System.Drawing.Point(8, 116);
+            this.label36.Name = "label36";
+            this.label36.Size = new System.Drawing.Size(280, 20);
+            this.label36.TabIndex = 8;
+            this.label36.Text = "Altleitungen im Haubenkanal [Trm]:";
+            this.label36.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // textBoxLeitungenHaubenkanal
+            // 
+            this.textBoxLeitungenHaubenkanal.Fehlermeldung = null;
+            this.textBoxLeitungenHaubenkanal.Location = new System.Drawing.Point(296, 116);
+            this.textBoxLeitungenHaubenkanal.MaxValue = null;
+            this.textBoxLeitungenHaubenkanal.MinValue = null;
+            this.textBoxLeitungenHaubenkanal.Name = "textBoxLeitungenHaubenkanal";
+            this.textBoxLeitungenHaubenkanal.Nachkommastellen = 1;
+            this.textBoxLeitungenHaubenkanal.Size = new System.Drawing.Size(56, 20);
+            this.textBoxLeitungenHaubenkanal.TabIndex = 9;
+            this.textBoxLeitungenHaubenkanal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxLeitungenHaubenkanal.TextStandard = "";
+            // 
+            // label37
+            // 
+            this.label37.Location = new System.Drawing.Point(8, 140);
+            this.label37.Name = "label37";
+            this.label37.Size = new System.Drawing.Size(280, 20);
+            this.label37.TabIndex = 10;
+            this.label37.Text = "Haubenkanal [Trm]:";
+            this.label37.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // textBoxHaubenkanal
+            // 
+            this.textBoxHaubenkanal.Fehlermeldung = null;
+            this.textBoxHaubenkanal.Location = new System.Drawing.Point(296, 140);
+            this.textBoxHaubenkanal.MaxValue = null;
+            this.textBoxHaubenkanal.MinValue = null;
+            this.textBoxHaubenkanal.Name = "textBoxHaubenkanal";
+            this.textBoxHaubenkanal.Nachkommastellen = 1;
+            this.textBoxHaubenkanal.Size = new System.Drawing.Size(56, 20);
+            this.textBoxHaubenkanal.TabIndex = 11;
+            this.textBoxHaubenkanal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxHaubenkanal.TextStandard = "";
+            // 
+            // label38
+            // 
+            this.label38.Location = new System.Drawing.Point(8, 164);
+            this.label38.Name = "label38";
+            this.label38.Size = new System.Drawing.Size(280, 20);
+            this.label38.TabIndex = 12;
+            this.label38.Text = "Leitungen im Gebäude [Trm]:";
+            this.label38.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // textBoxLeitungenGeb
+            // 
+            this.textBoxLeitungenGeb.Fehlermeldung = null;
+            this.textBoxLeitungenGeb.Location = new System.Drawing.Point(296, 164);
+            this.textBoxLeitungenGeb.MaxValue = null;
+            this.textBoxLeitungenGeb.MinValue = null;
+            this.textBoxLeitungenGeb.Name = "textBoxLeitungenGeb";
+            this.textBoxLeitungenGeb.Nachkommastellen = 1;
+            this.textBoxLeitungenGeb.Size = new System.Drawing.Size(56, 20);
+            this.textBoxLeitungenGeb.TabIndex = 13;
+            this.textBoxLeitungenGeb.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBoxLeitungenGeb.TextStandard = "";
+            // 
             // InlayNetzdaten
             // 
+            this.Controls.Add(this.groupBoxZusatzmaßnahmen);
             this.Controls.Add(this.groupBoxKV);
             this.Controls.Add(this.groupBox6);
             this.Controls.Add(this.alarmBalken1);
@@ -1664,6 +1873,7 @@ namespace Alterel.Gui.Forms
             this.Controls.SetChildIndex(this.alarmBalken1, 0);
             this.Controls.SetChildIndex(this.groupBox6, 0);
             this.Controls.SetChildIndex(this.groupBoxKV, 0);
+            this.Controls.SetChildIndex(this.groupBoxZusatzmaßnahmen, 0);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBoxS5.ResumeLayout(false);
@@ -1680,6 +1890,8 @@ namespace Alterel.Gui.Forms
             this.groupBox6.PerformLayout();
             this.groupBoxKV.ResumeLayout(false);
             this.groupBoxKV.PerformLayout();
+            this.groupBoxZusatzmaßnahmen.ResumeLayout(false);
+            this.groupBoxZusatzmaßnahmen.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1860,6 +2072,14 @@ namespace Alterel.Gui.Forms
 
 			wvn.mittlereErdüberdeckung = Convert.ToDouble(this.comboBoxErdreichüberdeckung.Text);
 			wvn.bodenklasse = this.comboBoxBodenklasse.Text;
+			// Leere Felder der Zusatzmaßnahmen bleiben NaN (nicht eingegeben).
+			wvn.grundwasserabsenkung = zuZahl(this.textBoxGrundwasserabsenkung.Text);
+			wvn.fahrbahnunterpressung = zuZahl(this.textBoxFahrbahnunterpressung.Text);
+			wvn.zusatzmeter = zuZahl(this.textBoxZusatzmeter.Text);
+			wvn.handschachtungen = zuZahl(this.textBoxHandschachtungen.Text);
+			wvn.leitungenHaubenkanal = zuZahl(this.textBoxLeitungenHaubenkanal.Text);
+			wvn.haubenkanal = zuZahl(this.textBoxHaubenkanal.Text);
+			wvn.leitungenGeb = zuZahl(this.textBoxLeitungenGeb.Text);
 
 			double d = Convert.ToDouble(this.comboBoxDämmreihe.Text);
 
@@ -2827,6 +3047,27 @@ namespace Alterel.Gui.Forms
 
 			if (tWvn.bodenklasse.Length > 0)
 				this.comboBoxBodenklasse.Text = tWvn.bodenklasse;
+
+			if (!double.IsNaN(tWvn.grundwasserabsenkung))
+				this.textBoxGrundwasserabsenkung.Text = tWvn.grundwasserabsenkung.ToString();
+
+			if (!double.IsNaN(tWvn.fahrbahnunterpressung))
+				this.textBoxFahrbahnunterpressung.Text = tWvn.fahrbahnunterpressung.ToString();
+
+			if (!double.IsNaN(tWvn.zusatzmeter))
+				this.textBoxZusatzmeter.Text = tWvn.zusatzmeter.ToString();
+
+			if (!double.IsNaN(tWvn.handschachtungen))
+				this.textBoxHandschachtungen.Text = tWvn.handschachtungen.ToString();
+
+			if (!double.IsNaN(tWvn.leitungenHaubenkanal))
+				this.textBoxLeitungenHaubenkanal.Text = tWvn.leitungenHaubenkanal.ToString();
+
+			if (!double.IsNaN(tWvn.haubenkanal))
+				this.textBoxHaubenkanal.Text = tWvn.haubenkanal.ToString();
+
+			if (!double.IsNaN(tWvn.leitungenGeb))
+				this.textBoxLeitungenGeb.Text = tWvn.leitungenGeb.ToString();
 
 			if (!double.IsNaN(tWvn.dämmreihe))
 				this.comboBoxDämmreihe.Text = tWvn.dämmreihe.ToString();
