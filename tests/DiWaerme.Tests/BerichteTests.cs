@@ -281,6 +281,31 @@ namespace DiWaerme.Tests
             Assert.Matches("<td>" + dn + "</td>(<td[^>]*>[^<]*</td>){2}<td[^>]*>" + preis.ToString("#,##0") + "</td>", u.Text(0));
         }
 
+        /// <summary>
+        /// ZdG Gesamt: die Kostengruppen des Netzes liegen unter den Gruppen 300/400/500/700, die
+        /// der Bericht summiert; "Sonstige" bleibt 0, die Summe enthält das Netz.
+        /// </summary>
+        [Fact]
+        public void ZdGGesamt_NetzInDenGruppenSummenOhneNegativeSonstige()
+        {
+            u = new Berichtsumgebung(Berichtsumgebung.TestProjekt());
+            u.Knopf("buttonZdGGesamt_Click", f =>
+            {
+                Berichtsumgebung.Wähle(f, "listViewSeiten", "Heiz");
+                Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+            });
+
+            Assert.Empty(u.meldungen);
+            string zeile = System.Text.RegularExpressions.Regex.Match(u.Text(0), "Bereichssumme ohne KG 730</td>((?!</tr>).)*</tr>").Value;
+            double[] b = System.Text.RegularExpressions.Regex.Matches(zeile, "right\">(<b>)?(-?[0-9.]+)")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => Convert.ToDouble(m.Groups[2].Value.Replace(".", ""))).ToArray();
+            // WEA, WVN, WH, GLT, Sonstige, Gesamt
+            Assert.Equal(6, b.Length);
+            Assert.True(b[1] > 0);
+            Assert.Equal(0, b[4]);
+            Assert.Equal(b[0] + b[1] + b[2] + b[3] + b[4], b[5]);
+        }
+
         [Fact]
         public void BerechnungsprotokollWEA_LeistungenInMWBrennstoffkostenInEuro()
         {

@@ -130,15 +130,15 @@ namespace DiWaerme.Tests
             Assert.Equal("421M", ((MyNode)hel.Nodes[2].Nodes[1].Nodes[0]).kg);
             Assert.Contains("400_;", offen);
 
-            // GA: expandTree hängt die Leitstationsposten unter 483_ an.
+            // GA: 483_ liegt unter den Gruppen 400_ und 480_; expandTree hängt dort die
+            // Leitstationsposten an.
             tv = new TreeView();
             Stammdaten.getTree(tv, 4);
             new Projekt().expandTree(tv, 4, null);
-            MyNode ga = (MyNode)tv.Nodes[0];
-            MyNode g483 = null;
-            foreach (MyNode n in ga.Nodes)
-                if (n.kg == "483_") g483 = n;
-            Assert.NotNull(g483);
+            MyNode g480 = (MyNode)tv.Nodes[0].Nodes[0].Nodes[0];
+            Assert.Equal("480_", g480.kg);
+            MyNode g483 = (MyNode)g480.Nodes[1];
+            Assert.Equal("483_", g483.kg);
             Assert.Equal(4, g483.Nodes.Count);
         }
 
