@@ -234,6 +234,78 @@ namespace DiWaerme.Tests
             Assert.Matches("right\">[0-9.]+</td></tr><tr><td>6</td>", xls);
         }
 
+        /// <summary>Letzter Betrag der Zeile (Nummer) im Auswerteblatt WVN, auf den label folgt.</summary>
+        private static double betrag(string xls, int zeile, string label)
+        {
+            string zahl = System.Text.RegularExpressions.Regex.Match(xls, "<tr><td>" + zeile + "</td>((?!</tr>).)*right\">(<b>)?([0-9.]+)(</b>)?</td>" + System.Text.RegularExpressions.Regex.Escape(label)).Groups[3].Value;
+            return Convert.ToDouble(zahl.Replace(".", ""));
+        }
+
+        /// <summary>
+        /// Ohne eingegebene Zusatzmengen bleiben deren Mengenzellen leer, Haubenkanal und Leitungen
+        /// im Gebäude zählen 0: K(WVN) ist eine Zahl. Der Kapitaldienst nimmt a1 nur für die
+        /// Gebäudeeinführungen (hier keine), wie die Zeile es nennt.
+        /// </summary>
+        [Fact]
+        public void AuswerteblattWVN_OhneZusatzmengenLeereZellenUndKostenDesNetzes()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonAuswerteblattWVN_Click", null);
+
+            Assert.Empty(u.meldungen);
+            string xls = u.Text(0);
+            Assert.Contains("<td></td><td>Trm</td><td colspan=4>Haubenkanal</td>", xls);
+            Assert.Contains("<td></td><td>Trm</td><td colspan=4>Freileitungen im Geb&auml;ude oder Au&szlig;en</td>", xls);
+            double bgWVN = betrag(xls, 33, "</tr>");
+            Assert.True(bgWVN > 0);
+            Assert.True(betrag(xls, 41, "<td>K(WVN)") >= bgWVN);
+            double kd = p.holeAnnuitätsfaktor("544") * bgWVN + p.holeAnnuitätsfaktor("480WVN") * betrag(xls, 39, "<td>K(GA)")
+                + p.holeAnnuitätsfaktor("770") * betrag(xls, 40, "<td>K(Plan)");
+            Assert.Equal(Stammdaten.Aufrunden(kd, 10), betrag(xls, 42, "<td>Kd"));
+        }
+
+        /// <summary>Bodenklasse B: die Trassen im Erdreich kosten nach Tabelle WVN11, wie in der Vorschau.</summary>
+        [Fact]
+        public void AuswerteblattWVN_BodenklasseBNachTabelleWVN11()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.wvn.bodenklasse = "B";
+            WVNStrang strang = p.wvn.stränge[0];
+            double dn = ((WVNTeilstrecke)strang.teilstrecken[0]).getDN(strang);
+            double preis = Stammdaten.getInstance().getValue("WVN11", dn.ToString(), "Mittelwert");
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonAuswerteblattWVN_Click", null);
+
+            Assert.Empty(u.meldungen);
+            Assert.Matches("<td>" + dn + "</td>(<td[^>]*>[^<]*</td>){2}<td[^>]*>" + preis.ToString("#,##0") + "</td>", u.Text(0));
+        }
+
+        /// <summary>
+        /// ZdG Gesamt: die Kostengruppen des Netzes liegen unter den Gruppen 300/400/500/700, die
+        /// der Bericht summiert; "Sonstige" bleibt 0, die Summe enthält das Netz.
+        /// </summary>
+        [Fact]
+        public void ZdGGesamt_NetzInDenGruppenSummenOhneNegativeSonstige()
+        {
+            u = new Berichtsumgebung(Berichtsumgebung.TestProjekt());
+            u.Knopf("buttonZdGGesamt_Click", f =>
+            {
+                Berichtsumgebung.Wähle(f, "listViewSeiten", "Heiz");
+                Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+            });
+
+            Assert.Empty(u.meldungen);
+            string zeile = System.Text.RegularExpressions.Regex.Match(u.Text(0), "Bereichssumme ohne KG 730</td>((?!</tr>).)*</tr>").Value;
+            double[] b = System.Text.RegularExpressions.Regex.Matches(zeile, "right\">(<b>)?(-?[0-9.]+)")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => Convert.ToDouble(m.Groups[2].Value.Replace(".", ""))).ToArray();
+            // WEA, WVN, WH, GLT, Sonstige, Gesamt
+            Assert.Equal(6, b.Length);
+            Assert.True(b[1] > 0);
+            Assert.Equal(0, b[4]);
+            Assert.Equal(b[0] + b[1] + b[2] + b[3] + b[4], b[5]);
+        }
+
         [Fact]
         public void BerechnungsprotokollWEA_LeistungenInMWBrennstoffkostenInEuro()
         {
