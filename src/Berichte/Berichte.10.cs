@@ -464,9 +464,10 @@ namespace Alterel.Berichte
 		}
 
 		/// <summary>
-		/// Menge einer Zusatzmaßnahme für ihre Zelle; nicht eingegeben (NaN) bleibt die Zelle leer.
+		/// Menge einer Zusatzmaßnahme für ihre Zelle (Export und Vorschau); nicht eingegeben (NaN)
+		/// bleibt die Zelle leer.
 		/// </summary>
-		private static string menge(double wert)
+		internal static string menge(double wert)
 		{
 			return double.IsNaN(wert) ? "" : wert.ToString();
 		}

@@ -611,7 +611,7 @@ namespace Alterel.Berichte
             DMsumme += ZGerättemp; ZGerättemp = curProjekt.holeKostenGrundwasserabsenkung(false);
             ret = Math.Max(ret, printZelle(Zeile++.ToString("0"), spalten.pos(0), spalten.breite(0), 32));
 
-            ret = Math.Max(ret, printZelle(menge(curProjekt.wvn.grundwasserabsenkung), spalten.pos(1), spalten.breite(1), 32));
+            ret = Math.Max(ret, printZelle(Berichte.menge(curProjekt.wvn.grundwasserabsenkung), spalten.pos(1), spalten.breite(1), 32));
             ret = Math.Max(ret, printZelle("Stück", spalten.pos(2), spalten.breite(2), 30));
             ret = Math.Max(ret, printZelle("Grundwasserabsenkung",
                 spalten.pos(3), spalten.breite(3) + spalten.breite(4) + spalten.breite(5) + spalten.breite(6) + spalten.breite(7)
@@ -627,7 +627,7 @@ namespace Alterel.Berichte
 
             ret = Math.Max(ret, printZelle(Zeile++.ToString("0"), spalten.pos(0), spalten.breite(0), 32));
 
-            ret = Math.Max(ret, printZelle(menge(curProjekt.wvn.fahrbahnunterpressung), spalten.pos(1), spalten.breite(1), 32));
+            ret = Math.Max(ret, printZelle(Berichte.menge(curProjekt.wvn.fahrbahnunterpressung), spalten.pos(1), spalten.breite(1), 32));
             ret = Math.Max(ret, printZelle("Stück", spalten.pos(2), spalten.breite(2), 30));
             ret = Math.Max(ret, printZelle("Fahrbahnunterpressung (bis 10m Trassenlänge)",
                 spalten.pos(3), spalten.breite(3) + spalten.breite(4) + spalten.breite(5) + spalten.breite(6) + spalten.breite(7)
@@ -642,7 +642,7 @@ namespace Alterel.Berichte
             DMsumme += ZGerättemp; ZGerättemp = curProjekt.holeKostenZusatzmeter(false);
 
             ret = Math.Max(ret, printZelle(Zeile++.ToString("0"), spalten.pos(0), spalten.breite(0), 32));
-            ret = Math.Max(ret, printZelle(menge(curProjekt.wvn.zusatzmeter), spalten.pos(1), spalten.breite(1), 32));
+            ret = Math.Max(ret, printZelle(Berichte.menge(curProjekt.wvn.zusatzmeter), spalten.pos(1), spalten.breite(1), 32));
             ret = Math.Max(ret, printZelle("jeder weitere Trm Fahrbahnunterpressung",
                 spalten.pos(3), spalten.breite(3) + spalten.breite(4) + spalten.breite(5) + spalten.breite(6) + spalten.breite(7)
                 + spalten.breite(8) + spalten.breite(9), 30));
@@ -657,7 +657,7 @@ namespace Alterel.Berichte
             DMsumme += ZGerättemp; ZGerättemp = curProjekt.holeKostenHandschachtungen(false);
 
             ret = Math.Max(ret, printZelle(Zeile++.ToString("0"), spalten.pos(0), spalten.breite(0), 32));
-            ret = Math.Max(ret, printZelle(menge(curProjekt.wvn.handschachtungen), spalten.pos(1), spalten.breite(1), 32));
+            ret = Math.Max(ret, printZelle(Berichte.menge(curProjekt.wvn.handschachtungen), spalten.pos(1), spalten.breite(1), 32));
             ret = Math.Max(ret, printZelle("Stück", spalten.pos(2), spalten.breite(2), 30));
             ret = Math.Max(ret, printZelle("Handschachtungen an Kreuzungspunkten mit Fremdleitungen",
                 spalten.pos(3), spalten.breite(3) + spalten.breite(4) + spalten.breite(5) + spalten.breite(6) + spalten.breite(7)
@@ -679,7 +679,7 @@ namespace Alterel.Berichte
             double DM9 = preisfaktor * Stammdaten.getInstance().getValue("WVN5", "Altleitungen im Gebäude", "Trasse");
 
             ret = Math.Max(ret, printZelle(Zeile++.ToString("0"), spalten.pos(0), spalten.breite(0), 32));
-            ret = Math.Max(ret, printZelle(menge(curProjekt.wvn.leitungenHaubenkanal), spalten.pos(1), spalten.breite(1), 32));
+            ret = Math.Max(ret, printZelle(Berichte.menge(curProjekt.wvn.leitungenHaubenkanal), spalten.pos(1), spalten.breite(1), 32));
             ret = Math.Max(ret, printZelle("Trm", spalten.pos(2), spalten.breite(2), 30));
 
             ret = Math.Max(ret, printZelle("Altleitungen im Haubenkanal",
@@ -706,7 +706,7 @@ namespace Alterel.Berichte
             DMsumme += curProjekt.holeKostenDemImHaubenkanal(false);
 
             ret = Math.Max(ret, printZelle(Zeile++.ToString("0"), spalten.pos(0), spalten.breite(0), 32));
-            ret = Math.Max(ret, printZelle(menge(curProjekt.wvn.haubenkanal), spalten.pos(1), spalten.breite(1), 32));
+            ret = Math.Max(ret, printZelle(Berichte.menge(curProjekt.wvn.haubenkanal), spalten.pos(1), spalten.breite(1), 32));
             ret = Math.Max(ret, printZelle("Haubenkanal",
                 spalten.pos(6), spalten.breite(6) + spalten.breite(7) + spalten.breite(8) + spalten.breite(9), 30));
 
@@ -722,7 +722,7 @@ namespace Alterel.Berichte
             DMsumme += curProjekt.holeKostenDemHaubenkanal(false);
 
             ret = Math.Max(ret, printZelle(Zeile++.ToString("0"), spalten.pos(0), spalten.breite(0), 32));
-            ret = Math.Max(ret, printZelle(menge(curProjekt.wvn.leitungenGeb), spalten.pos(1), spalten.breite(1), 32));
+            ret = Math.Max(ret, printZelle(Berichte.menge(curProjekt.wvn.leitungenGeb), spalten.pos(1), spalten.breite(1), 32));
 
             ret = Math.Max(ret, printZelle("€/Trm", spalten.pos(11), spalten.breite(11), 30));
 
@@ -1196,14 +1196,6 @@ namespace Alterel.Berichte
             {
                 ppea.HasMorePages = false;
             }
-        }
-
-        /// <summary>
-        /// Menge einer Zusatzmaßnahme für ihre Zelle; nicht eingegeben (NaN) bleibt die Zelle leer.
-        /// </summary>
-        private static string menge(double wert)
-        {
-            return double.IsNaN(wert) ? "" : wert.ToString();
         }
     }
 }

@@ -28,6 +28,16 @@ namespace Alterel.Gui.Forms
         }
 
         /// <summary>
+        /// Zahl eines Eingabefeldes; ein leeres Feld gilt als nicht eingegeben (NaN).
+        /// </summary>
+        protected static double zahl(string text)
+        {
+            if (text.Trim().Length == 0)
+                return Double.NaN;
+            return Convert.ToDouble(text);
+        }
+
+        /// <summary>
         /// Lädt die Werte aller Eingabefelder des Containers c (rekursiv) aus dem Projekt.
         /// </summary>
         protected void loadPool(Projekt pr, Control c)

@@ -673,13 +673,6 @@ namespace Alterel.Gui.Forms
 			updateButtons();
 		}
 
-		private static double zahl(string text)
-		{
-			if (text.Trim().Length == 0)
-				return Double.NaN;
-			return Convert.ToDouble(text);
-		}
-
 		private void buttonOk_Click(object sender, System.EventArgs e)
 		{
 			if (comboBoxZuordnung.SelectedIndex < 0)

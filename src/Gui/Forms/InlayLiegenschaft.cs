@@ -939,16 +939,6 @@ namespace Alterel.Gui.Forms
 		}
 
 		/// <summary>
-		/// Ein leeres Feld gilt als nicht eingegeben (NaN).
-		/// </summary>
-		private static double zahl(string text)
-		{
-			if (text.Trim().Length == 0)
-				return Double.NaN;
-			return Convert.ToDouble(text);
-		}
-
-		/// <summary>
 		/// Schreibt die Eingaben in die Liegenschaft und den Verlustschalter des Projekts pr.
 		/// Wirft FormatException, wenn ein Feld keine Zahl enthält.
 		/// </summary>

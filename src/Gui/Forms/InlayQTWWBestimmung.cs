@@ -581,13 +581,6 @@ namespace Alterel.Gui.Forms
 			updateBegründung();
 		}
 
-		private static double zahl(string text)
-		{
-			if (text.Trim().Length == 0)
-				return Double.NaN;
-			return Convert.ToDouble(text);
-		}
-
 		/// <summary>
 		/// Schreibt die Eingaben in das System und nimmt ein neues System in die Liste der
 		/// Hausstation auf.
