@@ -211,8 +211,13 @@ namespace Alterel.Berichte
                         anzahldruckwasserdicht += ts.druckwasserdicht;
                 }
             }
-            double evOberirdisch = Nongui.Stammdaten.getInstance().getValue("WVN5", "Gebäudeeinführung: wasserdicht", "Trasse");
-            double evWasserdicht  = Nongui.Stammdaten.getInstance().getValue("WVN5", "Gebäudeeinführung: druckwasserdicht", "Trasse");
+            // The WVN5 price factor scales the unit prices of the WVN5 rows below, as in the
+            // preview. It defaults to 1 when not set.
+            baupreisFaktor = pr.preisfaktoren.holeFaktor("WVN5");
+            if (double.IsNaN(baupreisFaktor))
+                baupreisFaktor = 1;
+            double evOberirdisch = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Gebäudeeinführung: wasserdicht", "Trasse");
+            double evWasserdicht  = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Gebäudeeinführung: druckwasserdicht", "Trasse");
             double evDruckwasserdicht = pr.holeKostenGebäudeeinführungen(1, false);
             if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + anzahloberirdisch + "</td><td>Stück</td><td colspan=7>Gebäudeeinführungen oberirdisch</td>" + zahl(evOberirdisch, 1,0,1) + "<td>&euro;/Stck=</td>" + zahl(evDruckwasserdicht, 1,0,1) + "<td rowspan=4>K(BG<sub>Geb</sub>)</td></tr>"));
             double evWasserdicht2 = pr.holeKostenGebäudeeinführungen(2, false);
@@ -225,12 +230,12 @@ namespace Alterel.Berichte
             if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>"+(ZeilenNr++)+"</td><td colspan=2 style=\"background-color: #cccccc\"><td colspan=9>Kosten der Gebäudeeinführungen = K(BG<sub>Geb</sub>) = Summe der Zeilen 16 bis 18 =</td>" + zahl(summeKostenGebäudeeinführungen,1,1,1) + "</tr>"));
             double summeKostenGeb = summeKostenGebäudeeinführungen;
 
-            double zentralgerät = Nongui.Stammdaten.getInstance().getValue("WVN5", "Zentralgerät", "Trasse");
-            double messdose = Nongui.Stammdaten.getInstance().getValue("WVN5", "Messdose", "Trasse");
-            double grundwasserabsenkung = Nongui.Stammdaten.getInstance().getValue("WVN5", "Grundwasserabsenkung", "Trasse");
-            double fahrbahnunterpressung = Nongui.Stammdaten.getInstance().getValue("WVN5", "Fahrbahnunterpressung", "Trasse");
-            double mehrmeterfahrbahn = Nongui.Stammdaten.getInstance().getValue("WVN5", "Mehrpreis", "Trasse");
-            double handschachtung = Nongui.Stammdaten.getInstance().getValue("WVN5", "Handschachtung", "Trasse");
+            double zentralgerät = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Zentralgerät", "Trasse");
+            double messdose = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Messdose", "Trasse");
+            double grundwasserabsenkung = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Grundwasserabsenkung", "Trasse");
+            double fahrbahnunterpressung = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Fahrbahnunterpressung", "Trasse");
+            double mehrmeterfahrbahn = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Mehrpreis", "Trasse");
+            double handschachtung = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Handschachtung", "Trasse");
 
             double kostenzentralgeräte = pr.holeKostenFeuchteüberwachungZentralgerät(false);
             if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + pr.wvn.Zentralgeräte + "</td><td>Stück</td><td colspan=7>Feuchteüberwachung - Zentralgerät -</td>" + zahl(zentralgerät, 1, 0, 1) + "<td>&euro;/Stck=</td>" + zahl(kostenzentralgeräte, 1, 0, 1) + "<td rowspan=14>K(BG<sub>WVN</sub>)</td></tr>"));
@@ -256,11 +261,6 @@ namespace Alterel.Berichte
             if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + menge(pr.wvn.handschachtungen) + "</td><td>Stück</td><td colspan=7>Handschachtungen an Kreuzungspunkten mit Fremdleitungen</td>" + zahl(handschachtung, 1, 0, 1) + "<td>&euro;/Stck=</td>" + zahl(kostenzentralgeräte, 1, 0, 1) + "</tr>"));
             sumKostenWVN += kostenzentralgeräte;
             
-            // The WVN5 price factor scales the demolition and duct unit prices below. It defaults
-            // to 1 when not set.
-            baupreisFaktor = pr.preisfaktoren.holeFaktor("WVN5");
-            if (double.IsNaN(baupreisFaktor))
-                baupreisFaktor = 1;
             double altleitungenHaubenkanal = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Altleitungen im Haubenkanal", "Trasse");
             double haubenkanal = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Haubenkanal", "Trasse");
             double altleitungenGeb = baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Altleitungen im Gebäude", "Trasse");
@@ -319,7 +319,7 @@ namespace Alterel.Berichte
 			zuschlägeBus /= 100; //diese 100% teilen wir durch 100 - liefert bspw. 1.43
 			sumGes *= zuschlägeBus;
 
-            double aquivawko = Nongui.Stammdaten.getInstance().getValue("WVN5", "Kupfer- oder Lichtwellenleiter", "Trasse");
+            double aquivawko = Math.Ceiling(baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Kupfer- oder Lichtwellenleiter", "Trasse"));
 
             double kostenBusGesamt = 0;
             // With no bus cable ("ohne"), the bus cost stays 0 and the quantity and cost cells are

@@ -281,6 +281,22 @@ namespace DiWaerme.Tests
             Assert.Matches("<td>" + dn + "</td>(<td[^>]*>[^<]*</td>){2}<td[^>]*>" + preis.ToString("#,##0") + "</td>", u.Text(0));
         }
 
+        /// <summary>Der Preisfaktor WVN5 gilt im Export auch für die Einheitspreise, wie in der Vorschau.</summary>
+        [Fact]
+        public void AuswerteblattWVN_PreisfaktorWVN5InEinheitspreisUndKosten()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.preisfaktoren.setzeFaktor("WVN5", 1.5);
+            p.wvn.grundwasserabsenkung = 2;
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonAuswerteblattWVN_Click", null);
+
+            var m = System.Text.RegularExpressions.Regex.Match(u.Text(0), "Grundwasserabsenkung</td><td[^>]*>([0-9.]+)</td><td>&euro;/Stck=</td><td[^>]*>([0-9.]+)</td>");
+            double preis = Convert.ToDouble(m.Groups[1].Value.Replace(".", ""));
+            Assert.Equal(1.5 * Stammdaten.getInstance().getValue("WVN5", "Grundwasserabsenkung", "Trasse"), preis);
+            Assert.Equal(2 * preis, Convert.ToDouble(m.Groups[2].Value.Replace(".", "")));
+        }
+
         /// <summary>
         /// ZdG Gesamt: die Kostengruppen des Netzes liegen unter den Gruppen 300/400/500/700, die
         /// der Bericht summiert; "Sonstige" bleibt 0, die Summe enthält das Netz.

@@ -136,6 +136,22 @@ namespace DiWaerme.Tests
         }
 
         [Fact]
+        public void Grunddaten_UnterDerMindestleistungOhneAufteilungUndOhneWEA()
+        {
+            NeuesProjekt();
+            projekt.liegenschaft.QN = 0.4;
+            InlayGrunddaten2 inlay = Öffne<InlayGrunddaten2>("buttonGrunddaten_Click");
+            // Unter minGesamtanlagenleistung bleibt die Aufteilung gesperrt und leer, auch die
+            // regenerative (Anzahl 0, keine Elektrofilter-Vorgabe aus leeren Feldern).
+            Assert.Equal("0", ((ComboBoxNurKommazahlen)Feld(inlay, "comboBoxAnzahlReg")).Text);
+
+            Klick(inlay, "buttonOk_Click");
+            Assert.Null(meldung);
+            Assert.True(inlay.IsDisposed);
+            Assert.False(((Button)Feld(hub, "buttonEnergieträger")).Enabled);
+        }
+
+        [Fact]
         public void Liegenschaft_VorschlägeDerHausstationenEingabenUndWiederÖffnen()
         {
             projekt = new Projekt();

@@ -298,10 +298,15 @@ namespace DiWaerme.Tests
             // Vorgeschlagen wird die noch nicht verteilte Leistung der Zuordnung.
             feld<ComboBox>(hk, "comboBoxZuordnung").SelectedItem = "Q(N)";
             Assert.Equal("40,00", feld<TextBoxNurKommazahl>(hk, "textBoxLeistung").Text);
+            // Ohne Baugruppentyp hat der Heizkreis keinen Preis: OK bleibt im Inlay.
+            klick(hk, "buttonOk_Click");
+            Assert.False(hk.IsDisposed);
+            feld<ComboBox>(hk, "comboBoxTyp").SelectedIndex = 0;
             klick(hk, "buttonOk_Click");
 
             Heizkreis kreis = (Heizkreis)h.heizkreise.Cast<Heizkreis>().Single();
             Assert.Equal(new object[] { 1, "Süd", "Q(N)", 40.0 }, new object[] { kreis.nr, kreis.bezeichnung, kreis.zuordnung, kreis.leistung });
+            Assert.True(kreis.holeKostenHeizkreis(true, h) > 0);
             Assert.Single(wsd.liste.Items);
             bool wmz = !h.wmz;
             feld<CheckBox>(wsd, "checkBoxWMZ").Checked = wmz;

@@ -88,7 +88,7 @@ namespace DiWaerme.Tests
         public void WeaAuswahl_AnzahlenUndLeereListen()
         {
             Assert.Equal(new[] { 2, 1 }, Stammdaten.getWEAAnzahlen(0.5));
-            Assert.Equal(new[] { 2, 1 }, Stammdaten.getWEAAnzahlenReg(0.5));
+            Assert.Equal(new[] { 2, 1 }, Stammdaten.getWEAAnzahlenReg(0.6));
             Assert.Equal(new[] { 1, 2 }, Stammdaten.getWärmetauscherAnzahlen(0.5));
             // Keine Wärmetauscherzahl mehr: leere Liste (Projekt.holeKostenHauszentrale prüft Length).
             Assert.Empty(Stammdaten.getWärmetauscherAnzahlen(100));

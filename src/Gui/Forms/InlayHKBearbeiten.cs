@@ -687,6 +687,12 @@ namespace Alterel.Gui.Forms
 				alarmBalken1.Meldung = "Es muss die Leistung des Heizkreises angegeben werden.";
 				return;
 			}
+			if (comboBoxTyp.SelectedIndex < 0)
+			{
+				comboBoxTyp.Focus();
+				alarmBalken1.Meldung = "Es muss der Baugruppentyp des Heizkreises angegeben werden.";
+				return;
+			}
 			updateButtons();
 			begründungstextDN.cleanup();
 			begründungstextDp.cleanup();
