@@ -291,10 +291,12 @@ namespace DiWaerme.Tests
             u = new Berichtsumgebung(p);
             u.Knopf("buttonAuswerteblattWVN_Click", null);
 
-            var m = System.Text.RegularExpressions.Regex.Match(u.Text(0), "Grundwasserabsenkung</td><td[^>]*>([0-9.]+)</td><td>&euro;/Stck=</td><td[^>]*>([0-9.]+)</td>");
-            double preis = Convert.ToDouble(m.Groups[1].Value.Replace(".", ""));
+            // Zeile 23: Grundwasserabsenkung, Einheitspreis vor "€/Stck=", Kosten am Zeilenende.
+            string xls = u.Text(0);
+            Assert.Contains("<td>23</td><td>2</td><td>St&uuml;ck</td><td colspan=7>Grundwasserabsenkung</td>", xls);
+            double preis = betrag(xls, 23, "<td>&euro;/Stck=");
             Assert.Equal(1.5 * Stammdaten.getInstance().getValue("WVN5", "Grundwasserabsenkung", "Trasse"), preis);
-            Assert.Equal(2 * preis, Convert.ToDouble(m.Groups[2].Value.Replace(".", "")));
+            Assert.Equal(2 * preis, betrag(xls, 23, "</tr>"));
         }
 
         /// <summary>
