@@ -82,6 +82,16 @@ namespace Alterel.Berichte
             htmlCode.Append(Berichte.standardRow(new string[] { nr, lang, kurz, " ", Berichte.zahl(mpl, 0, 0, 1), Berichte.zahl(bu, 0, 1, 1), einheit }));
         }
 
+        /// <summary>
+        /// Fassungsvermögen in m³ aus "Anzahl x Größe" (z. B. "3x25" ergibt 75); ohne Behälter NaN.
+        /// </summary>
+        private static double behälterVolumen(string behälter)
+        {
+            int x = behälter.IndexOf("x");
+            if (x < 0) return Double.NaN;
+            return Convert.ToDouble(behälter.Substring(0, x)) * Convert.ToDouble(behälter.Substring(x + 1));
+        }
+
         private static void protokollAbschnitt(string nr, string titel)
         {
             standardRow("RRFF" + nr, "FF" + titel);
@@ -123,7 +133,12 @@ namespace Alterel.Berichte
             protokollZeile("", "Gesamtanlagenleistung", "Q{Anl}", pr.getGesamtanlagenleistung(true), pr.getGesamtanlagenleistung(false), "MW");
             for (int i = 0; i < pr.AnzahlWE && i < 3; i++)
                 protokollZeile("", "Leistung Wärmeerzeuger " + (i + 1), "Q{WE" + (i + 1) + "}", pr.getLeistungWE(i, energie, true), pr.getLeistungWE(i, energie, false), "MW");
-            protokollZeile("", "Lagerkapazität", "V{Lag}", pr.getLagerkapazität(energie, true), pr.getLagerkapazität(energie, false), "m³");
+            // Heizöl (auch der Heizölteil der bivalenten Anlage) lagert in den Behältern, die das
+            // Auswerteblatt WEA nennt; getLagerkapazität bemisst das Pelletlager.
+            double lagMPL = pr.getLagerkapazität(energie, true), lagBU = pr.getLagerkapazität(energie, false);
+            if (energie == Energie.HEL || energie == Energie.KO)
+                lagMPL = lagBU = behälterVolumen(pr.getLagerbehälter(energie == Energie.HEL ? Energie.HEL : Energie.KHEL));
+            protokollZeile("", "Lagerkapazität", "V{Lag}", lagMPL, lagBU, "m³");
             protokollAbschnitt("2", "Investitionskosten K(Inv)");
             protokollZeile("", "Baukonstruktion", "K(300)", pr.holeKostenBaukonstruktion(energie, true), pr.holeKostenBaukonstruktion(energie, false), "€");
             protokollZeile("", "Elektrotechnik", "K(Elt)", pr.holeKostenElektrotechnik(energie, true), pr.holeKostenElektrotechnik(energie, false), "€");

@@ -342,6 +342,10 @@ namespace DiWaerme.Tests
             Assert.Matches("Leistung W&auml;rmeerzeuger 1</td>((?!</tr>).)*<b>0,80</b></td><td >MW</td></tr>", u.Text(0));
             // Heizöl in m³ (MWh / kWh/l) zum Preis in €/m³: für 0,8 MW ein sechsstelliger Betrag.
             Assert.Matches("Brennstoffkosten</td>((?!</tr>).)*<b>\\d{3}\\.\\d{3},00</b></td><td >&euro;/a</td></tr>", u.Text(0));
+            // Das Heizöllager fasst, was seine Behälter (Anzahl x Größe in m³) fassen.
+            string[] behälter = p.getLagerbehälter(Energie.HEL).Split('x');
+            string volumen = (Convert.ToDouble(behälter[0]) * Convert.ToDouble(behälter[1])).ToString("#,##0.00");
+            Assert.Matches("Lagerkapazit&auml;t</td>((?!</tr>).)*>" + volumen + "</td><td [^>]*><b>" + volumen + "</b></td>", u.Text(0));
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -191,6 +192,38 @@ namespace DiWaerme.Tests
             Assert.Equal(qhd, pr.EGQhd, 2);
             Assert.Equal(qhd, pr.KO2Qhd, 2);
             Assert.InRange(pr.holeArbeitskosten(Energie.FW, 1) / pr.holeArbeitskosten(Energie.EG, 1), 0.5, 2);
+        }
+
+        /// <summary>
+        /// Ein leeres Q(h,d) heißt "berechnet": es besteht die Prüfung beim Verlassen (Erdgas und
+        /// bivalent). Ein getippter Wert bleibt; wieder geleert folgt Q(h,d) der Rechnung.
+        /// </summary>
+        [Fact]
+        public void LeeresQhdFolgtDerRechnungGetipptesBleibt()
+        {
+            InlayEnergieträger inlay = öffne(fossilesProjekt());
+            Projekt pr = fenster.projekt;
+            foreach (string name in new[] { "textBoxEGQhd", "textBoxKO2Qhd" })
+            {
+                TextBoxNurKommazahl leer = feld<TextBoxNurKommazahl>(inlay, name);
+                leer.Text = "5000";
+                leer.Text = "";
+                CancelEventArgs e = new CancelEventArgs();
+                leer.myValidating(e);
+                Assert.False(e.Cancel);
+            }
+            klick(inlay, "buttonOk_Click");
+            double berechnet = pr.EGQhd;
+            Assert.False(Double.IsNaN(berechnet));
+
+            foreach (string eingabe in new[] { "5000", "" })
+            {
+                klick(fenster.panel1.Controls.OfType<InlayAuswahl>().Single(), "buttonEnergieträger_Click");
+                inlay = fenster.panel1.Controls.OfType<InlayEnergieträger>().Single();
+                feld<TextBoxNurKommazahl>(inlay, "textBoxEGQhd").Text = eingabe;
+                klick(inlay, "buttonOk_Click");
+                Assert.Equal(eingabe == "" ? berechnet : 5000, pr.EGQhd, 2);
+            }
         }
 
         /// <summary>

@@ -1489,7 +1489,7 @@ namespace Alterel.Gui.Forms
             this.textBoxEGQhd.TabIndex = 85;
             this.textBoxEGQhd.Testwert = null;
             this.textBoxEGQhd.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textBoxEGQhd.TextStandard = null;
+            this.textBoxEGQhd.TextStandard = "";
             this.textBoxEGQhd.DoubleClick += new System.EventHandler(this.textBoxEGQhd_DoubleClick);
             // 
             // label46
@@ -2569,7 +2569,7 @@ namespace Alterel.Gui.Forms
             this.textBoxKO2Qhd.TabIndex = 180;
             this.textBoxKO2Qhd.Testwert = null;
             this.textBoxKO2Qhd.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textBoxKO2Qhd.TextStandard = null;
+            this.textBoxKO2Qhd.TextStandard = "";
             this.textBoxKO2Qhd.DoubleClick += new System.EventHandler(this.textBoxKO2Qhd_DoubleClick);
             // 
             // label102
@@ -6216,8 +6216,8 @@ namespace Alterel.Gui.Forms
             this.Name = "InlayEnergieträger";
             this.Load += new System.EventHandler(this.InlayEnergieträger_Load);
             this.Controls.SetChildIndex(this.button1, 0);
-            this.Controls.SetChildIndex(this.alarmBalken1, 0);
             this.Controls.SetChildIndex(this.tabControl1, 0);
+            this.Controls.SetChildIndex(this.alarmBalken1, 0);
             this.Controls.SetChildIndex(this.buttonOk, 0);
             this.Controls.SetChildIndex(this.buttonAbbrechen, 0);
             this.groupBoxHPeEGWärmespeicher.ResumeLayout(false);
