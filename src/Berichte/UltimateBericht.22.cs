@@ -135,10 +135,13 @@ namespace Alterel.Berichte
                 protokollZeile("", "Leistung Wärmeerzeuger " + (i + 1), "Q{WE" + (i + 1) + "}", pr.getLeistungWE(i, energie, true), pr.getLeistungWE(i, energie, false), "MW");
             // Heizöl (auch der Heizölteil der bivalenten Anlage) lagert in den Behältern, die das
             // Auswerteblatt WEA nennt; getLagerkapazität bemisst das Pelletlager.
-            double lagMPL = pr.getLagerkapazität(energie, true), lagBU = pr.getLagerkapazität(energie, false);
             if (energie == Energie.HEL || energie == Energie.KO)
-                lagMPL = lagBU = behälterVolumen(pr.getLagerbehälter(energie == Energie.HEL ? Energie.HEL : Energie.KHEL));
-            protokollZeile("", "Lagerkapazität", "V{Lag}", lagMPL, lagBU, "m³");
+            {
+                double behälter = behälterVolumen(pr.getLagerbehälter(energie == Energie.HEL ? Energie.HEL : Energie.KHEL));
+                protokollZeile("", "Lagerkapazität", "V{Lag}", behälter, behälter, "m³");
+            }
+            else
+                protokollZeile("", "Lagerkapazität", "V{Lag}", pr.getLagerkapazität(energie, true), pr.getLagerkapazität(energie, false), "m³");
             protokollAbschnitt("2", "Investitionskosten K(Inv)");
             protokollZeile("", "Baukonstruktion", "K(300)", pr.holeKostenBaukonstruktion(energie, true), pr.holeKostenBaukonstruktion(energie, false), "€");
             protokollZeile("", "Elektrotechnik", "K(Elt)", pr.holeKostenElektrotechnik(energie, true), pr.holeKostenElektrotechnik(energie, false), "€");
