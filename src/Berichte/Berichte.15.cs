@@ -191,8 +191,16 @@ namespace Alterel.Berichte
 				if (format == 0) klasse = "xl29";
 				if (format == 1) klasse = "xl30";
 			}
-			string s = double.IsNaN(wert) ? "-" : wert.ToString(zahlenformate[format]);
+			string s = zahlText(wert, format);
 			return "<td class=\"" + klasse + "\"" + (rowspan > 1 ? " rowspan=" + rowspan : "") + " style=\"text-align: " + ausrichtung + "\">" + auszeichnen(s, stil) + "</td>";
+		}
+
+		/// <summary>
+		/// Text einer Zahl im Format format wie bei zahl(); ohne Wert (NaN) "-".
+		/// </summary>
+		internal static string zahlText(double wert, int format)
+		{
+			return double.IsNaN(wert) ? "-" : wert.ToString(zahlenformate[format]);
 		}
 
 		/// <summary>

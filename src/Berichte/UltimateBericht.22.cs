@@ -78,8 +78,7 @@ namespace Alterel.Berichte
         /// </summary>
         private static void protokollZeile(string nr, string lang, string kurz, double mpl, double bu, string einheit)
         {
-            // Ohne Wert (NaN) steht wie im Export "-".
-            standardRow(lang, kurz, " ", Double.IsNaN(mpl) ? "-" : mpl.ToString("#,##0.00"), "FF" + (Double.IsNaN(bu) ? "-" : bu.ToString("#,##0.00")), einheit);
+            standardRow(lang, kurz, " ", Berichte.zahlText(mpl, 0), "FF" + Berichte.zahlText(bu, 0), einheit);
             htmlCode.Append(Berichte.standardRow(new string[] { nr, lang, kurz, " ", Berichte.zahl(mpl, 0, 0, 1), Berichte.zahl(bu, 0, 1, 1), einheit }));
         }
 
