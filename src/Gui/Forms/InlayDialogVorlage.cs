@@ -38,6 +38,15 @@ namespace Alterel.Gui.Forms
         }
 
         /// <summary>
+        /// Zeigt wert im Feld box; ohne Wert (NaN) bleibt das Feld, wie es ist.
+        /// </summary>
+        protected static void anzeige(TextBoxNurKommazahl box, double wert)
+        {
+            if (!Double.IsNaN(wert))
+                box.Text = wert.ToString();
+        }
+
+        /// <summary>
         /// Lädt die Werte aller Eingabefelder des Containers c (rekursiv) aus dem Projekt.
         /// </summary>
         protected void loadPool(Projekt pr, Control c)

@@ -932,12 +932,6 @@ namespace Alterel.Gui.Forms
 			updateButtons();
 		}
 
-		private static void anzeige(TextBoxNurKommazahl box, double wert)
-		{
-			if (!Double.IsNaN(wert))
-				box.Text = wert.ToString();
-		}
-
 		/// <summary>
 		/// Schreibt die Eingaben in die Liegenschaft und den Verlustschalter des Projekts pr.
 		/// Wirft FormatException, wenn ein Feld keine Zahl enthält.

@@ -3048,26 +3048,13 @@ namespace Alterel.Gui.Forms
 			if (tWvn.bodenklasse.Length > 0)
 				this.comboBoxBodenklasse.Text = tWvn.bodenklasse;
 
-			if (!double.IsNaN(tWvn.grundwasserabsenkung))
-				this.textBoxGrundwasserabsenkung.Text = tWvn.grundwasserabsenkung.ToString();
-
-			if (!double.IsNaN(tWvn.fahrbahnunterpressung))
-				this.textBoxFahrbahnunterpressung.Text = tWvn.fahrbahnunterpressung.ToString();
-
-			if (!double.IsNaN(tWvn.zusatzmeter))
-				this.textBoxZusatzmeter.Text = tWvn.zusatzmeter.ToString();
-
-			if (!double.IsNaN(tWvn.handschachtungen))
-				this.textBoxHandschachtungen.Text = tWvn.handschachtungen.ToString();
-
-			if (!double.IsNaN(tWvn.leitungenHaubenkanal))
-				this.textBoxLeitungenHaubenkanal.Text = tWvn.leitungenHaubenkanal.ToString();
-
-			if (!double.IsNaN(tWvn.haubenkanal))
-				this.textBoxHaubenkanal.Text = tWvn.haubenkanal.ToString();
-
-			if (!double.IsNaN(tWvn.leitungenGeb))
-				this.textBoxLeitungenGeb.Text = tWvn.leitungenGeb.ToString();
+			anzeige(this.textBoxGrundwasserabsenkung, tWvn.grundwasserabsenkung);
+			anzeige(this.textBoxFahrbahnunterpressung, tWvn.fahrbahnunterpressung);
+			anzeige(this.textBoxZusatzmeter, tWvn.zusatzmeter);
+			anzeige(this.textBoxHandschachtungen, tWvn.handschachtungen);
+			anzeige(this.textBoxLeitungenHaubenkanal, tWvn.leitungenHaubenkanal);
+			anzeige(this.textBoxHaubenkanal, tWvn.haubenkanal);
+			anzeige(this.textBoxLeitungenGeb, tWvn.leitungenGeb);
 
 			if (!double.IsNaN(tWvn.dämmreihe))
 				this.comboBoxDämmreihe.Text = tWvn.dämmreihe.ToString();
