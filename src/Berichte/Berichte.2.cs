@@ -35,15 +35,13 @@ namespace Alterel.Berichte {
             // below read each entry's kg code and take its amount from bu[0].
             ArrayList Whgl = new ArrayList();
             int i = 0;
-            // Walks the house-station nodes in tree order. i only advances on a match, so the
-            // station paired with the n-th selected node is hausstationen[n], not the station the
-            // node stands for. This holds only if the selected stations are the leading entries of
-            // hausstationen.
+            // Walks the house-station nodes in tree order. i only advances on a match, and the
+            // station for each node is looked up in hst through the node's key in sel.
             foreach (MyNode n in tr.Nodes[0].Nodes) {
                 if (sel.Contains(n.Text)) {
                     // addKostengruppenGesamt reads the current station, index and project from
                     // these static fields, so they must be set before each call.
-                    UltimateBericht.curWH = (Hausstation)pr.hausstationen[i];
+                    UltimateBericht.curWH = (Hausstation)hst[sel.IndexOf(n.Text)];
                     UltimateBericht.curWHI = i++;
                     UltimateBericht.curProjekt = curProjekt;
                     UltimateBericht.addKostengruppenGesamt(Whgl, n);
@@ -288,7 +286,6 @@ namespace Alterel.Berichte {
                     ks5 = 0;
                     ks1 = 0;
                     for (int i1 = 0; i1 < WVngl.Count; i1++) if (((kgC)WVngl[i1]).kg == "394_") ks1 += ((kgC)WVngl[i1]).bu[0];
-                    for (int i1 = 0; i1 < GLTgl.Count; i1++) if (((kgC)GLTgl[i1]).kg == "394_") ks1 += ((kgC)GLTgl[i1]).bu[0];
                     // The 394 row leaves the WVN cell empty. WVN 394 amounts are added to
                     // Sonstiges instead.
                     sw.WriteLine("<tr><td class=\"xl33\">394</td><td>Abbrucharbeiten/Demontage</td>" + zahl(ks2, 1, 0, 1) + "<td></td>" + zahl(ks4, 1, 0, 1) + zahl(ks6, 1, 0, 1) + zahl(ks1, 1, 0, 1) + "<td style=\"background-color: #777777\"></td><td style=\"background-color: #777777\"></td></tr>");
