@@ -168,9 +168,9 @@ namespace Alterel.Berichte
             foreach (Alterel.Nongui.Hausstation ha in pr.hausstationen)
                 if (ha.erwählt) wert += ha.holeKostenSpeicher(false) + ha.holeKostenWärmetauscher(false) + ha.holeKostenMischregelung(false);
 
-            // Water installations listed under KG 412 get their capital service from the "422"
-            // annuity factor, the same one used for distribution networks in row 13.
-            wert *= pr.holeAnnuitätsfaktor("422");
+            // Water installations listed under KG 412 get their capital service from the "410"
+            // annuity factor of their cost group.
+            wert *= pr.holeAnnuitätsfaktor("410");
             if (silentMode == "") sw.WriteLine("<tr><td>12</td><td colspan=2>Kapitaldienst Wasseranlagen</td><td>Kd(W)</td><td>&euro;/a</td>" + zahl(wert, 1) +  "</tr>");
             jahreskostenSumme += wert;
 
