@@ -128,6 +128,8 @@ namespace Alterel.Berichte
             // filled.
             if (TWWSysteme == "<td></td>")
                 TWWSysteme += TWWSysteme;
+            else if (TWWSysteme.IndexOf("</td><td>") == -1)
+                TWWSysteme += "<td></td>";
             // The technology part must span two cells. With no token, an empty pair is written.
             // With a single token, an empty second cell is appended.
             if (TWWTechnik == "")
@@ -203,8 +205,8 @@ namespace Alterel.Berichte
                     else
                         leistung += ";";
                         // This line is outside the else branch, so every SLS adds its volume
-                        // whether or not a power is set. Its entry ends in a space, not a ";".
-                        TWWVolumen += param.gewähltesTWWVolumen + " l ";
+                        // whether or not a power is set. Its entry ends in a ";".
+                        TWWVolumen += param.gewähltesTWWVolumen + " l;";
                 }
                 if (systemauswahl == 2)
                 {
@@ -443,8 +445,9 @@ namespace Alterel.Berichte
                 sw.WriteLine("<td></td>");
             if (anzDLE == 0)
                 sw.WriteLine("<td></td><td></td>");
-            // Unlike the exchanger cost below, the storage total is added without a NaN check.
-            gesamtKostenK += wh.holeKostenSpeicher(true);
+            // Like the exchanger cost below, the storage total is added only when it is not NaN.
+            if (!Double.IsNaN(wh.holeKostenSpeicher(true)))
+                gesamtKostenK += wh.holeKostenSpeicher(true);
             anzDLE = 0;
             double kosten;
             Boolean mehrDLE = false;
@@ -516,7 +519,8 @@ namespace Alterel.Berichte
                 sw.WriteLine("<td></td>");
             if (anzDLE == 0)
                 sw.WriteLine("<td></td><td></td>");
-            gesamtKostenB += wh.holeKostenSpeicher(false);
+            if (!Double.IsNaN(wh.holeKostenSpeicher(false)))
+                gesamtKostenB += wh.holeKostenSpeicher(false);
             anzDLE = 0;
             mehrDLE = false;
             foreach (Hausstation.ParamTWWdirekteBestimmung param in wh.TWWSysteme)
@@ -566,9 +570,8 @@ namespace Alterel.Berichte
 
             double materialkosten = 0;
 
-            // The displayed KG 412 value adds the raw costs, so a NaN from either term shows as
-            // NaN. The sum in materialkosten skips NaN terms.
-            sw.WriteLine("<tr>" + zahl(9, 1, 2, 1) + "<td>KG 412 TWW-Erwärmung</td><td>&euro;</td><td colspan=" + (6 + anzHK).ToString() + ">=Baugruppenkosten der TWW-Erw&auml;rmung (Zeile 8a)</td><td>=</td>" + zahl(wh.holeKostenSpeicher(false) + wh.holeKostenWärmetauscher(false), 1, 0, 1) + "</tr>");
+            // Like the sum in materialkosten, the displayed KG 412 value skips NaN terms.
+            sw.WriteLine("<tr>" + zahl(9, 1, 2, 1) + "<td>KG 412 TWW-Erwärmung</td><td>&euro;</td><td colspan=" + (6 + anzHK).ToString() + ">=Baugruppenkosten der TWW-Erw&auml;rmung (Zeile 8a)</td><td>=</td>" + zahl((Double.IsNaN(wh.holeKostenSpeicher(false)) ? 0 : wh.holeKostenSpeicher(false)) + (Double.IsNaN(wh.holeKostenWärmetauscher(false)) ? 0 : wh.holeKostenWärmetauscher(false)), 1, 0, 1) + "</tr>");
              
             if (!Double.IsNaN(wh.holeKostenSpeicher(false)))
                 materialkosten += wh.holeKostenSpeicher(false);
@@ -608,7 +611,7 @@ namespace Alterel.Berichte
             // Capital service applies annuity factor a (KG 422) to all building-related costs.
             // Data-point costs use factor b (KG 480). Example: 40,000 € x 0.08 + 3,000 € x 0.12 =
             // 3,560 €/a.
-            kosten = wh.holeKostenDemontage() + wh.holeKostenObjAnpassung() + wh.holeKostenSpeicher(false) + wh.holeKostenWärmetauscher(false) + wh.holeKostenMischregelung(false) + wh.holeKostenWärmeübergabestation(false);
+            kosten = wh.holeKostenDemontage() + wh.holeKostenObjAnpassung() + (Double.IsNaN(wh.holeKostenSpeicher(false)) ? 0 : wh.holeKostenSpeicher(false)) + (Double.IsNaN(wh.holeKostenWärmetauscher(false)) ? 0 : wh.holeKostenWärmetauscher(false)) + wh.holeKostenMischregelung(false) + wh.holeKostenWärmeübergabestation(false);
             kosten += wh.holeKostenVerteiler(false);
             for (int i = 0; i < wh.heizkreise.Count; i++)
             {

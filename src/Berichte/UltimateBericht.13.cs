@@ -748,7 +748,7 @@ public partial class UltimateBericht{
                     }
                     // The storage total comes from the call without a system id, not from the
                     // cells printed above, so it is not limited to two systems.
-                    ik0+= hst.holeKostenSpeicher(true);
+                    if( ! Double.IsNaN(hst.holeKostenSpeicher(true)) ) ik0+= hst.holeKostenSpeicher(true);
 
                     {
                         int foo=0;
@@ -847,7 +847,7 @@ public partial class UltimateBericht{
                             if( foo > 1 ) break;
                         }
                     }
-                    ik0a+= hst.holeKostenSpeicher(false);
+                    if( ! Double.IsNaN(hst.holeKostenSpeicher(false)) ) ik0a+= hst.holeKostenSpeicher(false);
 
                     {
                         int foo=0;
@@ -1195,8 +1195,8 @@ public partial class UltimateBericht{
                         // result goes through Stammdaten.Aufrunden with 10.
                         double preis = 0;
                         preis = hst.holeKostenDemontage()+hst.holeKostenObjAnpassung();
-                        preis+= hst.holeKostenSpeicher(false);
-                        preis+= hst.holeKostenWärmetauscher(false);
+                        if( ! Double.IsNaN(hst.holeKostenSpeicher(false)) ) preis+= hst.holeKostenSpeicher(false);
+                        if( ! Double.IsNaN(hst.holeKostenWärmetauscher(false)) ) preis+= hst.holeKostenWärmetauscher(false);
                         preis+= hst.holeKostenMischregelung(false);
                         preis+= hst.holeKostenWärmeübergabestation(false);
                         preis+= hst.holeKostenVerteiler(false);
