@@ -145,22 +145,21 @@ namespace Alterel.Berichte
         else
           sumVR += t;
 
-        // Unlike the total above, these sums add the raw value, so a NaN length in any one section
-        // makes the whole column total NaN.
+        // Like the total above, these sums treat a missing length as zero.
         if (ts.neubau)
-          sumNBüberird += ts.oberirdisch;
+          sumNBüberird += Double.IsNaN(ts.oberirdisch) ? 0 : ts.oberirdisch;
         else
-          sumVRüberird += ts.oberirdisch;
+          sumVRüberird += Double.IsNaN(ts.oberirdisch) ? 0 : ts.oberirdisch;
 
         if (ts.neubau)
-          sumNBWasserdicht += ts.wasserdicht;
+          sumNBWasserdicht += Double.IsNaN(ts.wasserdicht) ? 0 : ts.wasserdicht;
         else
-          sumVRWasserdicht += ts.wasserdicht;
+          sumVRWasserdicht += Double.IsNaN(ts.wasserdicht) ? 0 : ts.wasserdicht;
 
         if (ts.neubau)
-          sumNBDruwasserd += ts.druckwasserdicht;
+          sumNBDruwasserd += Double.IsNaN(ts.druckwasserdicht) ? 0 : ts.druckwasserdicht;
         else
-          sumVRDruwasserd += ts.druckwasserdicht;
+          sumVRDruwasserd += Double.IsNaN(ts.druckwasserdicht) ? 0 : ts.druckwasserdicht;
 
         sw.Write("<td>" + t.ToString("0") + "</td>");
         if (!Double.IsNaN(ts.oberirdisch))
