@@ -233,7 +233,7 @@ namespace Alterel.Berichte
                         string schlüssel_ohne_KG = b.schlüssel.Substring(4, 4);
                         // In modus 1 and 2 a segment (energie or station) comes before the cost
                         // group, so the group starts after the second underscore.
-                        if ((modus == 1) || (modus == 2)) schlüssel_ohne_KG = b.schlüssel.Substring(b.schlüssel.IndexOf("_", 4) + 1, 4);
+                        if ((modus == 1) || (modus == 2)) schlüssel_ohne_KG = b.schlüssel.Substring(b.schlüssel.IndexOf("_", b.schlüssel.IndexOf("_") + 1) + 1, 4);
                         while (Char.IsDigit(schlüssel_ohne_KG[schlüssel_ohne_KG.Length - 1])) schlüssel_ohne_KG = schlüssel_ohne_KG.Substring(0, schlüssel_ohne_KG.Length - 1);
                         if (order.IndexOf(schlüssel_ohne_KG.ToLower()) == -1)
                         {
