@@ -666,10 +666,14 @@ namespace Alterel.Berichte
                     }
                     sw.WriteLine(Stammdaten.toHTML("<td style=\"text-align: right\">" + preis.ToString("#,##0.00 €/m³") + "</td>"));
                 }
-                // This price has no NaN fallback, unlike the other prices.
+                // A NaN price falls back to the upper-range value, like the other prices.
                 if ((i == indexHPeEG) || (i == indexHPeEG2))
                 {
                     preis = curProjekt.@get("Arbeitspreis", Energie.HPeEG);
+                    if (Double.IsNaN(preis))
+                    {
+                        preis = curProjekt.getWertebereich("Arbeitspreis")[1];
+                    }
                     sw.WriteLine(Stammdaten.toHTML("<td style=\"text-align: right\">" + preis.ToString("#,##0.0000 €/kWh") + "</td>"));
                 }
             }
