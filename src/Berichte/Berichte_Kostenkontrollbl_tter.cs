@@ -213,7 +213,7 @@ namespace Alterel.Berichte
             // there.
             if (energie!=Energie.NONE) {
                 // 1. MPL
-                Zwischenergebnis+=curProjekt.holeKostenErschliessung(energie, false);
+                Zwischenergebnis+=curProjekt.holeKostenErschliessung(energie, true);
                 // Only the MPL call passes the extra true flag; the BU call below leaves it out.
                 Zwischenergebnis+=curProjekt.holeKostenBaukonstruktion(energie, true, true);
                 if (energie==Energie.HPe || energie==Energie.HPeEG || energie==Energie.HPeHEL) {
@@ -1551,6 +1551,7 @@ namespace Alterel.Berichte
                            +curProjekt.holeKostenObjAnpassung(energie));
                 // Wärmehausstationen:
                 foreach (Hausstation tmp2 in curProjekt.hausstationen) {
+                    if (tmp2.erwählt==false) { continue; }
                     Planungskosten+=tmp2.holePlanungskosten(true);
                     Planungskosten+=ant*(tmp2.holeKostenDemontage()
                                          +tmp2.holeKostenObjAnpassung());
@@ -1572,13 +1573,13 @@ namespace Alterel.Berichte
                     =Convert.ToDouble(plan);
                 {
                     // The share is also charged on the "sonO7" amount; combined heat and power
-                    // planning is added to both columns separately.
+                    // planning is added to both columns separately, with the same share.
                     string sonO7="sonO7";
                     UltimateBericht.ZdGGesamt(ref sonO7);
                     double sonO7d=Convert.ToDouble(sonO7);
                     Planungskosten+=sonO7d*ant;
-                    Planungskosten+=curProjekt.holeBHKWPlanungskosten(true);
-                    Planungskosten2+=curProjekt.holeBHKWPlanungskosten(false);
+                    Planungskosten+=curProjekt.holeBHKWGesamtinvestitionskosten(true)*ant;
+                    Planungskosten2+=curProjekt.holeBHKWGesamtinvestitionskosten(false)*ant;
                 }
             }
 
