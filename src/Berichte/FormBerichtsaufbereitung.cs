@@ -1289,6 +1289,7 @@ namespace Alterel.Berichte {
 							if (rtt.Text.Length > 0)
 								this.endlosPanel.Controls.Add(tp);
 						}
+						return;
 					}
 					if (mn.kg == "411_") {
 						htmlt = Stammdaten.getTextbaustein(energie, "wea", "411_");
