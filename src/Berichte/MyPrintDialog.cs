@@ -407,9 +407,8 @@ namespace Alterel.Berichte
             if (toolBar1 != null)
             {
                 toolBar1.Buttons.RemoveAt(0);
-                // Every toolbar button click is routed to the page-range print dialog, not only
-                // clicks on the replaced button.
-                toolBar1.ButtonClick += new ToolBarButtonClickEventHandler(this.DruckerKlick);
+                // Only clicks on the replaced button are routed to the page-range print dialog.
+                toolBar1.ButtonClick += new ToolBarButtonClickEventHandler((s, args) => { if (args.Button == toolBarButton) this.DruckerKlick(s, args); });
                 toolBar1.Buttons.Insert(0, toolBarButton);
             }
             // Starts with no page range, so previewing and printing default to all pages until a
