@@ -99,7 +99,8 @@ namespace Alterel.Berichte
             structRect2.bottom = (int)this.HundredthInchToTwips(e.PageBounds.Bottom);
             structRect2.left = (int)this.HundredthInchToTwips(e.PageBounds.Left);
             structRect2.right = (int)this.HundredthInchToTwips(e.PageBounds.Right);
-            // This changes the control's own back colour as a side effect of every call.
+            // This changes the control's own back colour during the call; it is restored afterwards.
+            System.Drawing.Color originalBackColor = this.BackColor;
             this.BackColor = System.Drawing.Color.Green;
             System.Drawing.Graphics graphics = e.Graphics;
             nint hdc = graphics.GetHdc();
@@ -126,6 +127,7 @@ namespace Alterel.Berichte
             PrintableRichTextBox.SendMessage(this.Handle, EM_FORMATRANGE, num, zero);
             Marshal.FreeCoTaskMem(allocated);
             graphics.ReleaseHdc(hdc);
+            this.BackColor = originalBackColor;
             return result;
         }
 
