@@ -260,10 +260,10 @@ namespace Alterel.Berichte
             if (mode == 4)
             {
                 this.seite = this.listViewSeiten.SelectedItems[0].Index + 1;
-                // Overwrites the index-based value from the line above: "BWT" in the configuration
-                // column selects sheet 2, anything else sheet 1. The index-based assignment has no
-                // effect.
-                this.seite = this.listViewSeiten.SelectedItems[0].SubItems[1].Text.Contains("BWT") ? 2 : 1;
+                // Overwrites the index-based value from the line above: "BWT, BWT" in the
+                // configuration column selects sheet 3, another "BWT" sheet 2, anything else sheet
+                // 1. The index-based assignment has no effect.
+                this.seite = this.listViewSeiten.SelectedItems[0].SubItems[1].Text.Contains("BWT, BWT") ? 3 : this.listViewSeiten.SelectedItems[0].SubItems[1].Text.Contains("BWT") ? 2 : 1;
             }
             if (this.mode == 2 || mode == 1 || mode == 3 || mode == 5 || mode == 6 || mode == 7)
             {
@@ -364,7 +364,7 @@ namespace Alterel.Berichte
                 {
                     this.energieträger = Energie.FW;
                     this.seite = 1;
-                    if (mode != 5 && mode != 6)
+                    if (mode != 5 && mode != 6 && !pumpentechnik)
                     {
                         showVorbericht();
                         return;
@@ -909,7 +909,7 @@ namespace Alterel.Berichte
                     {
                         laufnummerVorbericht += 1;
                         ListViewItem lv3 = new ListViewItem(laufnummerVorbericht.ToString(), 0);
-                        string text3 = "Pumpentechnik Erdgas/Heizöl-EL";
+                        string text3 = "Pumpentechnik Erdgas / Heizöl-EL";
                         lv3.SubItems.Add(text3);
                         listViewSeiten.Items.Add(lv3);
                     }
