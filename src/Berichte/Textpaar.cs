@@ -118,7 +118,8 @@ namespace Alterel.Berichte
 			}
 			standard=rtb.Rtf;
 
-			beg=beg.Trim();
+			if (beg!=null)
+				beg=beg.Trim();
 			// "*showMe*" marks a deviating section that has no written reason, so it is still
 			// shown. It is removed again once the section no longer deviates.
 			if (beg=="" & abweichend)
