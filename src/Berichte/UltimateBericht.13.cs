@@ -643,7 +643,7 @@ public partial class UltimateBericht{
                     // The column is 8 plus the position of the first DLE system, so position 0 or
                     // 1 lands in exchanger 1 or 2. dpDLE only becomes positive on the station's
                     // first page, because it is filled only there.
-                    if( ! Double.IsNaN(dpDLE) && dpDLE > 0 ){
+                    if( ! Double.IsNaN(dpDLE) && dpDLE > 0 && indexDLE <= 1 ){
                             hoehe=Math.Max(hoehe,
                             printZelle( dpDLE.ToString("0"), sp.pos(8+indexDLE), sp.breite(8+indexDLE), 15) );
                     }
@@ -773,7 +773,7 @@ public partial class UltimateBericht{
                                     wert = wertDLE;
                                 }
 
-                                if( ! Double.IsNaN(wert) && wert != 0 ){
+                                if( ! Double.IsNaN(wert) && wert != 0 && foo <= 1 ){
                                     if( thisPageNumber == page0 ){
                                         hoehe=Math.Max(hoehe,
                                         printZelle( wert.ToString("#,##0"), sp.pos(8+foo), sp.breite(8+foo), 15 ));
@@ -782,7 +782,6 @@ public partial class UltimateBericht{
                                 if( Double.IsNaN(wert) ){ wert = 0; }
                                 ik0+= wert;
                                 foo++;
-                                if( foo > 1 ) break;
                             }
                         }
                     }
@@ -872,7 +871,7 @@ public partial class UltimateBericht{
                                 }else{
                                     wert = hst.holeKostenWärmetauscher( false, param.id );
                                 }
-                                if( thisPageNumber == page0 ){
+                                if( thisPageNumber == page0 && foo <= 1 ){
                                     if( ! Double.IsNaN(wert) && wert != 0 ){
                                         hoehe=Math.Max(hoehe,
                                         printZelle( wert.ToString("#,##0"), sp.pos(8+foo), sp.breite(8+foo), 15 ));
@@ -881,7 +880,6 @@ public partial class UltimateBericht{
                                 if( Double.IsNaN(wert) ){ wert = 0; }
                                 ik0a+= wert;
                                 foo++;
-                                if( foo > 1 ) break;
                             }
                         }
                     }
