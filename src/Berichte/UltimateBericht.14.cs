@@ -559,10 +559,10 @@ namespace Alterel.Berichte {
                 } else {
                     if (i == spaltePeHEL) {
                         if (curProjekt.manuelleLagerkapazität[Energie.HPeHEL] != string.Empty) {
-                            // A manually entered capacity for pellet/oil goes into the unit column
-                            // (pos 5, width 8), not into the variant column. After that, a blank
-                            // cell is always printed in the column itself.
-                            hoehe = Math.Max(hoehe, printZelle(curProjekt.manuelleLagerkapazität[Energie.HPeHEL], spalten.pos(5), spalten.breite(5), 8));
+                            // A manually entered capacity for pellet/oil goes into the variant
+                            // column. After that, a blank cell is always printed in the column
+                            // itself.
+                            hoehe = Math.Max(hoehe, printZelle(curProjekt.manuelleLagerkapazität[Energie.HPeHEL], spalten.pos(6) + (spalten.breite(6) / spanne) * i, spalten.breite(6) / spanne, 5));
                         } else {
                             hoehe = Math.Max(hoehe, printZelle(curProjekt.getLagerbehälter(Energie.HPeHEL, Energie.HEL), spalten.pos(6) + (spalten.breite(6) / spanne) * i, spalten.breite(6) / spanne, 5));
                         }
@@ -816,9 +816,12 @@ namespace Alterel.Berichte {
                     }
                     hoehe = Math.Max(hoehe, printZelle(wert.ToString("#,##0.00 €/m³"), spalten.pos(6) + (spalten.breite(6) / spanne) * i, spalten.breite(6) / spanne, 5));
                 }
-                // The pellet/gas work price has no NaN fallback.
+                // A missing pellet/gas work price falls back to the upper limit of the range.
                 if (i == spaltePeEG || i == spaltePeEGBWT) {
                     double wert = curProjekt.get("Arbeitspreis", Energie.HPeEG);
+                    if (double.IsNaN(wert)) {
+                        wert = curProjekt.getWertebereich("Arbeitspreis")[1];
+                    }
                     hoehe = Math.Max(hoehe, printZelle(wert.ToString("#,##0.0000 €/kWh"), spalten.pos(6) + (spalten.breite(6) / spanne) * i, spalten.breite(6) / spanne, 5));
                 }
             }
