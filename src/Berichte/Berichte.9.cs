@@ -25,6 +25,8 @@ namespace Alterel.Berichte
                 case 4: sw.WriteLine(Stammdaten.toHTML("<h1>Begründungstexte GA - Managementebene</h1>")); break;
                 case 5: sw.WriteLine(Stammdaten.toHTML("<h1>Begründungstexte Sonstiges, " + energie.ToString() + "</h1>")); break;
             }
+            // FWD and FWI keys are stored under FW.
+            if (energie == Energie.FWD || energie == Energie.FWI) energie = Energie.FW;
             string order = "";
             Begründungen begründungen = new Begründungen();
             if (modus == 5)

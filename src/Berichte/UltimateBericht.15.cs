@@ -218,6 +218,7 @@ namespace Alterel.Berichte
                         Begründung b = new Begründung();
                         b.schlüssel = "481_";
                         b.wert = texti;
+                        b1.Add(b);
                     }
                 }
                 for (int i = 0; i < curProjekt.begründungen.Count; i++)
@@ -226,7 +227,7 @@ namespace Alterel.Berichte
                     // A WEA text belongs to the report only if its key contains the current
                     // energy, e.g. "_fw_".
                     if (b.schlüssel.StartsWith("wea_")
-                        && b.schlüssel.IndexOf(("_" + energie.ToString() + "_").ToLower()) == -1)
+                        && b.schlüssel.IndexOf(("_" + ((energie == Energie.FWD || energie == Energie.FWI) ? Energie.FW : energie).ToString() + "_").ToLower()) == -1)
                     {
                         continue;
                     }
@@ -507,8 +508,8 @@ namespace Alterel.Berichte
                         if ((temp.schlüssel.Substring(temp.schlüssel.IndexOf("_") + 1).StartsWith("wh_412_") && temp2.schlüssel.Substring(temp2.schlüssel.IndexOf("_") + 1).StartsWith("wh_412_"))
                             ||(temp.schlüssel.Substring(temp.schlüssel.IndexOf("_") + 1).StartsWith("wh_422_") && temp2.schlüssel.Substring(temp2.schlüssel.IndexOf("_") + 1).StartsWith("wh_422_")))
                         {
-                            int num1 = orderWH.ToLower().IndexOf(temp.schlüssel.Substring(temp.schlüssel.IndexOf("_") + 1).Substring(temp.schlüssel.IndexOf("_") + 1));
-                            int num2 = orderWH.ToLower().IndexOf(temp2.schlüssel.Substring(temp2.schlüssel.IndexOf("_") + 1).Substring(temp2.schlüssel.IndexOf("_") + 1));
+                            int num1 = orderWH.ToLower().IndexOf(temp.schlüssel.Substring(temp.schlüssel.IndexOf("_", temp.schlüssel.IndexOf("_") + 1) + 1));
+                            int num2 = orderWH.ToLower().IndexOf(temp2.schlüssel.Substring(temp2.schlüssel.IndexOf("_", temp2.schlüssel.IndexOf("_") + 1) + 1));
                             if (num1 != -1 && num2 != -1 && num1 > num2)
                             {
                                 //Swap
@@ -896,6 +897,25 @@ namespace Alterel.Berichte
                 // The block did not fit the space left on this page, so a new page is started and
                 // the same block is laid out again from the top of that page.
                 thisPageNumber++;
+                if (hRect.Height > rectf.Height)
+                {
+                    // A block taller than an empty page is split: each page takes what fits, and
+                    // the rest continues on the next page.
+                    int start = 0;
+                    while (true)
+                    {
+                        nChar = pb.FormatRange(thisPageNumber != pageNumber, ppea, rectf, start, pb.TextLength);
+                        if (nChar >= pb.TextLength || nChar <= start)
+                            break;
+                        start = nChar;
+                        printPageHeader();
+                        thisPageNumber++;
+                    }
+                    rectf.Y += rectf.Height;
+                    rectf.Height = 0;
+                    pb.Dispose();
+                    return;
+                }
                 printRtfBlock(text);
             }
         }
