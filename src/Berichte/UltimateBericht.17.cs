@@ -3709,6 +3709,11 @@ namespace Alterel.Berichte
                     rectf.Height -= hoehe;
                     hoehe = 0.0f;
                 }
+                if (silentMode == "plan")
+                {
+                    silentMode = planungskosten.ToString();
+                    return;
+                }
                 if (thisPageNumber == pageNumber)
                     g.DrawLine(Pens.Black, rectf.X, rectf.Y, rectf.X + rectf.Width, rectf.Y);
                 hoehe = Math.Max(hoehe, printZelle("Gesamtsumme der Gesamtbaumaßnahme", (float)wNr, (float)wText, 13));
