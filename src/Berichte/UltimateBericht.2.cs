@@ -16,6 +16,7 @@ namespace Alterel.Berichte
 		public static float printZelle(string text, float xpro, float widthpro, int style, float mini)
 		{
 			string orig = text;
+			float origXpro = xpro, origWidthpro = widthpro;
 
 			Font f1 = new Font("Arial", 8); ;
 			Font f2 = new Font("Symbol", 8);
@@ -280,7 +281,7 @@ namespace Alterel.Berichte
 							// Inline markup is handled piece by piece. "a{b}" prints b as a
 							// subscript after a. "a[b]" prints b in the Symbol font. '^' and '~'
 							// stand for literal '[' and ']'. lfspalte2 is the running x position.
-							while (t2.IndexOf('{') != -1 || t2.IndexOf('[') != -1 || t2.IndexOf('Ф') != -1)
+							while (t2.IndexOf('{') != -1 || t2.IndexOf('[') != -1 || t2.StartsWith("Ф"))
 							{
 
 
@@ -516,7 +517,7 @@ namespace Alterel.Berichte
 				// printed again with its original text, prefixes included.
 				thisPageNumber++;
 				g.Restore(gs);
-				return printZelle(orig, xpro, widthpro, style);
+				return printZelle(orig, origXpro, origWidthpro, style, mini);
 			}
 		}
 
