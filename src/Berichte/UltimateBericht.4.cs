@@ -286,7 +286,7 @@ namespace Alterel.Berichte
 			// components.
 			if (energie != Energie.NONE) {
 				//Erschließung
-				dataSumme += curProjekt.holeKostenErschliessung(energie,false);
+				dataSumme += curProjekt.holeKostenErschliessung(energie,true);
 				dataSummeFW += curProjekt.holeKostenErschliessung(energie,false);
 				//Baukonstruktion
 				data = curProjekt.holeKostenBaukonstruktion(energie,true,true);
@@ -1441,6 +1441,7 @@ namespace Alterel.Berichte
 				preisBKWPlus += planungskostenAnteil*
 				(curProjekt.holeKostenDemontage(energie) + curProjekt.holeKostenObjAnpassung(energie));
 				foreach (Hausstation ws in curProjekt.hausstationen) {
+					if (!ws.erwählt) continue;
 					preisBKWPlus += ws.holePlanungskosten(true);
 					preisBKWPlus += planungskostenAnteil*
 						(ws.holeKostenDemontage()+ws.holeKostenObjAnpassung());
@@ -1472,11 +1473,10 @@ namespace Alterel.Berichte
 					double preisBUSonst = Convert.ToDouble(restBU);
 					preisBKWPlus += preisBUSonst*planungskostenAnteil;
 					preisBKWPlus += preisMEBK;
-					// This line divides the raw planungskostenAnteil by 100 again rather than
-					// using the local planungskostenAnteil; when the project value is NaN, this
-					// term stays NaN instead of falling back to the default share.
-					preisBKWPlus += curProjekt.holeBHKWGesamtinvestitionskosten(true)*curProjekt.planungskostenAnteil/100;
-					preisBUPlus += curProjekt.holeBHKWGesamtinvestitionskosten(false)*curProjekt.planungskostenAnteil/100;
+					// The CHP investment uses the local planungskostenAnteil, which already
+					// falls back to the default share when the project value is NaN.
+					preisBKWPlus += curProjekt.holeBHKWGesamtinvestitionskosten(true)*planungskostenAnteil;
+					preisBUPlus += curProjekt.holeBHKWGesamtinvestitionskosten(false)*planungskostenAnteil;
 				}
 			}
 
