@@ -329,8 +329,8 @@ namespace Alterel.Berichte {
 
                     }
                 } else {
-                    standardRow("Anzahl der Wärmetauscher", "WT", " ", AnzahlenWT[0].ToString(), "FF" + curProjekt.wtAnzahl.ToString("0"), "FF-", "ZZNNKopfteil");
-                    htmlCode.Append(Berichte.standardRow(new string[] { "", "Anzahl der Wärmetauscher", "WT", " ", Berichte.zahl(AnzahlenWT[0], 1, 0, 1), Berichte.zahl(curProjekt.wtAnzahl, 1, 1, 1), "FF-", "ZZKopfteil" }));
+                    standardRow("Anzahl der Wärmetauscher", "WT", " ", AnzahlenWT.Length == 0 ? "-" : AnzahlenWT[0].ToString(), "FF" + curProjekt.wtAnzahl.ToString("0"), "FF-", "ZZNNKopfteil");
+                    htmlCode.Append(Berichte.standardRow(new string[] { "", "Anzahl der Wärmetauscher", "WT", " ", AnzahlenWT.Length == 0 ? "-" : Berichte.zahl(AnzahlenWT[0], 1, 0, 1), Berichte.zahl(curProjekt.wtAnzahl, 1, 1, 1), "FF-", "ZZKopfteil" }));
 
                 }
             }
@@ -384,7 +384,7 @@ namespace Alterel.Berichte {
                                     prozent -= jww;
                                 value1 = prozent;
                             } else {
-                                value1 = curProjekt.getWertebereich("1von3WeProzent")[1];
+                                value1 = curProjekt.getWertebereich(j == 0 ? "1von3WeProzent" : "2von3WeProzent")[1];
                             }
                         } else {
                             if (regenerativ) {
@@ -394,7 +394,7 @@ namespace Alterel.Berichte {
                                 value1 = 100 - Stammdaten.getWertebereich(curProjekt.getGesamtanlagenleistung(), 0, n)[1] -
                                         Stammdaten.getWertebereich(curProjekt.getGesamtanlagenleistung(), 1, n)[1];
                             } else {
-                                value1 = 100 - curProjekt.getWertebereich("1von3WeProzent" + (regenerativ ? "Reg" : ""))[1] - curProjekt.getWertebereich("2von3ProzentReg")[1];
+                                value1 = 100 - curProjekt.getWertebereich("1von3WeProzent" + (regenerativ ? "Reg" : ""))[1] - curProjekt.getWertebereich("2von3WeProzent")[1];
                             }
                         }
                     }
@@ -463,7 +463,9 @@ namespace Alterel.Berichte {
                     if (n == 1) {
                         xx = 0;
                         if (curProjekt.BHKW) {
-                            xx = curProjekt.getAnzahlBHKWModule();
+                            xx = curProjekt.BHKWJahreswärmemenge;
+                            if (double.IsNaN(xx))
+                                xx = Stammdaten.getVorschlagswert("minBHKWJahreswärmemenge");
                             xx = 100 * xx / curProjekt.getJahreswärmebedarf(true);
                         }
                         xx = (100 - xx);
@@ -511,7 +513,7 @@ namespace Alterel.Berichte {
                                 xx = curProjekt.BHKWJahreswärmemenge;
                                 if (double.IsNaN(xx))
                                     xx = Stammdaten.getVorschlagswert("minBHKWJahreswärmemenge");
-                                xx = 100 * xx / curProjekt.getJahreswärmebedarf(false);
+                                xx = 100 * xx / curProjekt.getJahreswärmebedarf(true);
                             }
 
                             // For three regenerative generators only the first carries the BHKW
