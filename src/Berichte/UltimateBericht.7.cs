@@ -350,7 +350,7 @@ namespace Alterel.Berichte
          // Capital service is the investment sum times the annuity factor for the given cost
          // group. For example, 10,000 € × 0.08 gives 800 €/a. The sums here are rebuilt from the
          // same station calls as rows 6 and 7, not taken from kGes.
-         kWZahl *= p.holeAnnuitätsfaktor("422");
+         kWZahl *= p.holeAnnuitätsfaktor("410");
 
          höhe = Math.Max(höhe, printZelle("12", 0, 6, 5));
          höhe = Math.Max(höhe, printZelle("Kapitaldienst Wasseranlagen", 6, 60, 15));
