@@ -329,7 +329,7 @@ namespace Alterel.Berichte
                 kostenBusGesamt = pr.holeKostenBuskabel(false);
                 // The shown length is all route metres (new and existing) raised by the percentage
                 // surcharge. Example: 500 m at 10 % gives 550 m.
-                if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td>" + zahl(pr.wvn.getTrassenmeter() * (1 + pr.wvn.zuschlag / 100), 1, 0, 1) + "<td>Trm</td><td colspan=7>Buskabel (= (Neubau und Vorhanden) + Längenzuschlag in % )(3)</td>" + zahl(aquivawko, 1, 0, 1) + "<td>&euro;/Trm=</td>" + zahl(kostenBusGesamt, 1, 0, 1) + "<td>K(GA<sub>Bus</sub>)</td></tr>"));
+                if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td>" + zahl(pr.wvn.getTrassenmeter() * zuschlägeBus, 1, 0, 1) + "<td>Trm</td><td colspan=7>Buskabel (= (Neubau und Vorhanden) + Längenzuschlag in % )(3)</td>" + zahl(aquivawko, 1, 0, 1) + "<td>&euro;/Trm=</td>" + zahl(kostenBusGesamt, 1, 0, 1) + "<td>K(GA<sub>Bus</sub>)</td></tr>"));
             }
             else
             {

@@ -856,10 +856,9 @@ namespace Alterel.Berichte
                 sumBusKabelVorh = curProjekt.holeKostenBuskabel(false);
 
                 // Cable metres including the surcharge, rounded up. For example, 1234 m at 5 %
-                // gives 1295.7, printed as 1296. This uses the raw project surcharge, not the
-                // defaulted Busaufschlag.
+                // gives 1295.7, printed as 1296. This uses the defaulted Busaufschlag factor.
                 double xy = Math.Ceiling(curProjekt.wvn.getBuskabelmeter() *
-                    (1 + curProjekt.wvn.zuschlag / 100));
+                    Busaufschlag);
 
                 ret = Math.Max(ret, printZelle("" + xy.ToString("#,##0"), spalten.pos(1), spalten.breite(1), 32));
 

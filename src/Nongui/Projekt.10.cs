@@ -356,8 +356,10 @@ namespace Alterel.Nongui
             }
 
             // Cable length is raised by the surcharge percent and rounded up to whole metres. For
-            // example, 120 m with zuschlag 5 gives ceil(126.0) = 126 m.
-            double kosten = Math.Ceiling(wvn.getBuskabelmeter() * (1 + wvn.zuschlag / 100.0));
+            // example, 120 m with zuschlag 5 gives ceil(126.0) = 126 m. An unset zuschlag takes
+            // the default surcharge.
+            double zuschlag = Double.IsNaN(wvn.zuschlag) ? Stammdaten.getVorschlagswert("standardWVNBuskabelzuschlag") : wvn.zuschlag;
+            double kosten = Math.Ceiling(wvn.getBuskabelmeter() * (1 + zuschlag / 100.0));
             // The unit price is itself rounded up after applying the factor, so the total is
             // ceil(metres) times ceil(price). It is then rounded to hundreds only when rounding is
             // set.
