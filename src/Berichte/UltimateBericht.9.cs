@@ -255,27 +255,27 @@ namespace Alterel.Berichte
                 }
                 if (wVNTeilstrecke.neubau)
                 {
-                    sumoberirdischneubau += wVNTeilstrecke.oberirdisch;
+                    sumoberirdischneubau += Double.IsNaN(wVNTeilstrecke.oberirdisch) ? 0 : wVNTeilstrecke.oberirdisch;
                 }
                 else
                 {
-                    sumoberirdischvorhanden += wVNTeilstrecke.oberirdisch;
+                    sumoberirdischvorhanden += Double.IsNaN(wVNTeilstrecke.oberirdisch) ? 0 : wVNTeilstrecke.oberirdisch;
                 }
                 if (wVNTeilstrecke.neubau)
                 {
-                    sumwasserdichtneubau += wVNTeilstrecke.wasserdicht;
+                    sumwasserdichtneubau += Double.IsNaN(wVNTeilstrecke.wasserdicht) ? 0 : wVNTeilstrecke.wasserdicht;
                 }
                 else
                 {
-                    sumwasserdichtvorhanden += wVNTeilstrecke.wasserdicht;
+                    sumwasserdichtvorhanden += Double.IsNaN(wVNTeilstrecke.wasserdicht) ? 0 : wVNTeilstrecke.wasserdicht;
                 }
                 if (wVNTeilstrecke.neubau)
                 {
-                    sumdruckwasserdichtneubau += wVNTeilstrecke.druckwasserdicht;
+                    sumdruckwasserdichtneubau += Double.IsNaN(wVNTeilstrecke.druckwasserdicht) ? 0 : wVNTeilstrecke.druckwasserdicht;
                 }
                 else
                 {
-                    sumdruckwasserdichtvorhanden += wVNTeilstrecke.druckwasserdicht;
+                    sumdruckwasserdichtvorhanden += Double.IsNaN(wVNTeilstrecke.druckwasserdicht) ? 0 : wVNTeilstrecke.druckwasserdicht;
                 }
 
                 // The row total of entries is printed without decimals.
