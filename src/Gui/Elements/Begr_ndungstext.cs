@@ -99,6 +99,7 @@ namespace Alterel.Gui.Elements
 		private void labelAnzahlBegründung_Click(object sender, System.EventArgs e)
 		{
 			Alterel.Nongui.Begründungen b = getBegründungen();
+			if (b == null) return;
 			
 			SubformularBegründung s = new SubformularBegründung(b.holeBegründung(kontext), langtext);
 			s.ShowDialog(this);
