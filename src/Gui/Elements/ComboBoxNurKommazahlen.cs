@@ -219,7 +219,7 @@ namespace Alterel.Gui.Elements
 					}
 					catch(Exception)
 					{
-						max = System.Convert.ToDouble(maxValue);
+						if (!Double.TryParse(maxValue, out max)) max = Double.MaxValue;
 					}
 				}
 			}
