@@ -153,9 +153,20 @@ namespace Alterel.Gui.Elements
         void setMeldung(String m)
         {
             Control p = this.Parent;
-            // Only group boxes are skipped, unlike in getAlarmBalken, which also skips tabs and
-            // panels.
+            // Group boxes, tabs and panels are skipped, as in getAlarmBalken.
             while (p.GetType() == typeof(GroupBox))
+            {
+                p = p.Parent;
+            }
+            while (p.GetType() == typeof(TabPage))
+            {
+                p = p.Parent;
+            }
+            while (p.GetType() == typeof(TabControl))
+            {
+                p = p.Parent;
+            }
+            while (p.GetType() == typeof(Panel))
             {
                 p = p.Parent;
             }
