@@ -86,8 +86,20 @@ namespace Alterel.Gui.Elements
         private void setMeldung(string m)
         {
             System.Windows.Forms.Control p = Parent;
-            // Only group boxes are skipped here, so a bar placed higher up is not reached.
+            // Group boxes, tab pages, tab controls and panels are skipped, as in getAlarmBalken.
             while (p.GetType() == typeof(System.Windows.Forms.GroupBox))
+            {
+                p = p.Parent;
+            }
+            while (p.GetType() == typeof(TabPage))
+            {
+                p = p.Parent;
+            }
+            while (p.GetType() == typeof(TabControl))
+            {
+                p = p.Parent;
+            }
+            while (p.GetType() == typeof(Panel))
             {
                 p = p.Parent;
             }
@@ -131,7 +143,7 @@ namespace Alterel.Gui.Elements
                     }
                     catch (Exception ex)
                     {
-                        min = Convert.ToDouble(minValue);
+                        if (!Double.TryParse(minValue, out min)) min = Double.MinValue;
                     }
                 }
             }
@@ -150,7 +162,7 @@ namespace Alterel.Gui.Elements
                     }
                     catch (Exception ex)
                     {
-                        max = Convert.ToDouble(maxValue);
+                        if (!Double.TryParse(maxValue, out max)) max = Double.MaxValue;
                     }
                 }
             }
@@ -193,8 +205,8 @@ namespace Alterel.Gui.Elements
             }
             for (int i = 0; i < this.Text.Length; i++)
             {
-                // Char.IsNumber also accepts non-ASCII numeric characters.
-                if (!Char.IsNumber(this.Text, i))
+                // Only the ASCII digits 0 to 9 are accepted.
+                if ((this.Text[i] < '0') || (this.Text[i] > '9'))
                 {
 
                     e.Cancel = true;
