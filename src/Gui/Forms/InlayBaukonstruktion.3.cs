@@ -448,8 +448,8 @@ namespace Alterel.Gui.Forms
             this.label86.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.textBoxEGHöheZuAb.Fehlermeldung = null;
             this.textBoxEGHöheZuAb.Location = new System.Drawing.Point(460, 73);
-            this.textBoxEGHöheZuAb.MaxValue = "maxGebäudebreite";
-            this.textBoxEGHöheZuAb.MinValue = "minGebäudebreite";
+            this.textBoxEGHöheZuAb.MaxValue = "maxGebäudehöhe";
+            this.textBoxEGHöheZuAb.MinValue = "minGebäudehöhe";
             this.textBoxEGHöheZuAb.Nachkommastellen = 2;
             this.textBoxEGHöheZuAb.Name = "textBoxEGHöheZuAb";
             this.textBoxEGHöheZuAb.Size = new System.Drawing.Size(48, 21);
