@@ -44,7 +44,7 @@ namespace Alterel.Gui.Forms
                     if (double.TryParse(textBoxHPeHELHöheWEABU.Text, out HAE))
                     {
                         textBoxHPeHELVolumen.Text = (LAE * BAE * HAE).ToString();
-                        textBoxHPeHELVolumenOhneBHKW.Text = (LAE * (BAE - BAEmBHKW) * HAE).ToString();
+                        textBoxHPeHELVolumenOhneBHKW.Text = (LAE * (BAE - (curProjekt.BHKW ? BAEmBHKW : 0)) * HAE).ToString();
                     }
                 }
             }
@@ -60,7 +60,7 @@ namespace Alterel.Gui.Forms
                     if (double.TryParse(textBoxHPeEGHöheWEABU.Text, out HAE))
                     {
                         textBoxHPeEGVolumen.Text = (LAE * BAE * HAE).ToString();
-                        textBoxHPeEGVolumenOhneBHKW.Text = (LAE * (BAE - BAEmBHKW) * HAE).ToString();
+                        textBoxHPeEGVolumenOhneBHKW.Text = (LAE * (BAE - (curProjekt.BHKW ? BAEmBHKW : 0)) * HAE).ToString();
                     }
                 }
             }
