@@ -528,13 +528,13 @@ namespace Alterel.Gui.Forms
 
 			if ((sender == textBoxHPeEGLagerLängeBU) || (sender == textBoxHPeEGLagerBreiteBU) || (sender == textBoxHPeEGLagerHöheBU))
 			{
-				Boolean update = (textBoxHPeEGBaukonstruktion.TextStandard == textBoxHPeEGBaukonstruktion.Text);
-				double value = Stammdaten.getStandardBaukonstruktion("HPeEG", Convert.ToDouble(textBoxHPeEGVolumen.Text));
+				Boolean update = (textBoxHPeEGLagerkonstruktion.TextStandard == textBoxHPeEGLagerkonstruktion.Text);
+				double value = Stammdaten.getStandardBaukonstruktion("Einhausung", Convert.ToDouble(textBoxHPeEGLagerVolumen.Text));
 				if (Double.IsNaN(value))
 					value = 0d;
-				textBoxHPeEGBaukonstruktion.TextStandard = value.ToString();
+				textBoxHPeEGLagerkonstruktion.TextStandard = value.ToString();
 				if (update)
-					textBoxHPeEGBaukonstruktion.Text = value.ToString();
+					textBoxHPeEGLagerkonstruktion.Text = value.ToString();
 			}
 		}
 
