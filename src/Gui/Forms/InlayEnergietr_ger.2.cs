@@ -24,9 +24,9 @@ namespace Alterel.Gui.Forms
                 // district heating. The out string is not read here.
                 double[] wertebereich = Alterel.Nongui.Stammdaten.getWertebereich("CO2ÄquivalentFW", out str);
                 // The warning shows only when the entered value is exactly the default, so any
-                // edited value skips it. double.Parse throws on an empty or non-numeric text box,
-                // and nothing here catches that.
-                if (double.Parse(this.textBoxFWCO2ÄquivalentFernwärme.Text) == wertebereich[1])
+                // edited value skips it. An empty or non-numeric text box skips it as well.
+                double fwCO2;
+                if (double.TryParse(this.textBoxFWCO2ÄquivalentFernwärme.Text, out fwCO2) && fwCO2 == wertebereich[1])
                 {
                     MessageBox.Show(this, "Für die Fernwärme bestätigen Sie einen nach GEMIS gewogenen CO2-Äquivalent-Mittelwert von " + wertebereich[1].ToString("0") + " g/kWhEnd, der auf einen bestimmten KWK-Anteil beruht. Ihr FW-Lieferant sollte den Wert bestätigen oder benennen.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -34,14 +34,15 @@ namespace Alterel.Gui.Forms
             // Storage volumes above the largest size with cost data only trigger a notice, and
             // saving still goes on. The same check is repeated for the HPeHEL and HPeEG variants
             // below, each with its own ignore box.
+            double lagermenge;
             if (!this.checkBoxHPeIgnore.Checked && this.tabControl1.TabPages.ContainsKey("tabPageHPe"))
             {
 
-                if (this.radioButtonHPeVWLager.Checked && Convert.ToDouble(this.textBoxHPeLagermenge.Text) > Stammdaten.getMaxLagervolumen(Lager.VWLager))
+                if (this.radioButtonHPeVWLager.Checked && double.TryParse(this.textBoxHPeLagermenge.Text, out lagermenge) && lagermenge > Stammdaten.getMaxLagervolumen(Lager.VWLager))
                 {
                     MessageBox.Show(this, "HPe: Bei der gewählten Lagermenge liegen keine Kostendaten für das V-/W-Lager vor.", "");
                 }
-                if (this.radioButtonHPeGFKHochsilo.Checked && Convert.ToDouble(this.textBoxHPeLagermenge.Text) > Stammdaten.getMaxLagervolumen(Lager.GFKHochsilo))
+                if (this.radioButtonHPeGFKHochsilo.Checked && double.TryParse(this.textBoxHPeLagermenge.Text, out lagermenge) && lagermenge > Stammdaten.getMaxLagervolumen(Lager.GFKHochsilo))
                 {
                     MessageBox.Show(this, "HPe: Bei der gewählten Lagermenge liegen keine Kostendaten für das GFK-Hochsilo vor.", "");
                 }
@@ -51,22 +52,22 @@ namespace Alterel.Gui.Forms
             if (!this.checkBoxHPeHELignore.Checked)
             {
 
-                if (this.radioButtonHPeHELVWLager.Checked && Convert.ToDouble(this.textBoxHPeHELLagermenge.Text) > Stammdaten.getMaxLagervolumen(Lager.VWLager))
+                if (this.radioButtonHPeHELVWLager.Checked && double.TryParse(this.textBoxHPeHELLagermenge.Text, out lagermenge) && lagermenge > Stammdaten.getMaxLagervolumen(Lager.VWLager))
                 {
                     MessageBox.Show(this, "HPeHEL: Bei der gewählten Lagermenge liegen keine Kostendaten für das V-/W-Lager vor.", "");
                 }
-                if (this.radioButtonHPeHELGFKHochsilo.Checked && Convert.ToDouble(this.textBoxHPeHELLagermenge.Text) > Stammdaten.getMaxLagervolumen(Lager.GFKHochsilo))
+                if (this.radioButtonHPeHELGFKHochsilo.Checked && double.TryParse(this.textBoxHPeHELLagermenge.Text, out lagermenge) && lagermenge > Stammdaten.getMaxLagervolumen(Lager.GFKHochsilo))
                 {
                     MessageBox.Show(this, "HPeHEL: Bei der gewählten Lagermenge liegen keine Kostendaten für das GFK-Hochsilo vor.", "");
                 }
             }
             if (!checkBoxHPeEGignore.Checked)
             {
-                if (radioButtonHPeEGVWLager.Checked && Convert.ToDouble(textBoxHPeEGLagermenge.Text) > Stammdaten.getMaxLagervolumen(Lager.VWLager))
+                if (radioButtonHPeEGVWLager.Checked && double.TryParse(textBoxHPeEGLagermenge.Text, out lagermenge) && lagermenge > Stammdaten.getMaxLagervolumen(Lager.VWLager))
                 {
                     MessageBox.Show(this, "HPeEG: Bei der gewählten Lagermenge liegen keine Kostendaten für das V-/W-Lager vor.", "");
                 }
-                if (radioButtonHPeEGGFKHochsilo.Checked && Convert.ToDouble(textBoxHPeEGLagermenge.Text) > Stammdaten.getMaxLagervolumen(Lager.GFKHochsilo))
+                if (radioButtonHPeEGGFKHochsilo.Checked && double.TryParse(textBoxHPeEGLagermenge.Text, out lagermenge) && lagermenge > Stammdaten.getMaxLagervolumen(Lager.GFKHochsilo))
                 {
                     MessageBox.Show(this, "HPeEG: Bei der gewählten Lagermenge liegen keine Kostendaten für das GFK-Hochsilo vor.", "");
                 }
