@@ -24,7 +24,9 @@ namespace Alterel.Gui.Forms
             // This sums the pellet heat amount over all regular generators without an HPe filter;
             // the energy type is passed to getJahresWärmemenge instead. Example: 50 * 1000 / 5 /
             // 0.5 / 0.8 = 25000.
-            if (Double.TryParse(textBoxHPeHeizwertPellets.Text, out doubleValue))
+            if (Double.TryParse(textBoxHPeHeizwertPellets.Text, out doubleValue) &&
+                Double.TryParse(textBoxHPeSchüttdichte.Text, out doubleValue) &&
+                Double.TryParse(textBoxJahresnutzungsgradOhnePelletsHPe.Text, out doubleValue))
             {
                 double value = 0;
                 for (int i = 0; i < curProjekt.AnzahlWEReg; i++)
@@ -41,7 +43,8 @@ namespace Alterel.Gui.Forms
                 textBoxJahrespelletverbrauchHPe.Text = value.ToString();
             }
             if (Double.TryParse(textBoxHPeHELHeizwertPellets.Text, out doubleValue) &&
-                Double.TryParse(textBoxHPeHELSchüttdichte.Text, out doubleValue))
+                Double.TryParse(textBoxHPeHELSchüttdichte.Text, out doubleValue) &&
+                Double.TryParse(textBoxJahresnutzungsgradOhnePelletsHPeHEL.Text, out doubleValue))
             {
                 double value = 0;
                 for (int i = 0; i < curProjekt.AnzahlWEReg; i++)
@@ -81,7 +84,8 @@ namespace Alterel.Gui.Forms
 
             if (Double.TryParse(textBoxHPeHeizwertPellets.Text, out doubleValue) &&
                 Double.TryParse(textBoxHPeSchüttdichte.Text, out doubleValue) &&
-                Double.TryParse(textBoxHPeDauerbetriebstage.Text, out doubleValue))
+                Double.TryParse(textBoxHPeDauerbetriebstage.Text, out doubleValue) &&
+                Double.TryParse(textBoxJahresnutzungsgradOhnePelletsHPe.Text, out doubleValue))
             {
                 double wmeHPe = 0;
                 for (int i = 0; i < curProjekt.AnzahlWEReg; i++)
@@ -100,7 +104,9 @@ namespace Alterel.Gui.Forms
                 textBoxHPeLagermenge.Text = erfLager.ToString("0.0");
             }
 
-            if (Double.TryParse(textBoxHPeHeizwertPellets.Text, out doubleValue))
+            if (Double.TryParse(textBoxHPeHeizwertPellets.Text, out doubleValue) &&
+                Double.TryParse(textBoxJahresnutzungsgradOhnePelletsHPe.Text, out doubleValue) &&
+                Double.TryParse(textBoxHPeAschegehalt.Text, out doubleValue))
             {
                 double wert = 0;
                 for (int i = 0; i < curProjekt.AnzahlWEReg; i++)
@@ -117,7 +123,8 @@ namespace Alterel.Gui.Forms
             }
             if (Double.TryParse(textBoxHPeHELHeizwertPellets.Text, out doubleValue) &&
                 Double.TryParse(textBoxHPeHELSchüttdichte.Text, out doubleValue) &&
-                Double.TryParse(textBoxHPeHELDauerbetriebstage.Text, out doubleValue))
+                Double.TryParse(textBoxHPeHELDauerbetriebstage.Text, out doubleValue) &&
+                Double.TryParse(textBoxJahresnutzungsgradOhnePelletsHPeHEL.Text, out doubleValue))
             {
 
                 Projekt p = projekt;
@@ -139,7 +146,9 @@ namespace Alterel.Gui.Forms
 
                 textBoxHPeHELLagermenge.Text = erfLager.ToString("0.0");
             }
-            if (Double.TryParse(textBoxHPeHELHeizwertPellets.Text, out doubleValue))
+            if (Double.TryParse(textBoxHPeHELHeizwertPellets.Text, out doubleValue) &&
+                Double.TryParse(textBoxJahresnutzungsgradOhnePelletsHPeHEL.Text, out doubleValue) &&
+                Double.TryParse(textBoxHPeHELAschegehalt.Text, out doubleValue))
             {
                 double ausnutzungHPe = System.Convert.ToDouble(textBoxJahresnutzungsgradOhnePelletsHPeHEL.Text);
                 double heizwertPellet = System.Convert.ToDouble(textBoxHPeHELHeizwertPellets.Text);
