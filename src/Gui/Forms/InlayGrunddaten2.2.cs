@@ -78,7 +78,7 @@ namespace Alterel.Gui.Forms {
                 if (checkBoxBHKW.Checked) {
                     double.TryParse(textBoxMWBHKW.Text, out gw);
                 }
-                textBoxMW1.TextStandard = (Convert.ToDouble(textBoxQAnl.Text) - gw).ToString();
+                textBoxMWReg1.TextStandard = (Convert.ToDouble(textBoxQAnl.Text) - gw).ToString();
             }
             if (anzahlWE == 2) {
                 double gw = 0;
@@ -108,7 +108,7 @@ namespace Alterel.Gui.Forms {
                 textBoxProzentReg2.Fehlermeldung = "Wertebereich f. d. Leistungsaufteilung: " + wbereich[0].ToString("#0.00") + " bis " + wbereich[2].ToString("#0.00");
                 gw = 0;
                 if (checkBoxBHKW.Checked) {
-                    double.TryParse(textBoxAnteilBHKW.Text, out gw);
+                    double.TryParse(textBoxAnteilRegBHKW.Text, out gw);
                 }
                 // "undefined" and "n. def." count as placeholders, the same as an untouched
                 // default, so they are also replaced by the suggested annual energy share.
