@@ -285,7 +285,15 @@ namespace Alterel.Gui.Forms
                     sum += BHKWProzent;
                 }
                 catch (Exception)
-                { }
+                {
+                    // save reads the shares only while the split is enabled, so only then an
+                    // unreadable share is refused.
+                    if (groupBoxWe.Enabled)
+                    {
+                        MessageBox.Show(this, "Die Summe der prozentualen Anteile am Jahreswärmebedarf muss genau 100 ergeben.");
+                        return;
+                    }
+                }
 
                 // This check is looser than the power split: up to 1 percentage point deviation is
                 // tolerated, and it only applies when at least one fossil generator has BWT
@@ -346,7 +354,15 @@ namespace Alterel.Gui.Forms
                     sum += sumcheck;
                 }
                 catch (Exception)
-                { }
+                {
+                    // save reads the shares only while the split is enabled, so only then an
+                    // unreadable share is refused.
+                    if (groupBoxWe.Enabled)
+                    {
+                        MessageBox.Show(this, "Die Summe der prozentualen Anteile am Jahreswärmebedarf muss genau 100 ergeben.");
+                        return;
+                    }
+                }
 
                 // As for the fossil side, but bwt is only set from the second biomass generator,
                 // so a single biomass generator never triggers this message.
@@ -390,13 +406,15 @@ namespace Alterel.Gui.Forms
                     Double.TryParse(textBoxAnteilBHKW.Text, out BHKWProzent);
                 }
 
-                double tmp = Convert.ToDouble(textBoxAnteil1.Text);
+                double tmp;
+                if (Double.TryParse(textBoxAnteil1.Text, out tmp))
+                {
+                    // With exactly two generators, the second share is set to the remainder up to 100
+                    // minus the CHP share. For example, 60 with a CHP share of 15 gives 25.
+                    double fehlend = 100.0 - tmp - BHKWProzent;
 
-                // With exactly two generators, the second share is set to the remainder up to 100
-                // minus the CHP share. For example, 60 with a CHP share of 15 gives 25.
-                double fehlend = 100.0 - tmp - BHKWProzent;
-
-                textBoxAnteil2.Text = fehlend.ToString();
+                    textBoxAnteil2.Text = fehlend.ToString();
+                }
             }
 
             setSummeAnteil();
@@ -413,11 +431,13 @@ namespace Alterel.Gui.Forms
                     Double.TryParse(textBoxAnteilBHKW.Text, out BHKWProzent);
                 }
 
-                double tmp = Convert.ToDouble(textBoxAnteil2.Text);
+                double tmp;
+                if (Double.TryParse(textBoxAnteil2.Text, out tmp))
+                {
+                    double fehlend = 100.0 - tmp - BHKWProzent;
 
-                double fehlend = 100.0 - tmp - BHKWProzent;
-
-                textBoxAnteil1.Text = fehlend.ToString();
+                    textBoxAnteil1.Text = fehlend.ToString();
+                }
             }
 
             setSummeAnteil();
@@ -853,11 +873,13 @@ namespace Alterel.Gui.Forms
                     Double.TryParse(textBoxAnteilBHKW.Text, out BHKWProzent);
                 }
 
-                double tmp = Convert.ToDouble(textBoxAnteilReg2.Text);
+                double tmp;
+                if (Double.TryParse(textBoxAnteilReg2.Text, out tmp))
+                {
+                    double fehlend = 100.0 - tmp - BHKWProzent;
 
-                double fehlend = 100.0 - tmp - BHKWProzent;
-
-                textBoxAnteilReg1.Text = fehlend.ToString();
+                    textBoxAnteilReg1.Text = fehlend.ToString();
+                }
             }
             setSummeAnteilReg();
         }
