@@ -425,7 +425,8 @@ namespace Alterel.Gui.Forms
                 }else{                  
                     this.checkBoxElektrofilteranlage1.Checked = (Stammdaten.getVorschlagstext("standardElektrofilteranlage") == "Ja");
                     
-                    if (Convert.ToDouble(this.textBoxMWReg1.Text) >= Stammdaten.getVorschlagswert("ElektrofilteranlageWechsel")){
+                    double MW1 = 0;
+                    if (Double.TryParse(this.textBoxMWReg1.Text, out MW1) && MW1 >= Stammdaten.getVorschlagswert("ElektrofilteranlageWechsel")){
                         this.checkBoxElektrofilteranlage1.Checked = !checkBoxElektrofilteranlage1.Checked;
                     }
                     defaultElektrofilter[0] = this.checkBoxElektrofilteranlage1.Checked;
@@ -444,7 +445,8 @@ namespace Alterel.Gui.Forms
                     defaultElektrofilter[1] = defaultElektrofilterTemp;
                 }else{
                     this.checkBoxElektrofilteranlage2.Checked = (Stammdaten.getVorschlagstext("standardElektrofilteranlage") == "Ja");
-                    if (Convert.ToDouble(this.textBoxMWReg2.Text) >= Stammdaten.getVorschlagswert("ElektrofilteranlageWechsel")) {
+                    double MW2 = 0;
+                    if (Double.TryParse(this.textBoxMWReg2.Text, out MW2) && MW2 >= Stammdaten.getVorschlagswert("ElektrofilteranlageWechsel")) {
                         this.checkBoxElektrofilteranlage2.Checked = !this.checkBoxElektrofilteranlage2.Checked;
                     }
                     defaultElektrofilter[1] = this.checkBoxElektrofilteranlage2.Checked;
