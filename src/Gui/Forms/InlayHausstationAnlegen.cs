@@ -441,6 +441,12 @@ namespace Alterel.Gui.Forms
 			}
 			else
 			{
+				if(this.comboBoxGebNr.Text.Length==0)
+				{
+					this.comboBoxGebNr.Focus();
+					this.alarmBalken1.Meldung="Es muss die Gebäudenummer angegeben werden.";
+					return;
+				}
 				if(this.textBoxGebBez.Text.Length==0)
 				{
 					this.textBoxGebBez.Focus();
