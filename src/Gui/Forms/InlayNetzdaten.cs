@@ -2556,7 +2556,7 @@ namespace Alterel.Gui.Forms
 					{
 						// DN noch nicht gesetzt, also erst-möglicher DN
 						double wl = wvnts.getQTS();
-						int dt = Convert.ToInt32(proj.tempWvn.stränge[0].dt);
+						int dt = Convert.ToInt32(this.comboBoxSpreizungS1.Text);
 
 						dn = Stammdaten.getNenndurchmesserTS(wvnts.art, wl, dt);
 					}
@@ -2585,7 +2585,7 @@ namespace Alterel.Gui.Forms
 					{
 						// DN noch nicht gesetzt, also erst-möglicher DN
 						double wl = wvnts.getQTS();
-						int dt = Convert.ToInt32(proj.tempWvn.stränge[1].dt);
+						int dt = Convert.ToInt32(this.comboBoxSpreizungS2.Text);
 
 						dn = Stammdaten.getNenndurchmesserTS(wvnts.art, wl, dt);
 					}
@@ -2611,7 +2611,7 @@ namespace Alterel.Gui.Forms
 					{
 						// DN noch nicht gesetzt, also erst-möglicher DN
 						double wl = wvnts.getQTS();
-						int dt = Convert.ToInt32(proj.tempWvn.stränge[2].dt);
+						int dt = Convert.ToInt32(this.comboBoxSpreizungS3.Text);
 
 						dn = Stammdaten.getNenndurchmesserTS(wvnts.art, wl, dt);
 					}
@@ -2637,7 +2637,7 @@ namespace Alterel.Gui.Forms
 					{
 						// DN noch nicht gesetzt, also erst-möglicher DN
 						double wl = wvnts.getQTS();
-						int dt = Convert.ToInt32(proj.tempWvn.stränge[3].dt);
+						int dt = Convert.ToInt32(this.comboBoxSpreizungS4.Text);
 
 						dn = Stammdaten.getNenndurchmesserTS(wvnts.art, wl, dt);
 					}
@@ -2663,7 +2663,7 @@ namespace Alterel.Gui.Forms
 					{
 						// DN noch nicht gesetzt, also erst-möglicher DN
 						double wl = wvnts.getQTS();
-						int dt = Convert.ToInt32(proj.tempWvn.stränge[4].dt);
+						int dt = Convert.ToInt32(this.comboBoxSpreizungS5.Text);
 
 						dn = Stammdaten.getNenndurchmesserTS(wvnts.art, wl, dt);
 					}
@@ -3581,7 +3581,12 @@ namespace Alterel.Gui.Forms
 			// marked strand is selected again so the pressure-loss button state matches the
 			// changed sections.
 			calc();
-			this.textBoxVerbindungen.TextStandard = curProjekt.tempWvn.getVerbindungseinrichtungen(curProjekt, true).ToString();
+			string neuStandard = curProjekt.tempWvn.getVerbindungseinrichtungen(curProjekt, true).ToString();
+			if (this.textBoxVerbindungen.Text == this.textBoxVerbindungen.TextStandard)
+			{
+				this.textBoxVerbindungen.Text = neuStandard;
+			}
+			this.textBoxVerbindungen.TextStandard = neuStandard;
 
 			int nr = 0;
 			if (this.groupBoxS1.BackColor == Color.Bisque)
