@@ -369,6 +369,7 @@ namespace Alterel.Gui.Forms
 			this.textBoxLHPe.Text = "standardPreisfaktor";
 			this.textBoxLHPe.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.textBoxLHPe.TextStandard = "standardPreisfaktor";
+			this.textBoxLHPe.Validated += new System.EventHandler(this.textBoxWe_Validated);
 			// 
 			// label27
 			// 
@@ -396,6 +397,7 @@ namespace Alterel.Gui.Forms
 			this.textBoxWeHPe.Text = "standardPreisfaktor";
 			this.textBoxWeHPe.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.textBoxWeHPe.TextStandard = "standardPreisfaktor";
+			this.textBoxWeHPe.Validated += new System.EventHandler(this.textBoxWe_Validated);
 			// 
 			// label26
 			// 
