@@ -1325,7 +1325,11 @@ namespace Alterel.Gui.Forms {
 			} catch (Exception) {
 				dimension = 0;
 			}
-			int isarohr = Convert.ToInt32(curProjekt.tempWvn.dämmreihe);
+			int isarohr = System.Convert.ToInt32(Stammdaten.getVorschlagswert("standardWVNDämmreihe"));
+			// The insulation series of the network overrides the default when it is set.
+			if (!double.IsNaN(curProjekt.tempWvn.dämmreihe)) {
+				isarohr = Convert.ToInt32(curProjekt.tempWvn.dämmreihe);
+			}
 			double length = Stammdaten.getMaxTeilstreckenlänge(dimension, isarohr);
 			if (Convert.ToDouble(textBoxTrassenmeter.Text) > length) {
 				if (MessageBox.Show("Sie haben die für die Statik maximal zulässige Verlegelänge zwischen zwei Knotenpunkten überschritten. Sollte sich die Teilstrecke jedoch als L- oder Z-Trassenverlauf darstellen, so sind die geraden Strecken auf Überschreitung der maximal zulässigen Verlegelängen zu überprüfen.", "Statiküberprüfung", MessageBoxButtons.OKCancel) == DialogResult.Cancel) {
