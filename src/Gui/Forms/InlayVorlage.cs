@@ -37,7 +37,8 @@ namespace Alterel.Gui.Forms
                 if (c is Label)
                 {
                     c.Text = a.Text;
-                    ((Label)c).AutoSize = ((Label)a).AutoSize;
+                    if (a is Label)
+                        ((Label)c).AutoSize = ((Label)a).AutoSize;
                 }
             }
         }
@@ -155,8 +156,7 @@ namespace Alterel.Gui.Forms
         }
 
         /// <summary>
-        /// While true, the next Paint only clears the flag and keeps the control disabled; a later
-        /// Paint then enables it.
+        /// Set when a sub-inlay opens; the next Paint clears it and enables the control again.
         /// </summary>
         protected bool away;
 
