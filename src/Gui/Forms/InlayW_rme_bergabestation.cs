@@ -980,12 +980,12 @@ namespace Alterel.Gui.Forms
 	
 		/// <summary>
 		/// Writes the dialog fields back to the station. It is skipped entirely when the renovation
-		/// scope starts with "weiter", so those stations keep their stored values. Unparseable
+		/// scope starts with "weit", so those stations keep their stored values. Unparseable
 		/// numbers are stored as NaN, meaning "not set".
 		/// </summary>
 		private void save()
 		{
-			if(curHausstation.sanierungsumfang.ToLower().StartsWith("weiter"))
+			if(curHausstation.sanierungsumfang.ToLower().StartsWith("weit"))
 			{
 				return;
 			}
