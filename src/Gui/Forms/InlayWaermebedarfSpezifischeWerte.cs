@@ -579,6 +579,7 @@ namespace Alterel.Gui.Forms
 			}
 			catch(Exception)
 			{
+				dw = 0;
 			}
 			// Factors are in W per unit, so dividing by 1000 gives kW. Example: 120 W/m² × 150 m²
 			// = 18000 W, shown as 18 kW. Any parse failure above leaves dw at 0, so the result
@@ -630,9 +631,11 @@ namespace Alterel.Gui.Forms
 			Projekt p = ((MdiProjekt)ParentForm).projekt;
 			p.setModified();
 			Hausstation h = p.hausstationen.getWH(textBoxGebNr.Text, Convert.ToInt16(textBoxWHNr.Text));
-			// The selected row number is stored as the rating index; loadHausstation selects that
-			// same row on reopening, so it only round-trips while the table keeps its row order.
-			h.bewertung = dataGridRichtwerte.CurrentCell.RowNumber;
+			// The table row index behind the selected view row is stored as the rating index;
+			// loadHausstation selects that same row on reopening, so it only round-trips while the
+			// table keeps its row order.
+			int row = dataGridRichtwerte.CurrentCell.RowNumber;
+			h.bewertung = row < dt.DefaultView.Count ? dt.Rows.IndexOf(dt.DefaultView[row].Row) : row;
 			if(radioButtonFläche.Checked) h.berechnungsmethode = 1;
 			else h.berechnungsmethode = 2;
 
