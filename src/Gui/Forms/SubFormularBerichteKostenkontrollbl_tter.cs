@@ -334,15 +334,15 @@ namespace Alterel.Gui.Forms
 			#endregion
 			#region HPeEGBWT
 			// This uses the same ignore flag as the plain HPeEG row. Pellet generators always stay
-			// "K", and the row is listed only if some other generator has BWTReg. Entries 0 to
-			// AnzahlWEReg-1 of wärmeerzeuger are read without a null check.
+			// "K", and the row is listed only if some other generator has BWTReg. Entries of
+			// wärmeerzeuger that are not set yet count as "K".
 			if(!curProjekt.HPeEGignore&&curProjekt.biomasse&&curProjekt.AnzahlWEReg>1)
 			{
 				bool add=false;
 				ListViewItem l = new ListViewItem("Holz-Pellets, Erdgas",0);
 				for(int i=0;i<curProjekt.AnzahlWEReg;i++)
 				{
-                    if (curProjekt.wärmeerzeuger[i].HPe)
+                    if (curProjekt.wärmeerzeuger[i] == null || curProjekt.wärmeerzeuger[i].HPe)
                     {
                         l.SubItems.Add("K");
                     }
