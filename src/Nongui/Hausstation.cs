@@ -501,7 +501,7 @@ namespace Alterel.Nongui {
             double Temp = 0;
             double Sum = 0;
             foreach (ParamTWWdirekteBestimmung d in TWWSysteme) {
-                if (d.id != twwsID && twwsID != Guid.Empty) continue;
+                if ((d.id != twwsID && twwsID != Guid.Empty) || d.systemauswahl == 0) continue;
                 string endung = "";
                 if (d.systemauswahl == 1) endung = "SLS";
                 if (d.systemauswahl == 3) endung = "SPS";
@@ -738,9 +738,8 @@ namespace Alterel.Nongui {
                 if (d.id != twwsID && twwsID != Guid.Empty) continue;
                 if (MPL == false) {
                     if (d.systemauswahl == 2) {
-                        // The DL entry is always read from bauunterlage, not from the passed
-                        // container.
-                        Temp = bauunterlage.holeKostenWH("412_DL" + d.id.ToString("N").ToUpper());
+                        // The DL entry is read from the passed container.
+                        Temp = bu.holeKostenWH("412_DL" + d.id.ToString("N").ToUpper());
                     } else {
                         Temp = bu.holeKostenWH("412_WT" + d.id.ToString("N").ToUpper());
                     }
@@ -858,9 +857,9 @@ namespace Alterel.Nongui {
                 Temp = 0;
             }
             string wsdTyp = "";
-            // A type containing "WSD-B" after position 0 is priced as WSD-B; everything else as
+            // A type containing "WSD-B" anywhere is priced as WSD-B; everything else as
             // WSD-A.
-            if (this.typWärmeübergabestation.IndexOf("WSD-B") > 0)
+            if (this.typWärmeübergabestation.IndexOf("WSD-B") != -1)
                 wsdTyp = "WSD-B";
             else
                 wsdTyp = "WSD-A";
@@ -894,6 +893,7 @@ namespace Alterel.Nongui {
             double dpSum = Double.NaN;
             foreach (ParamTWWdirekteBestimmung d in TWWSysteme) {
                 if (twwid != d.id && twwid != Guid.Empty) continue;
+                dp = Double.NaN;
                 if (d.systemauswahl == 1)
                     dp = Stammdaten.getInstance().getValue("Dp019R", "TWW-SLS");
                 if (d.systemauswahl == 3)
