@@ -107,12 +107,12 @@ namespace Alterel.Nongui
 					if (!Double.IsNaN(KO2baukostenzuschuss)) mn.mplKO += KO2baukostenzuschuss;
 				}
 				if (energie == Energie.NONE || energie == Energie.HPeEG) {
-					// The valuepool entries are indexed with the current energie. When energie is
-					// NONE, the NONE entry is read rather than the HPeEG one.
-					if (valuepool.ContainsKey("Hausanschlusskosten") && !Double.IsNaN(valuepool["Hausanschlusskosten"][energie])) {
-						mn.mplHPeEG = valuepool["Hausanschlusskosten"][energie];
+					// The valuepool entries are indexed with HPeEG, also when energie is
+					// NONE.
+					if (valuepool.ContainsKey("Hausanschlusskosten") && !Double.IsNaN(valuepool["Hausanschlusskosten"][Energie.HPeEG])) {
+						mn.mplHPeEG = valuepool["Hausanschlusskosten"][Energie.HPeEG];
 					}
-					if (valuepool.ContainsKey("Baukostenzuschuss") && !Double.IsNaN(valuepool["Baukostenzuschuss"][energie])) mn.mplHPeEG += valuepool["Baukostenzuschuss"][energie];
+					if (valuepool.ContainsKey("Baukostenzuschuss") && !Double.IsNaN(valuepool["Baukostenzuschuss"][Energie.HPeEG])) mn.mplHPeEG += valuepool["Baukostenzuschuss"][Energie.HPeEG];
 				}
 				// This group has no HEL cost, so mplHEL is always 0 here whatever energie is.
 				mn.mplHEL = 0;
