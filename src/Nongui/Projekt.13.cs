@@ -362,7 +362,7 @@ namespace Alterel.Nongui
                             // Selection 2, the electric instantaneous heater, gets no storage
                             // entry. Selections 1, 3 and 4 get one whose key prefix is SLS, SPS or
                             // SPE respectively.
-                            if (pod.systemauswahl != 2)
+                            if (pod.systemauswahl != 2 && pod.systemauswahl != 0)
                             {
                                 string xy1 = "";
                                 string xy2 = "TODO";
@@ -923,10 +923,10 @@ namespace Alterel.Nongui
                     {
                         wdWP.Nodes.Add(new MyNode("421L_TS1", "Transportschnecke für We-1"));
                         if (Stammdaten.getWEAAnzahlen(this.getGesamtanlagenleistung(true))[0] > 1 || this.AnzahlWEReg > 1)
-                            if (this.wärmeerzeuger[1].HPe == true)
+                            if ((this.wärmeerzeuger[1] != null) && (this.wärmeerzeuger[1].HPe == true))
                                 wdWP.Nodes.Add(new MyNode("421L_TS2", "Transportschnecke für We-2"));
                         if (this.AnzahlWEReg > 2)
-                            if (this.wärmeerzeuger[2].HPe == true)
+                            if ((this.wärmeerzeuger[2] != null) && (this.wärmeerzeuger[2].HPe == true))
                                 wdWP.Nodes.Add(new MyNode("421L_TS3", "Transportschnecke für We-3"));
                         if ((lagerbauart[Energie.HPeHEL] == Lager.VWLager) || (lagerbauart[Energie.HPeHEL] == Lager.Gewebetank))
                             wdWP.Nodes.Add(new MyNode("421L_L", "Lager für Holz-Pellets"));
@@ -946,7 +946,7 @@ namespace Alterel.Nongui
                         if ((this.wärmeerzeuger[1] != null) && (this.wärmeerzeuger[1].HPe == true))
                             wdWP.Nodes.Add(new MyNode("421L_TS2", "Transportschnecke für We-2"));
                     if (this.AnzahlWEReg > 2)
-                        if (this.wärmeerzeuger[2].HPe == true)
+                        if ((this.wärmeerzeuger[2] != null) && (this.wärmeerzeuger[2].HPe == true))
                             wdWP.Nodes.Add(new MyNode("421L_TS3", "Transportschnecke für We-3"));
                     if ((lagerbauart[Energie.HPeEG] == Lager.VWLager) || (lagerbauart[Energie.HPeEG] == Lager.Gewebetank))
                         wdWP.Nodes.Add(new MyNode("421L_L", "Lager für Holz-Pellets"));
