@@ -129,17 +129,23 @@ namespace Alterel.Nongui
                     break;
                 case "Erdgas/Heizöl-EL":
                 case "Erdgas / Heizöl-EL":
+                case "Kombi":
                     energie = Energie.KO;
                     break;
-                // Both district-heating spellings, indirect and direct, map to FW, not to FWI or
-                // FWD, so that distinction is lost on parsing.
+                // The dialogs' indirect and direct spellings map to FW, the key their WEA entries
+                // and locks are stored under; WriteEnergie's own texts map back to FWI and FWD.
+                case "Fernwärme":
                 case "Fernwärme (indirekt)":
                 case "Fernwärme indirekt":
-                    energie = Energie.FW;
-                    break;
                 case "Fernwärme direkt":
                 case "Fernwärme (direkt)":
                     energie = Energie.FW;
+                    break;
+                case "Fernwärme, indirekt":
+                    energie = Energie.FWI;
+                    break;
+                case "Fernwärme, direkt":
+                    energie = Energie.FWD;
                     break;
                 // Any other text is tried as an enum name, ignoring case, so "hel" or "FWD" also
                 // parse; unknown text throws with the original value in the message.
