@@ -741,12 +741,12 @@ namespace Alterel.Nongui {
             if (wärmeerzeuger[i] == null && wenrAnzahl == 1) {
               anteil = 0;
               if (this.BHKW) {
-                anteil = this.BHKWModule;
+                anteil = this.BHKWJahreswärmemenge;
                 if (double.IsNaN(anteil))
-                  anteil = Stammdaten.getVorschlagswert("minBHKWModule");
-                // The module count is turned into a percentage of the standard annual heat demand.
-                // The remaining share stays with the single heat generator. For example, 2 modules
-                // against a demand of 200 leaves 99 percent.
+                  anteil = Stammdaten.getVorschlagswert("minBHKWJahreswärmemenge");
+                // The combined heat and power unit's annual heat is turned into a percentage of the
+                // standard annual heat demand. The remaining share stays with the single heat
+                // generator. For example, 20 against a demand of 200 leaves 90 percent.
                 anteil = 100.0 * anteil / this.getJahreswärmebedarf(true);
               }
               anteil = 100.0 - anteil;
@@ -759,9 +759,9 @@ namespace Alterel.Nongui {
                 if (wenrAnzahl == 1) {
                   anteil = 0;
                   if (this.BHKW) {
-                    anteil = this.BHKWModule;
+                    anteil = this.BHKWJahreswärmemenge;
                     if (double.IsNaN(anteil))
-                      anteil = Stammdaten.getVorschlagswert("minBHKWModule");
+                      anteil = Stammdaten.getVorschlagswert("minBHKWJahreswärmemenge");
                     anteil = 100.0 * anteil / this.getJahreswärmebedarf(true);
                   }
                   anteil = 100 - anteil;
@@ -1024,11 +1024,13 @@ namespace Alterel.Nongui {
                             prozent = getWertebereich("1von3WeProzent")[1];
                         if (i == 1)
                             prozent = getWertebereich("2von3WeProzent")[1];
+                        if (i == 2)
+                            prozent = 100 - getWertebereich("1von3WeProzent")[1] - getWertebereich("2von3WeProzent")[1];
                         break;
                 }
               
               // For MPL, the stored or default percentage is replaced by the suggested split.
-              // Combinations not covered, such as a third default-fuel generator, end up at 0.
+              // Combinations not covered end up at 0.
               wert = prozent;
             }
 
