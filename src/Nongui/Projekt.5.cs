@@ -128,9 +128,10 @@ namespace Alterel.Nongui {
 
                         if (energieTeil == Energie.HEL || energieTeil == Energie.NONE) {
                             kostenLHEL = bu.holeKostenWEA("548_LHEL", energie, this);
-                            if (double.IsNaN(kostenLHEL)) {
+                            if (double.IsNaN(kostenLHEL) && (energieTeil == Energie.HEL || !double.IsNaN(kostenLHPE))) {
                                 // A missing manual oil tank price is replaced by the calculated
-                                // reference value for that share.
+                                // reference value for that share when only the oil share is asked
+                                // for or the pellet share has one.
                                 kostenLHEL = holeKostenLagerbehälter(energie, true, energieTeil);
                             }
                         }
