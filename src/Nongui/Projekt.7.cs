@@ -343,9 +343,13 @@ namespace Alterel.Nongui
                         if (dp != int.MinValue)
                             datenpunkte += dp;
 
-                        // Added without the int.MinValue check and ignoring any DpAbgas3 override,
-                        // even when MPL is false.
-                        datenpunkte += getDpMPLAbgasbehandlung(energie, 2);
+                        dp = int.MinValue;
+                        if (!MPL)
+                            dp = DpAbgas3[energie];
+                        if (dp == int.MinValue)
+                            dp = getDpMPLAbgasbehandlung(energie, 2);
+                        if (dp != int.MinValue)
+                            datenpunkte += dp;
                     }
 
                     dp = int.MinValue;
@@ -503,14 +507,13 @@ namespace Alterel.Nongui
                         {
                             if (seite == 3)
                             {
-                                // Both arms pass seite - 1 as the variant, so seite 1 gives 0 and
-                                // seite 3 gives 2. This differs from the fixed 1 or 0 used for
-                                // HEL.
-                                datenpunkte += getDpMPLWe(1, seite - 1, energie);
+                                // seite 3 uses the heat-exchanger variant 1, any other seite the
+                                // conventional variant 0, as for HEL.
+                                datenpunkte += getDpMPLWe(1, 1, energie);
                             }
                             else
                             {
-                                datenpunkte += getDpMPLWe(1, seite - 1, energie);
+                                datenpunkte += getDpMPLWe(1, 0, energie);
                             }
                         }
                         if (anzahlWEU > 2)
