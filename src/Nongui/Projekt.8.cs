@@ -131,7 +131,7 @@ namespace Alterel.Nongui
                     // Sides 2 and 3 stand for the first and second heat generator when it has the
                     // BWT flag. Each such side counts as its own variant, so one carrier can add
                     // up to three variants.
-                    if (anzahlWE >= 2 && wärmeerzeuger[0].BWT)
+                    if (anzahlWE >= 1 && wärmeerzeuger[0].BWT)
                     {
                         dpAnzahlVariante = holeDatenpunkteGA(Energie.EG, 2, MPL);
                         if (dpAnzahlVariante == 0 && !MPL)
@@ -170,7 +170,7 @@ namespace Alterel.Nongui
                         dpAnzahl += dpAnzahlVariante;
                         anzahlVarianten++;
                     }
-                    // Unlike the EG branch, side 2 for KO only requires one heat generator,
+                    // As in the EG branch, side 2 for KO only requires one heat generator,
                     // because it reads wärmeerzeuger[0].
                     if (anzahlWE >= 1 && wärmeerzeuger[0].BWT)
                     {
@@ -1223,10 +1223,10 @@ namespace Alterel.Nongui
             {
                 if (energie == Energie.HPe)
                 {
-                    hilf = holeKostenLagerbehälter(energie, MPL);
-                    // For HPe the condition is always true, so the first hilf assigned above is
-                    // dropped and the storage costs are always taken with MPL set to true.
-                    hilf = (energie == Energie.HPe) ? holeKostenEnergieträgerlager(energie, true) :
+                    // The container costs count only for a GFK high silo, as in the capital
+                    // service; other stores' tanks are in the storage costs already.
+                    hilf = (lagerbauart[energie] == Lager.GFKHochsilo) ? holeKostenLagerbehälter(energie, MPL) : 0;
+                    hilf += (energie == Energie.HPe) ? holeKostenEnergieträgerlager(energie, MPL) :
                                     holeKostenEnergieträgerlager(energie, MPL, Energie.HPe);
                 }
                 else
