@@ -155,19 +155,19 @@ namespace Alterel.Nongui
                     {
                         JG_KO2_mit = Stammdaten.getVorschlagswert("standardBrennwertnutzungKO2mit");
                     }
-                    // Only the "mit" rate gets a default when it is NaN. The second and third
-                    // generators read KO2ohne and KO2mit directly.
+                    // Both rates get a default when they are NaN, and all generators use the
+                    // resulting values.
                     jgthermalrennwert += JG_KO2_mit * this.wärmeerzeuger[0].anteil / sum;
                     if (AnzahlWE > 1)
                     {
                         if (seite == 2)
-                            jgthermalrennwert += this.wärmeerzeuger[1].anteil / sum * KO2ohne;
+                            jgthermalrennwert += this.wärmeerzeuger[1].anteil / sum * JG_KO2_ohne;
                         else
-                            jgthermalrennwert += this.wärmeerzeuger[1].anteil / sum * KO2mit;
+                            jgthermalrennwert += this.wärmeerzeuger[1].anteil / sum * JG_KO2_mit;
                     }
                     if (AnzahlWE > 2)
                     {
-                        jgthermalrennwert = jgthermalrennwert + KO2ohne * this.wärmeerzeuger[2].anteil / sum;
+                        jgthermalrennwert = jgthermalrennwert + JG_KO2_ohne * this.wärmeerzeuger[2].anteil / sum;
                     }
 
                     return jgthermalrennwert;
@@ -857,6 +857,7 @@ namespace Alterel.Nongui
             {
                 p = bu.holeKostenWVN("544_TR");
                 if (!double.IsNaN(p)) { return p; }
+                p = 0;
             }
 
             double t = wvn.holeKostenKMRimErdreich(this);
