@@ -564,9 +564,9 @@ namespace Alterel.Nongui
                 case Energie.HPe:
                 case Energie.HPeEG:
                 case Energie.HPeHEL:
-                    // This reads the raw field, not AnzahlWEReg. An unset count (int.MinValue) is
-                    // therefore never more than 1, and IgnoreWEA is not applied here.
-                    return this.anzahlWEReg > 1;
+                    // This reads AnzahlWEReg, so an unset count (int.MinValue) is calculated from
+                    // the plant output, and IgnoreWEA is applied here.
+                    return this.AnzahlWEReg > 1;
             }
             return this.AnzahlWE > 1;
         }
@@ -597,11 +597,13 @@ namespace Alterel.Nongui
 			double a;
 			if (j == 0)
 				return 1.0;
+			if (z == 0 && !double.IsNaN(j))
+				return 1.0 / j;
 			double zinsuebereins = Convert.ToDouble(z/100.0);
 			a = zinsuebereins * Math.Pow(1 + zinsuebereins,j);
 			a /= Math.Pow(1 + zinsuebereins,j) - 1;
 			if (double.IsNaN(a))
-				return 0;
+				return 1.0;
 			return Convert.ToDouble(a);
 		}
         #endregion
