@@ -65,8 +65,7 @@ namespace Alterel.Nongui
 
         /// <summary>
         /// Removes entries equal to an earlier one and returns how many were removed. After each
-        /// removal i is reset to 0, and the outer i++ then moves it to 1, so later comparisons
-        /// start from index 1.
+        /// removal j steps back, so the entry moved into its place is compared as well.
         /// </summary>
         public int removeDuplicates()
         {
@@ -80,7 +79,7 @@ namespace Alterel.Nongui
                     {
                         y++;
                         this.RemoveAt(j);
-                        i = 0;
+                        j--;
                     }
                 }
             }
