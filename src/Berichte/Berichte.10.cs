@@ -38,7 +38,7 @@ namespace Alterel.Berichte
 				// In report mode the insulation deduction only applies when the insulation class
 				// differs from the standard. Otherwise it is zeroed here, which also drops it from
 				// faktor1, faktor2 and the surcharge row below.
-				if(pr.wvn.dämmreihe != Nongui.Stammdaten.getVorschlagswert("standardWVNDämmreihe")) //Zuschlag für Gebäudedämmung abweichend vom Normalfall abschlagen
+				if(!double.IsNaN(pr.wvn.dämmreihe) && pr.wvn.dämmreihe != Nongui.Stammdaten.getVorschlagswert("standardWVNDämmreihe")) //Zuschlag für Gebäudedämmung abweichend vom Normalfall abschlagen
 					sw.WriteLine(Nongui.Stammdaten.toHTML("(2) Abschlag für Dämmreihe 1 in %: "+Math.Abs(zuschlagD1)+"<br>"));
 				else zuschlagD1 = 0;
 			}

@@ -71,7 +71,7 @@ namespace Alterel.Berichte
             }
             // dr2 only applies when the project's insulation row differs from the default row. In
             // every other case it is forced to zero, so the later surcharge factors ignore it.
-            if (curProjekt.wvn.dämmreihe != Convert.ToInt32(Stammdaten.getVorschlagswert("standardWVNDämmreihe")))
+            if (!double.IsNaN(curProjekt.wvn.dämmreihe) && curProjekt.wvn.dämmreihe != Convert.ToInt32(Stammdaten.getVorschlagswert("standardWVNDämmreihe")))
             {
                 ret = Math.Max(ret, printZelle("(2) Abschlag für Dämmreihe 1 in %", 0, spalten.pos(8), 39));
                 // The value is printed as an absolute number under a "discount" label. The signed

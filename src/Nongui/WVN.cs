@@ -360,7 +360,7 @@ namespace Alterel.Nongui
             zuschlagD = (Math.Abs(zuschlagD)) * -1;
 
             // With the standard insulation series there is no insulation adjustment.
-            if (curProjekt.wvn.dämmreihe == curProjekt.getVorschlagswert("standardWVNDämmreihe"))
+            if (Double.IsNaN(curProjekt.wvn.dämmreihe) || curProjekt.wvn.dämmreihe == curProjekt.getVorschlagswert("standardWVNDämmreihe"))
                 zuschlagD = 0;
 
             // Percent to multiplier. Example: 0.3 m extra cover at 2 per step gives 6, minus 4 for
@@ -425,7 +425,7 @@ namespace Alterel.Nongui
             }
 
             zuschlagD = (Math.Abs(zuschlagD)) * -1;
-            if (dämmreihe == curProjekt.getVorschlagswert("standardWVNDämmreihe"))
+            if (Double.IsNaN(dämmreihe) || dämmreihe == curProjekt.getVorschlagswert("standardWVNDämmreihe"))
                 zuschlagD = 0;
             zuschlagD = zuschlagD / 100 + 1;
             faktor = 1.0;
@@ -478,7 +478,7 @@ namespace Alterel.Nongui
             else
                 zuschlagD = Stammdaten.getInstance().getValue("WVN5", "MehrkostenDämmreihe2", "Trasse");
             zuschlagD = (Math.Abs(zuschlagD)) * -1;
-            if (dämmreihe == curProjekt.getVorschlagswert("standardWVNDämmreihe"))
+            if (Double.IsNaN(dämmreihe) || dämmreihe == curProjekt.getVorschlagswert("standardWVNDämmreihe"))
                 zuschlagD = 0;
 
             zuschlagD = zuschlagD / 100 + 1;
