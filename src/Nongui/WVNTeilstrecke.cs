@@ -53,7 +53,7 @@ namespace Alterel.Nongui
         public double getDN(WVNStrang strang)
         {
             double dn = this.dn;
-            if (Double.IsNaN(dn))
+            if (Double.IsNaN(dn) && !Double.IsNaN(strang.dt))
             {
                 double qts = getQTS();
                 int dt = Convert.ToInt32(strang.dt);
