@@ -185,7 +185,10 @@ namespace DiWaerme.Tests
             neu.wärmeerzeuger[0].prozent = neu.wärmeerzeuger[0].anteil = 100;
             InlayEnergieträger inlay = öffne(neu);
             Projekt pr = fenster.projekt;
+            // Ein leeres CO2-Äquivalent der Fernwärme hält das OK nicht auf.
+            feld<TextBoxNurKommazahl>(inlay, "textBoxFWCO2ÄquivalentFernwärme").Text = "";
             klick(inlay, "buttonOk_Click");
+            Assert.True(inlay.IsDisposed);
 
             double qhd = pr.getWeLeistung(false) / Stammdaten.getVorschlagswert("standardMaxKesselwirkungsgrad")
                 * pr.EGbrennwert / pr.heizwert[Energie.EG] * Stammdaten.getVorschlagswert("standardKesselvolllaststunden") * 1000;

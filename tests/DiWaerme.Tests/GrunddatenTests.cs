@@ -121,6 +121,16 @@ namespace DiWaerme.Tests
             Assert.Equal("100,00", ((Button)Feld(inlay, "buttonProzent")).Text);
             Box(inlay, "textBoxSchornsteinhöhe").Text = "25";
 
+            // Ein leerer Anteil am Jahreswärmebedarf wird gemeldet, das Inlay bleibt offen.
+            TextBoxNurKommazahl anteil1 = Box(inlay, "textBoxAnteil1");
+            string anteil = anteil1.Text;
+            anteil1.Text = "";
+            Klick(inlay, "buttonOk_Click");
+            Assert.NotNull(meldung);
+            Assert.False(inlay.IsDisposed);
+            meldung = null;
+            anteil1.Text = anteil;
+
             Klick(inlay, "buttonOk_Click");
             Assert.Null(meldung);
             Assert.True(inlay.IsDisposed);

@@ -208,6 +208,24 @@ namespace DiWaerme.Tests
         }
 
         [Fact]
+        public void Annuität_OhneZinsUndMitUndefiniertemZeitraum()
+        {
+            // Ohne Zins verteilt sich die Investition gleichmäßig auf die Jahre.
+            Assert.Equal(0.05, Projekt.Annuität(0, 20), 9);
+            // Ein undefinierter Zeitraum (NaN) gibt den dokumentierten Faktor 1, nicht 0.
+            Assert.Equal(1.0, Projekt.Annuität(5, Double.NaN));
+        }
+
+        [Fact]
+        public void ParseEnergie_LiestDieTexteVonWriteEnergieZurück()
+        {
+            foreach (Energie e in new[] { Energie.KO, Energie.FW, Energie.FWI, Energie.FWD })
+                Assert.Equal(e, Projekt.ParseEnergie(Projekt.WriteEnergie(e)));
+            // Die Schreibweise der Dialoge bleibt beim Schlüssel FW ihrer Kostenansätze.
+            Assert.Equal(Energie.FW, Projekt.ParseEnergie("Fernwärme indirekt"));
+        }
+
+        [Fact]
         public void Gebäudemaße2011_JedeAufteilungHatEinenRaum()
         {
             // Jede Anzahl und Mischung der Wärmeerzeuger, die getAufteilung bildet, bis zur
@@ -257,6 +275,9 @@ namespace DiWaerme.Tests
                 // Ein DN ohne Kostendaten gibt NaN (der Dialog weist darauf hin).
                 hk.dN = 21;
                 Assert.True(Double.IsNaN(hk.holeKostenHeizkreis(true, hs)));
+                // Der Typ "WSD-B" wird als WSD-B berechnet.
+                hs.typWärmeübergabestation = "WSD-B";
+                Assert.Equal(Stammdaten.holeKostenWärmeübergabestation(32, "WSD-B", true, false), hs.holeKostenWärmeübergabestation(true));
             }
             finally
             {
