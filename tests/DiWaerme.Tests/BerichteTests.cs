@@ -299,6 +299,14 @@ namespace DiWaerme.Tests
             Assert.Equal(2 * preis, betrag(xls, 23, "</tr>"));
         }
 
+        /// <summary>Beträge der Zeile "Bereichssumme ohne KG 730" im ZdG Gesamt: WEA, WVN, WH, GLT, Sonstige, Gesamt.</summary>
+        private static double[] bereichssumme(string xls)
+        {
+            string zeile = System.Text.RegularExpressions.Regex.Match(xls, "Bereichssumme ohne KG 730</td>((?!</tr>).)*</tr>").Value;
+            return System.Text.RegularExpressions.Regex.Matches(zeile, "right\">(<b>)?(-?[0-9.]+)")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => Convert.ToDouble(m.Groups[2].Value.Replace(".", ""))).ToArray();
+        }
+
         /// <summary>
         /// ZdG Gesamt: die Kostengruppen des Netzes liegen unter den Gruppen 300/400/500/700, die
         /// der Bericht summiert; "Sonstige" bleibt 0, die Summe enthält das Netz.
@@ -314,14 +322,35 @@ namespace DiWaerme.Tests
             });
 
             Assert.Empty(u.meldungen);
-            string zeile = System.Text.RegularExpressions.Regex.Match(u.Text(0), "Bereichssumme ohne KG 730</td>((?!</tr>).)*</tr>").Value;
-            double[] b = System.Text.RegularExpressions.Regex.Matches(zeile, "right\">(<b>)?(-?[0-9.]+)")
-                .Cast<System.Text.RegularExpressions.Match>().Select(m => Convert.ToDouble(m.Groups[2].Value.Replace(".", ""))).ToArray();
-            // WEA, WVN, WH, GLT, Sonstige, Gesamt
+            double[] b = bereichssumme(u.Text(0));
             Assert.Equal(6, b.Length);
             Assert.True(b[1] > 0);
             Assert.Equal(0, b[4]);
             Assert.Equal(b[0] + b[1] + b[2] + b[3] + b[4], b[5]);
+        }
+
+        /// <summary>
+        /// ZdG Gesamt: steht eine nicht gewählte Hausstation vor der gewählten, nimmt die Spalte WH
+        /// die Kosten der gewählten (hier ihre Bauunterlage für die Wärmeübergabestation).
+        /// </summary>
+        [Fact]
+        public void ZdGGesamt_WHDerGewähltenHausstationHinterNichtGewählter()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            ((Hausstation)p.hausstationen[0]).bauunterlage.saveWH("422_WS", 50000);
+            Hausstation aus = Berichtsumgebung.HausstationMitTWW(p, "2", "Halle");
+            aus.erwählt = false;
+            p.hausstationen.Remove(aus);
+            p.hausstationen.Insert(0, aus);
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonZdGGesamt_Click", f =>
+            {
+                Berichtsumgebung.Wähle(f, "listViewSeiten", "Heiz");
+                Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+            });
+
+            Assert.Empty(u.meldungen);
+            Assert.InRange(bereichssumme(u.Text(0))[2], 50000, double.MaxValue);
         }
 
         [Fact]
@@ -346,6 +375,27 @@ namespace DiWaerme.Tests
             string[] behälter = p.getLagerbehälter(Energie.HEL).Split('x');
             string volumen = (Convert.ToDouble(behälter[0]) * Convert.ToDouble(behälter[1])).ToString("#,##0.00");
             Assert.Matches("Lagerkapazit&auml;t</td>((?!</tr>).)*>" + volumen + "</td><td [^>]*><b>" + volumen + "</b></td>", u.Text(0));
+        }
+
+        /// <summary>
+        /// Mit aktivem Kompaktverteiler öffnet die Zeile "Pumpentechnik Fernwärme" das Blatt
+        /// Pumpentechnik, nicht das Berechnungsprotokoll Fernwärme.
+        /// </summary>
+        [Fact]
+        public void BerechnungsprotokollWEA_PumpentechnikFernwärme()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.FWignore = false;
+            p.kompaktverteiler[0].inaktiv = false;
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonBerechnungsprotokollWEA_Click", f =>
+            {
+                Berichtsumgebung.Wähle(f, "listViewSeiten", "Pumpentechnik Fernwärme");
+                Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+            });
+
+            Assert.Empty(u.meldungen);
+            Assert.Equal("Pumpentechnik", UltimateBericht.bericht);
         }
 
         /// <summary>
@@ -400,6 +450,26 @@ namespace DiWaerme.Tests
             Assert.Contains("<td>bva</td><td>h/a</td>", xls);
         }
 
+        /// <summary>Auswerteblatt WEA, Zeile "BWT, BWT": das Blatt der zwei Brennwertkessel.</summary>
+        [Fact]
+        public void AuswerteblattWEA_ZweiBrennwertkessel()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.AnzahlWE = 2;
+            p.wärmeerzeuger[0].prozent = 60;
+            p.wärmeerzeuger[1].prozent = 40;
+            p.wärmeerzeuger[0].BWT = p.wärmeerzeuger[1].BWT = true;
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonAuswerteblattWEA_Click", f =>
+            {
+                Berichtsumgebung.Wähle(f, "listViewSeiten", "BWT, BWT");
+                Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+            });
+
+            Assert.Empty(u.meldungen);
+            Assert.Contains("(2 Brennwertkessel)", u.Text(0));
+        }
+
         [Fact]
         public void WHÜbersicht_SeitenzählungUndZeileJeHausstation()
         {
@@ -447,6 +517,28 @@ namespace DiWaerme.Tests
             Assert.Matches(">422</td><td>W&auml;rmeverteilnetze, Hausstation</td><td class=\"xl25\" style=\"text-align: right\">[1-9][0-9.]*</td>", xls);
         }
 
+        /// <summary>
+        /// Berechnungsprotokoll WH als Excel, wie es der Excel-Knopf der Vorschau für eine
+        /// Hausstation schreibt (die Auswahl zeigt alle Hausstationen ohne Export): mit direkt
+        /// bestimmter TWW hat der Speicher des SLS ohne Volumen keine Kosten (NaN), die Summen der
+        /// Zeilen 8, 8a und 15 bleiben Zahlen.
+        /// </summary>
+        [Fact]
+        public void BerechnungsprotokollWH_SpeicherOhneVolumenSummenSindZahlen()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            Hausstation hs = (Hausstation)p.hausstationen[0];
+            hs.verfahrenTWW = 2;
+            Berichte.mode = "XLS";
+            try { Berichte.BerechnungsprotokollWH(p, hs); }
+            catch (Win32Exception) { }
+            finally { Berichte.mode = "HTML"; }
+
+            string xls = File.ReadAllText(((FileStream)typeof(Berichte).GetField("fs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Name);
+            foreach (string zeile in new[] { "Baugruppen-MPL", "Baugruppen-BU", "Kapitaldienst" })
+                Assert.Matches(zeile + "</td>((?!</tr>)[\\s\\S])*<td>=</td><td [^>]*>[0-9.,]+</td></tr>", xls);
+        }
+
         [Fact]
         public void BerechnungsprotokollWVN_StrangauswahlMitTeilstrecken()
         {
@@ -490,6 +582,33 @@ namespace DiWaerme.Tests
             Assert.EndsWith(".html.doc", u.dateien[1]);
             Assert.Contains("Zusammenfassung (Kurzbeschreibung) des Bauumfanges", u.Text(1));
             Assert.Equal(2, u.seiten[1]);
+        }
+
+        /// <summary>
+        /// Kostenkontrollblatt Erdgas: die Hausanschlusskosten zählen nur in der BU-Zwischensumme
+        /// der Wärmeerzeugung, die MPL-Zwischensumme bleibt wie ohne sie.
+        /// </summary>
+        [Fact]
+        public void Kostenkontrollblätter_HausanschlusskostenNurInDerBU()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            u = new Berichtsumgebung(p);
+            Action<Form> erdgas = f =>
+            {
+                Berichtsumgebung.Feld<RadioButton>(f, "radioButton2").Checked = true;
+                Berichtsumgebung.Wähle(f, "listViewEnergie", "Erdgas");
+                Berichtsumgebung.Klick(f, "button1_Click");
+            };
+            u.Knopf("buttonKostenkontrollblätter_Click", erdgas);
+            p.EGhausanschlusskosten = 10000;
+            u.Knopf("buttonKostenkontrollblätter_Click", erdgas);
+
+            Assert.Empty(u.meldungen);
+            // Zwischensummen MPL und BU am Ende der Zeile der Anlagenleistung (MW, €/MW).
+            Func<int, int, double> summe = (datei, spalte) => Convert.ToDouble(System.Text.RegularExpressions.Regex.Match(u.Text(datei),
+                "&euro;/MW</td><td></td><td [^>]*>([0-9.]+)</td><td [^>]*>([0-9.]+)</td>").Groups[spalte].Value.Replace(".", ""));
+            Assert.Equal(summe(0, 2) + 10000, summe(1, 2));
+            Assert.Equal(summe(0, 1), summe(1, 1));
         }
 
         /// <summary>
