@@ -281,7 +281,7 @@ namespace Alterel.Berichte
             sw.WriteLine("<tr><td></td><td>Instandhaltungskosten</td><td>K(Inst,Pt)</td><td>f(Inst)*(K(Pt)+K(GA,Pt)</td>" + zahl(pr.holeKostenInstandhaltungPumpentechnik(true, energie), 1, 0) + zahl(pr.holeKostenInstandhaltungPumpentechnik(false, energie), 1, 0) + "<td>&euro;/a</td><td style=\"text-align: center\"><b><i>28</i></b></td></tr>");
             // The maintenance factors are stored as percentages and divided by 100 here. For
             // example, a stored 2 is shown as 0.020.
-            sw.WriteLine("<tr><td></td><td>Instandhaltungsfaktor</td><td>f(Inst)</td><td>=</td>" + zahl((double)Nongui.Stammdaten.getVorschlagswert("standardInstandhaltungWEA") / 100d, 3, 0) + zahl(pr.jahreskosten.holeFaktor("instandhaltungWEA") / 100d, 3, 0) + "<td>&euro;/a</td></tr>");
+            sw.WriteLine("<tr><td></td><td>Instandhaltungsfaktor</td><td>f(Inst)</td><td>=</td>" + zahl(Nongui.Stammdaten.getVorschlagswert("standardInstandhaltungWEA") / 100d, 3, 0) + zahl(pr.jahreskosten.holeFaktor("instandhaltungWEA") / 100d, 3, 0) + "<td>&euro;/a</td></tr>");
             // The table has to be closed before beenden so the HTML page is complete when it is
             // written out.
             sw.WriteLine("</table>");

@@ -652,7 +652,7 @@ namespace Alterel.Berichte {
             // The instandhaltungWEA values are stored in percent and divided by 100 for display.
             // For example, 1.5 becomes 0.015.
             maxH = Math.Max(maxH, printZelle((Nongui.Stammdaten.getVorschlagswert("standardInstandhaltungWEA") / 100.0).ToString("0.000"), abstände.pos(4), abstände.breite(4), 5));
-            maxH = Math.Max(maxH, printZelle((((double)curProjekt.jahreskosten.holeFaktor("instandhaltungWEA") )/ 100.0).ToString("0.000"), abstände.pos(5), abstände.breite(5), 5));
+            maxH = Math.Max(maxH, printZelle(((curProjekt.jahreskosten.holeFaktor("instandhaltungWEA") )/ 100.0).ToString("0.000"), abstände.pos(5), abstände.breite(5), 5));
             maxH = Math.Max(maxH, printZelle(" ", abstände.pos(6), abstände.breite(6), 15));
             rectf.Y += maxH; rectf.Height -= maxH; maxH = 0;
 

@@ -375,7 +375,7 @@ namespace Alterel.Nongui
                     for (int i = 0; i < this.AnzahlWE; i++)
                         sum += getJahresWärmemenge(i, energie, false);
                     re += preis * (sum / brennwertnutzung);
-                    re = re * ((double)brennwert / (double)heizwert_) * 1000;
+                    re = re * (brennwert / heizwert_) * 1000;
                 }
                 if (seite > 1)
                 {
@@ -403,7 +403,7 @@ namespace Alterel.Nongui
                     for (int i = 0; i < this.AnzahlWE; i++)
                         sum += getJahresWärmemenge(i, energie, false);
                     re += preis * (sum / brennwertnutzung);
-                    re = re * ((double)brennwert / (double)heizwert_) * 1000;
+                    re = re * (brennwert / heizwert_) * 1000;
                 }
             }
             // Öl => KO
@@ -435,7 +435,7 @@ namespace Alterel.Nongui
                 double jwb = getJahreswärmebedarf(false);
                 re += preis *
                     (jwb / getJahresnutzungsgrad(energie, seite, Energie.EG));
-                re = re * ((double)brennwert / (double)heizwert_) * 1000;
+                re = re * (brennwert / heizwert_) * 1000;
                 // The share sum minus the KO1 percentage leaves the share covered by this fuel.
                 // Shares 100 and KO1 30 keep 70 %.
                 re = re * ((double)(sum - anteil) / 100.0); //Anteil KO1 von Heizölmasse abziehen
@@ -462,7 +462,7 @@ namespace Alterel.Nongui
                     }
                 }
                 re += preis * (getJahreswärmebedarf() / getJahresnutzungsgrad(energie, seite, Energie.EG));
-                re = re * ((double)brennwert / (double)heizwert_) * 1000;
+                re = re * (brennwert / heizwert_) * 1000;
                 // The total is scaled by the summed share in percent, so shares adding up to 50
                 // halve the cost.
                 re = re * (anteil / 100.0); //anteil von getJahreswärmebedarf();

@@ -493,10 +493,10 @@ namespace Alterel.Nongui
                 brRechts = this.KO1ohne;
                 // A condensing-value use factor missing for either side falls back to its
                 // master-data default.
-                if ( Double.IsNaN(brRechts)) brRechts = (Double)Stammdaten.getVorschlagswert("standardBrennwertnutzungKO1"); // aus den Stammdaten
+                if ( Double.IsNaN(brRechts)) brRechts = Stammdaten.getVorschlagswert("standardBrennwertnutzungKO1"); // aus den Stammdaten
 
                 brLinks = this.KO2ohne;
-                if (Double.IsNaN(brLinks)) brLinks = (Double)Stammdaten.getVorschlagswert("standardBrennwertnutzungKO2"); // aus den Stammdaten
+                if (Double.IsNaN(brLinks)) brLinks = Stammdaten.getVorschlagswert("standardBrennwertnutzungKO2"); // aus den Stammdaten
                 
 
                 Double ko1 = 0;

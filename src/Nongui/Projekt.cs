@@ -140,84 +140,84 @@ namespace Alterel.Nongui
 				// Korrektur bei Spezialstammdaten
 				if (vn.StartsWith("HeizwertHEL"))
 				{
-					double t2 = (double)@get("HeizwertHeizöl2ndDefault", Energie.NONE);
+					double t2 = @get("HeizwertHeizöl2ndDefault", Energie.NONE);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("HeizwertEG"))
 				{
-					double t2 = (double)@get("HeizwertErdgas2ndDefault", Energie.NONE);
+					double t2 = @get("HeizwertErdgas2ndDefault", Energie.NONE);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("HeizwertHPe"))
 				{
-					double t2 = (double)@get("HeizwertPellets2ndDefault", Energie.NONE);
+					double t2 = @get("HeizwertPellets2ndDefault", Energie.NONE);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("BrennwertEG"))
 				{
-					double t2 = (double)@get("BrennwertErdgas2ndDefault", Energie.NONE);
+					double t2 = @get("BrennwertErdgas2ndDefault", Energie.NONE);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("CO2ÄquivalentEG"))
 				{
-					double t2 = (double)@get("CO2Erdgas2ndDefault", Energie.NONE);
+					double t2 = @get("CO2Erdgas2ndDefault", Energie.NONE);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("CO2ÄquivalentHEL"))
 				{
-					double t2 = (double)@get("CO2Äquivalent2ndDefault", Energie.HEL);
+					double t2 = @get("CO2Äquivalent2ndDefault", Energie.HEL);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("CO2ÄquivalentHPe"))
 				{
-					double t2 = (double)@get("CO2Äquivalent2ndDefault", Energie.HPe);
+					double t2 = @get("CO2Äquivalent2ndDefault", Energie.HPe);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("BrennstoffpreisHPe"))
 				{
-					double t2 = (double)@get("Brennstoffpreis2ndDefault", Energie.HPe);
+					double t2 = @get("Brennstoffpreis2ndDefault", Energie.HPe);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("BrennstoffpreisEG"))
 				{
-					double t2 = (double)@get("Brennstoffpreis2ndDefault", Energie.EG);
+					double t2 = @get("Brennstoffpreis2ndDefault", Energie.EG);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("BrennstoffpreisHEL"))
 				{
-					double t2 = (double)@get("Brennstoffpreis2ndDefault", Energie.HEL);
+					double t2 = @get("Brennstoffpreis2ndDefault", Energie.HEL);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("ArbeitspreisEG"))
 				{
-					double t2 = (double)@get("Arbeitspreis2ndDefault", Energie.EG);
+					double t2 = @get("Arbeitspreis2ndDefault", Energie.EG);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
 				else
 					if (vn.StartsWith("ArbeitspreisFW"))
 				{
-					double t2 = (double)@get("Arbeitspreis2ndDefault", Energie.FW);
+					double t2 = @get("Arbeitspreis2ndDefault", Energie.FW);
 					if (double.IsNaN(t2) == false)
 						ergebnis[1] = t2;
 				}
@@ -421,8 +421,8 @@ namespace Alterel.Nongui
             if (energie == Energie.HPe)
             {
                 // annahme: eine WE für ganzjahresbetrieb kann das lager einmal im Jahr voll machen!
-                double schüttdichte = (double)this.@get("Schüttdichte", energie);
-                double dauerbetriebstage = (double)this.@get("Dauerbetriebstage", energie);
+                double schüttdichte = this.@get("Schüttdichte", energie);
+                double dauerbetriebstage = this.@get("Dauerbetriebstage", energie);
                 // When no value is given, the number of days falls back to the interval from
                 // getLagerIntervall. Its min and max results are not used.
                 if (double.IsNaN(dauerbetriebstage))
@@ -432,7 +432,7 @@ namespace Alterel.Nongui
                 }
                 return Projekt.kalkErforderlicheLagermenge(this.getGesamtanlagenleistung(),
                     this.heizwert[energie],
-                    (double)this.@get("JahresnutzungsgradOhne", energie),
+                    this.@get("JahresnutzungsgradOhne", energie),
                     schüttdichte, dauerbetriebstage);
             }
             if (energie == Energie.HPeHEL || energie == Energie.HPeEG)
@@ -447,14 +447,14 @@ namespace Alterel.Nongui
                     hPeSumme += this.getLeistungWE(2, energie, false);
 
                 // alle folgenden Werte sind unabhängig von der WE, und sollten deshalb einmal für das Projekt gehalten werden
-                double heizwertPellets = (double)this.@get("HeizwertPellets", energie);
-                double schüttdichte = (double)this.@get("Schüttdichte", energie);
+                double heizwertPellets = this.@get("HeizwertPellets", energie);
+                double schüttdichte = this.@get("Schüttdichte", energie);
                 // This reads the pool directly and throws KeyNotFoundException when "Schüttdichte"
                 // is absent. The next line then falls back to the master data.
-                if (double.IsNaN(schüttdichte)) schüttdichte = (double)this.valuepool["Schüttdichte"][energie];
+                if (double.IsNaN(schüttdichte)) schüttdichte = this.valuepool["Schüttdichte"][energie];
                 if (double.IsNaN(schüttdichte)) schüttdichte = this.getWertebereich("Schüttdichte" + Enum.GetName(typeof(Energie), energie))[1];
-                double jahreszahl = (double)this.@get("JahresnutzungsgradOhnePellets", energie);
-                double dauerbetriebstage = (double)this.@get("Dauerbetriebstage", energie);
+                double jahreszahl = this.@get("JahresnutzungsgradOhnePellets", energie);
+                double dauerbetriebstage = this.@get("Dauerbetriebstage", energie);
                 if (double.IsNaN(dauerbetriebstage))
                 {
                     double min; double max;

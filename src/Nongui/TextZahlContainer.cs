@@ -295,7 +295,7 @@ namespace Alterel.Nongui
         public void sperreWEA(string kg, Energie en)
         {
             string ten = Enum.GetName(typeof(Energie), en);
-            this.setzeFaktor("WEA_" + ten + "_" + kg + "_gesperrt", (double)-1);
+            this.setzeFaktor("WEA_" + ten + "_" + kg + "_gesperrt", -1);
         }
 
         public void öffneWEA(string kg, Energie en)
@@ -304,7 +304,7 @@ namespace Alterel.Nongui
             // sperreWEA does not, so the lock key may differ.
             en = Projekt.trimEnergie(en);
             string ten = Enum.GetName(typeof(Energie), en);
-            this.setzeFaktor("WEA_" + ten + "_" + kg + "_gesperrt", (double)0);
+            this.setzeFaktor("WEA_" + ten + "_" + kg + "_gesperrt", 0);
         }
 
         public bool isGesperrtWEA(string kg, Energie en)
@@ -319,7 +319,7 @@ namespace Alterel.Nongui
 
         public void sperreWH(string kg)
         {
-            this.setzeFaktor("WH_" + kg + "_gesperrt", (double)-1);
+            this.setzeFaktor("WH_" + kg + "_gesperrt", -1);
         }
         
         public bool isGesperrtWH(string kg)
@@ -333,7 +333,7 @@ namespace Alterel.Nongui
 
         public void öffneWH(string kg)
         {
-            this.setzeFaktor("WH_" + kg + "_gesperrt", (double)0);
+            this.setzeFaktor("WH_" + kg + "_gesperrt", 0);
         }
 
         /// <summary>

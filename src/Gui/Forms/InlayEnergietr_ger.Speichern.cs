@@ -133,7 +133,7 @@ namespace Alterel.Gui.Forms
             projekt.HELignore = this.checkBoxHELignore.Checked;
             try
             {
-                projekt.heizwert[Alterel.Nongui.Energie.HEL] = (double)Convert.ToDouble(this.textBoxHELHeizwert.Text);
+                projekt.heizwert[Alterel.Nongui.Energie.HEL] = Convert.ToDouble(this.textBoxHELHeizwert.Text);
             }
             catch (Exception)
             {
@@ -179,7 +179,7 @@ namespace Alterel.Gui.Forms
             }
             try
             {
-                projekt.HELnutzungsgrad = (double)Convert.ToDouble(this.textBoxHELohne.Text);
+                projekt.HELnutzungsgrad = Convert.ToDouble(this.textBoxHELohne.Text);
             }
             catch (Exception)
             {
@@ -208,8 +208,8 @@ namespace Alterel.Gui.Forms
             // effect.
             try
             {
-                projekt.HELvorgabe = (double)Convert.ToDouble(this.textBoxHELVorgabe.Text);
-                if (projekt.HELvorgabe == (double)Convert.ToDouble(this.textBoxHELVorgabe.TextStandard))
+                projekt.HELvorgabe = Convert.ToDouble(this.textBoxHELVorgabe.Text);
+                if (projekt.HELvorgabe == Convert.ToDouble(this.textBoxHELVorgabe.TextStandard))
                 {
                     projekt.HELvorgabe = double.NaN;
                 }
@@ -223,7 +223,7 @@ namespace Alterel.Gui.Forms
             projekt.EGignore = this.checkBoxEGignore.Checked;
             try
             {
-                projekt.heizwert[Alterel.Nongui.Energie.EG] = (double)Convert.ToDouble(this.textBoxEGHeizwert.Text);
+                projekt.heizwert[Alterel.Nongui.Energie.EG] = Convert.ToDouble(this.textBoxEGHeizwert.Text);
             }
             catch (Exception)
             {
@@ -231,7 +231,7 @@ namespace Alterel.Gui.Forms
             }
             try
             {
-                projekt.EGbrennwert = (double)Convert.ToDouble(this.textBoxEGBrennwert.Text);
+                projekt.EGbrennwert = Convert.ToDouble(this.textBoxEGBrennwert.Text);
             }
             catch (Exception)
             {
@@ -239,7 +239,7 @@ namespace Alterel.Gui.Forms
             }
             try
             {
-                projekt.EGtemperatur = (double)Convert.ToDouble(this.textBoxEGTemperatur.Text);
+                projekt.EGtemperatur = Convert.ToDouble(this.textBoxEGTemperatur.Text);
             }
             catch (Exception)
             {
@@ -247,7 +247,7 @@ namespace Alterel.Gui.Forms
             }
             try
             {
-                projekt.EGüberdruck = (double)Convert.ToDouble(this.textBoxEGÜberdruck.Text);
+                projekt.EGüberdruck = Convert.ToDouble(this.textBoxEGÜberdruck.Text);
             }
             catch (Exception)
             {
@@ -255,7 +255,7 @@ namespace Alterel.Gui.Forms
             }
             try
             {
-                projekt.EGohne = (double)Convert.ToDouble(this.textBoxEGohne.Text);
+                projekt.EGohne = Convert.ToDouble(this.textBoxEGohne.Text);
             }
             catch (Exception)
             {
@@ -263,7 +263,7 @@ namespace Alterel.Gui.Forms
             }
             try
             {
-                projekt.EGmit = (double)Convert.ToDouble(this.textBoxEGmit.Text);
+                projekt.EGmit = Convert.ToDouble(this.textBoxEGmit.Text);
             }
             catch (Exception)
             {
@@ -307,10 +307,10 @@ namespace Alterel.Gui.Forms
                 // calorific value) × full-load hours × 1000. Example: 100 / 0.9 × (11 / 10) × 1500
                 // × 1000 ≈ 183,333,333.
                 double num3 = weLeistung / num * (Convert.ToDouble(this.textBoxEGBrennwert.Text) / Convert.ToDouble(this.textBoxEGHeizwert.Text)) * num2 * 1000.0;
-                projekt.EGQhd = (double)Convert.ToDouble(this.textBoxEGQhd.Text);
+                projekt.EGQhd = Convert.ToDouble(this.textBoxEGQhd.Text);
                 // The 0.01 tolerance absorbs rounding in the displayed text. Only a difference of
                 // 0.01 or more counts as a user override.
-                if (Math.Abs(num3 - (double)projekt.EGQhd) < 0.01)
+                if (Math.Abs(num3 - projekt.EGQhd) < 0.01)
                 {
                     projekt.EGQhd = double.NaN;
                 }
@@ -388,8 +388,8 @@ namespace Alterel.Gui.Forms
             }
             try
             {
-                projekt.KO1vorgabe = (double)Convert.ToDouble(this.textBoxKO1Vorgabe.Text);
-                if (projekt.KO1vorgabe == (double)Convert.ToDouble(this.textBoxKO1Vorgabe.TextStandard))
+                projekt.KO1vorgabe = Convert.ToDouble(this.textBoxKO1Vorgabe.Text);
+                if (projekt.KO1vorgabe == Convert.ToDouble(this.textBoxKO1Vorgabe.TextStandard))
                 {
                     projekt.KO1vorgabe = double.NaN;
                 }
@@ -486,8 +486,8 @@ namespace Alterel.Gui.Forms
                     num2 = Alterel.Nongui.Stammdaten.getVorschlagswert("standardKesselvolllaststunden");
                 }
                 double num3 = weLeistung / num * (Convert.ToDouble(this.textBoxKO2Brennwert.Text) / Convert.ToDouble(this.textBoxKO2Heizwert.Text)) * num2 * 1000.0;
-                projekt.KO2Qhd = (double)Convert.ToDouble(this.textBoxKO2Qhd.Text);
-                if (Math.Abs(num3 - (double)projekt.KO2Qhd) < 0.01)
+                projekt.KO2Qhd = Convert.ToDouble(this.textBoxKO2Qhd.Text);
+                if (Math.Abs(num3 - projekt.KO2Qhd) < 0.01)
                 {
                     projekt.KO2Qhd = double.NaN;
                 }

@@ -231,16 +231,14 @@ namespace Alterel.Gui.Forms
 
                 try
                 {
-                    // The double result is boxed and unboxed through double?, so the ?? 0 fallback
-                    // never takes effect. A non-numeric text throws instead and is swallowed by
-                    // the catch below.
-                    sum = Convert.ToDouble(textBoxProzent1.Text) as double? ?? 0;
+                    // A non-numeric text throws and is handled by the catch below.
+                    sum = Convert.ToDouble(textBoxProzent1.Text);
 
                     if (Convert.ToInt16(comboBoxAnzahl.Text) > 1)
-                        sum += Convert.ToDouble(textBoxProzent2.Text) as double? ?? 0;
+                        sum += Convert.ToDouble(textBoxProzent2.Text);
 
                     if (Convert.ToInt16(comboBoxAnzahl.Text) > 2)
-                        sum += Convert.ToDouble(textBoxProzent3.Text) as double? ?? 0;
+                        sum += Convert.ToDouble(textBoxProzent3.Text);
 
                     if (checkBoxBHKW.Checked)
                     {
@@ -268,18 +266,18 @@ namespace Alterel.Gui.Forms
 
                 try
                 {
-                    sum = Convert.ToDouble(textBoxAnteil1.Text)as double? ?? 0;
+                    sum = Convert.ToDouble(textBoxAnteil1.Text);
 
                     bwt |= checkBoxBWT1.Checked;
 
                     if (Convert.ToInt16(comboBoxAnzahl.Text) > 1)
                     {
-                        sum += Convert.ToDouble(textBoxAnteil2.Text) as double? ?? 0;
+                        sum += Convert.ToDouble(textBoxAnteil2.Text);
                         bwt |= checkBoxBWT2.Checked;
                     }
 
                     if (Convert.ToInt16(comboBoxAnzahl.Text) > 2)
-                        sum += Convert.ToDouble(textBoxAnteil3.Text) as double? ?? 0;
+                        sum += Convert.ToDouble(textBoxAnteil3.Text);
 
                     double.TryParse(textBoxAnteilBHKW.Text, out BHKWProzent);
                     sum += BHKWProzent;
@@ -313,13 +311,13 @@ namespace Alterel.Gui.Forms
 
                 try
                 {
-                    sum = Convert.ToDouble(textBoxProzentReg1.Text) as double? ?? 0;
+                    sum = Convert.ToDouble(textBoxProzentReg1.Text);
 
                     if (Convert.ToInt16(comboBoxAnzahlReg.Text) > 1)
-                        sum += Convert.ToDouble(textBoxProzentReg2.Text) as double? ?? 0;
+                        sum += Convert.ToDouble(textBoxProzentReg2.Text);
 
                     if (Convert.ToInt16(comboBoxAnzahlReg.Text) > 2)
-                        sum += Convert.ToDouble(textBoxProzentReg3.Text) as double? ?? 0;
+                        sum += Convert.ToDouble(textBoxProzentReg3.Text);
 
                     // The CHP share is added unconditionally here, unlike the fossil branch which
                     // only reads it when the CHP checkbox is set. An unparsable text yields 0 via
@@ -340,15 +338,15 @@ namespace Alterel.Gui.Forms
                 //Anteil
                 try
                 {
-                    sum = Convert.ToDouble(textBoxAnteilReg1.Text)as double? ?? 0;
+                    sum = Convert.ToDouble(textBoxAnteilReg1.Text);
 
                     if (Convert.ToInt16(comboBoxAnzahlReg.Text) > 1)
                     {
-                        sum += Convert.ToDouble(textBoxAnteilReg2.Text) as double? ?? 0;
+                        sum += Convert.ToDouble(textBoxAnteilReg2.Text);
                         bwt |= checkBoxBWTReg2.Checked;
                     }
                     if (Convert.ToInt16(comboBoxAnzahlReg.Text) > 2)
-                        sum += Convert.ToDouble(textBoxAnteilReg3.Text) as double? ?? 0;
+                        sum += Convert.ToDouble(textBoxAnteilReg3.Text);
 
                     double.TryParse(textBoxAnteilRegBHKW.Text, out sumcheck);
                     sum += sumcheck;
