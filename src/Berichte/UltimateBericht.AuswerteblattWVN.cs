@@ -328,10 +328,9 @@ namespace Alterel.Berichte
 
 
             rectf.Y += ret; rectf.Height -= ret; ret = 0;
-            float yaz134 = ret;
             // The surcharge row reuses the subtotal's number with the suffix "a". Zeile is not
             // advanced here.
-            ret = Math.Max(yaz134, printZelle((Zeile - 1).ToString("0") + "a",
+            ret = Math.Max(ret, printZelle((Zeile - 1).ToString("0") + "a",
                 spalten.pos(0), spalten.breite(0), 32));
 
             ret = Math.Max(ret, printZelle("Zu-/Abschläge in %", spalten.pos(1),
@@ -346,10 +345,9 @@ namespace Alterel.Berichte
             // above ground and in building stay empty.
             if (dr2 != 0)
             {
-                float yaz135 = ret;
                 // The in-soil column shows cover plus insulation surcharge together. This is the
                 // same sum that aufschl is built from.
-                ret = Math.Max(yaz135, printZelle("" + (Erdüberdeckung + dr2), spalten.pos(5),
+                ret = Math.Max(ret, printZelle("" + (Erdüberdeckung + dr2), spalten.pos(5),
                    spalten.breite(5), 32));
 
                 ret = Math.Max(ret, printZelle("(2)", spalten.pos(6), spalten.breite(6) + spalten.breite(7), 32));
@@ -370,28 +368,23 @@ namespace Alterel.Berichte
             // give 1.05 and 0.95.
             double aufschl = (Erdüberdeckung + dr2) / 100 + 1;
             double abschl = dr2 / 100 + 1;
-            float yaz136 = ret;
             Zeile++;
-            ret = Math.Max(yaz136, printZelle((Zeile - 1).ToString("0"), spalten.pos(0), spalten.breite(0), 32));
+            ret = Math.Max(ret, printZelle((Zeile - 1).ToString("0"), spalten.pos(0), spalten.breite(0), 32));
             ret = Math.Max(ret, printZelle("Trassenkosten in €, gerundet", spalten.pos(1),
                 spalten.breite(1) + spalten.breite(2) + spalten.breite(3) + spalten.breite(4), 30));
 
-            float yaz137 = ret;
             // Each column total is rounded with Aufrunden to a step of 100 after the factor is
             // applied.
-            ret = Math.Max(yaz137, printZelle(Stammdaten.Aufrunden(aufschl * WVNK1, 100).ToString("#,##0"),
+            ret = Math.Max(ret, printZelle(Stammdaten.Aufrunden(aufschl * WVNK1, 100).ToString("#,##0"),
               spalten.pos(5), spalten.breite(5), 32));
-            float yaz138 = ret;
-            ret = Math.Max(yaz138, printZelle(Stammdaten.Aufrunden(abschl * WVNK2, 100).ToString("#,##0"),
+            ret = Math.Max(ret, printZelle(Stammdaten.Aufrunden(abschl * WVNK2, 100).ToString("#,##0"),
               spalten.pos(8), spalten.breite(8), 32));
-            float yaz139 = ret;
-            ret = Math.Max(yaz139, printZelle(Stammdaten.Aufrunden(abschl * WVNK3, 100).ToString("#,##0"),
+            ret = Math.Max(ret, printZelle(Stammdaten.Aufrunden(abschl * WVNK3, 100).ToString("#,##0"),
               spalten.pos(11), spalten.breite(11), 32));
-            float yaz140 = ret;
             // The route cost total comes from the project calculation, not from adding the three
             // rounded cells printed beside it.
             Zell = (curProjekt.holeTrassenkosten(false)).ToString("#,##0");
-            ret = Math.Max(yaz140, printZelle(Zell, spalten.pos(12), spalten.breite(12), 40));
+            ret = Math.Max(ret, printZelle(Zell, spalten.pos(12), spalten.breite(12), 40));
             noborder = true;
             // The formula symbol sits borderless in the last column with the row's height.
             printZelle("K(BG{WVN})", spalten.pos(13), spalten.breite(13), 30, ret);
@@ -898,8 +891,7 @@ namespace Alterel.Berichte
             // This row label is fixed and independent of Zeile.
             ret = Math.Max(ret, printZelle("35a", spalten.pos(0), spalten.breite(0), 32));
 
-            float yaz151 = ret;
-            ret = Math.Max(yaz151, printZelle("" + curProjekt.wvn.getTiefbaumeter().ToString("#,##0"), spalten.pos(1),
+            ret = Math.Max(ret, printZelle("" + curProjekt.wvn.getTiefbaumeter().ToString("#,##0"), spalten.pos(1),
             spalten.breite(1), 32));
 
             ret = Math.Max(ret, printZelle("Trm", spalten.pos(2), spalten.breite(2), 30));
@@ -1034,13 +1026,12 @@ namespace Alterel.Berichte
                 + spalten.breite(8) + spalten.breite(9) + spalten.breite(10) + spalten.breite(11), 30));
             ret = Math.Max(ret, printZelle("=", spalten.pos(11), spalten.breite(11), 32));
 
-            float yaz161 = ret;
             // K(GA) sums data points, bus cable with civil works, connection devices and damping
             // measurement. The same sum is computed again as val16 below and has to stay identical
             // to it.
             Zell = (DMDp + sumBusKabelVorh + curProjekt.holeKostenVerbindungseinrichtungen(false) +
                 curProjekt.holeKostenDämpfungsmessung(false)).ToString("#,##0");
-            ret = Math.Max(yaz161, printZelle(Zell, spalten.pos(12), spalten.breite(12), 32));
+            ret = Math.Max(ret, printZelle(Zell, spalten.pos(12), spalten.breite(12), 32));
             ret = Math.Max(ret, printZelle("K(GA)", spalten.pos(13), spalten.breite(13), 30));
 
             rectf.Y += ret; rectf.Height -= ret; ret = 0;

@@ -824,14 +824,12 @@ namespace Alterel.Gui.Forms
 			{
 				if (kg=="730_") 
 				{
-					double temp=curProjekt.holePlanungskostenME(false,bu);
-					return temp;
+					return curProjekt.holePlanungskostenME(false,bu);
 				} 
         else if (kg=="481_") 
         {
-          double temp = curProjekt.holeKostenFremddatenpunkte(
+          return curProjekt.holeKostenFremddatenpunkte(
             Alterel.Nongui.Wert.BUber, true);
-          return (temp);
         }
         return (double.NaN);
 			}
@@ -863,13 +861,11 @@ namespace Alterel.Gui.Forms
 			{
 				if (kg=="481_") 
 				{
-					double temp=curProjekt.holeKostenStörmelder(Alterel.Nongui.Wert.BUber);
-					return temp;
+					return curProjekt.holeKostenStörmelder(Alterel.Nongui.Wert.BUber);
 				}
 				if (kg=="730_") 
 				{
-					double temp=curProjekt.holePlanungskostenWVN(false, bu);
-					return temp;
+					return curProjekt.holePlanungskostenWVN(false, bu);
 				}
 				return (double.NaN);
 			}
