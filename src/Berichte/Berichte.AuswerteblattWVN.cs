@@ -88,13 +88,13 @@ namespace Alterel.Berichte
                 // The cost table key is built in two steps. WVN1 or WVN2 is chosen by soil class
                 // (classes starting with "B" use WVN1). The price factor is read with this
                 // 3-character key, before the route-length digit is appended.
-                string dropDon = "WVN";
+                string tabelle = "WVN";
                 if (curProjekt.wvn.bodenklasse.StartsWith("B"))
-                    dropDon += "1";
+                    tabelle += "1";
                 else
-                    dropDon += "2";
+                    tabelle += "2";
 
-                baupreisFaktor = curProjekt.preisfaktoren.holeFaktor(dropDon);
+                baupreisFaktor = curProjekt.preisfaktoren.holeFaktor(tabelle);
                 // NaN means no project price factor, so the costs stay unchanged.
                 if (double.IsNaN(baupreisFaktor))
                     baupreisFaktor = 1;
@@ -103,11 +103,11 @@ namespace Alterel.Berichte
 				// 8000 route metres, 2 above that. The band depends on the total length, not on
 				// the width of this row.
 				if(curProjekt.wvn.getTrassenmeter()>8000) 
-					dropDon+="2";
+					tabelle+="2";
 				else 
-					dropDon+="1";
+					tabelle+="1";
 
-				double kmrTrassenSpez = Nongui.Stammdaten.getInstance().getValue(dropDon, dns[i].ToString(), "Mittelwert"); //KMR im Erdreich - spez. Kosten
+				double kmrTrassenSpez = Nongui.Stammdaten.getInstance().getValue(tabelle, dns[i].ToString(), "Mittelwert"); //KMR im Erdreich - spez. Kosten
 				kmrTrassenSpez *= baupreisFaktor;
 				// Specific cost is rounded to whole euros and length to 0.1 m before multiplying.
 				// The printed cell and the running sum use the same rounding, so the subtotal row
@@ -117,33 +117,33 @@ namespace Alterel.Berichte
 
                 // Above-ground pipe uses table WVN3. The price factor is read before the length
                 // digit is added, as with WVN1 and WVN2.
-                dropDon = "WVN3";
-                baupreisFaktor = curProjekt.preisfaktoren.holeFaktor(dropDon);
+                tabelle = "WVN3";
+                baupreisFaktor = curProjekt.preisfaktoren.holeFaktor(tabelle);
                 if (double.IsNaN(baupreisFaktor))
                     baupreisFaktor = 1;
                 
 				if(curProjekt.wvn.getTrassenmeter()>8000) 
-					dropDon+="2";
+					tabelle+="2";
 				else 
-					dropDon+="1";
+					tabelle+="1";
 
-				double kmrUeberTrassenSpez = Nongui.Stammdaten.getInstance().getValue(dropDon, dns[i].ToString()); //KMR über Erdreich - spez. Kosten
+				double kmrUeberTrassenSpez = Nongui.Stammdaten.getInstance().getValue(tabelle, dns[i].ToString()); //KMR über Erdreich - spez. Kosten
 				kmrUeberTrassenSpez *= baupreisFaktor;
 				if(silentMode=="") sw.Write(zahl(überErde,4,0,1)+zahl(kmrUeberTrassenSpez,1,0,1)+zahl(Math.Round(kmrUeberTrassenSpez)*Math.Round(überErde,1),1,0,1)); //Spalte 7,8,9 KMR über Erdreich
 				sumÜberErde += Math.Round(überErde,1)*Math.Round(kmrUeberTrassenSpez);
 
                 // Pipe inside buildings uses table WVN4, with the same key scheme as above.
-                dropDon = "WVN4";
-                baupreisFaktor = curProjekt.preisfaktoren.holeFaktor(dropDon);
+                tabelle = "WVN4";
+                baupreisFaktor = curProjekt.preisfaktoren.holeFaktor(tabelle);
                 if (double.IsNaN(baupreisFaktor))
                     baupreisFaktor = 1;
                 
 				if(curProjekt.wvn.getTrassenmeter()>8000) 
-					dropDon+="2";
+					tabelle+="2";
 				else 
-					dropDon+="1";
+					tabelle+="1";
 
-				double kmrImTrassenSpez = Nongui.Stammdaten.getInstance().getValue(dropDon, dns[i].ToString()); //KMR in Gebäude - spez. Kosten
+				double kmrImTrassenSpez = Nongui.Stammdaten.getInstance().getValue(tabelle, dns[i].ToString()); //KMR in Gebäude - spez. Kosten
 				kmrImTrassenSpez *= baupreisFaktor;
 				if(silentMode=="") sw.Write(zahl(imGeb,4,0,1)+zahl(kmrImTrassenSpez,1,0,1)+zahl(Math.Round(kmrImTrassenSpez)*Math.Round(imGeb,1),1,0,1)); //Spalte 10,11,12 KMR im Gebäude
 				sumImGeb += Math.Round(imGeb,1)*Math.Round(kmrImTrassenSpez);
@@ -319,7 +319,7 @@ namespace Alterel.Berichte
 			zuschlägeBus /= 100; //diese 100% teilen wir durch 100 - liefert bspw. 1.43
 			sumGes *= zuschlägeBus;
 
-            double aquivawko = Math.Ceiling(baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Kupfer- oder Lichtwellenleiter", "Trasse"));
+            double buskabelpreisJeTrm = Math.Ceiling(baupreisFaktor * Nongui.Stammdaten.getInstance().getValue("WVN5", "Kupfer- oder Lichtwellenleiter", "Trasse"));
 
             double kostenBusGesamt = 0;
             // With no bus cable ("ohne"), the bus cost stays 0 and the quantity and cost cells are
@@ -329,11 +329,11 @@ namespace Alterel.Berichte
                 kostenBusGesamt = pr.holeKostenBuskabel(false);
                 // The shown length is all route metres (new and existing) raised by the percentage
                 // surcharge. Example: 500 m at 10 % gives 550 m.
-                if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td>" + zahl(pr.wvn.getTrassenmeter() * zuschlägeBus, 1, 0, 1) + "<td>Trm</td><td colspan=7>Buskabel (= (Neubau und Vorhanden) + Längenzuschlag in % )(3)</td>" + zahl(aquivawko, 1, 0, 1) + "<td>&euro;/Trm=</td>" + zahl(kostenBusGesamt, 1, 0, 1) + "<td>K(GA<sub>Bus</sub>)</td></tr>"));
+                if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td>" + zahl(pr.wvn.getTrassenmeter() * zuschlägeBus, 1, 0, 1) + "<td>Trm</td><td colspan=7>Buskabel (= (Neubau und Vorhanden) + Längenzuschlag in % )(3)</td>" + zahl(buskabelpreisJeTrm, 1, 0, 1) + "<td>&euro;/Trm=</td>" + zahl(kostenBusGesamt, 1, 0, 1) + "<td>K(GA<sub>Bus</sub>)</td></tr>"));
             }
             else
             {
-                if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td></td><td>Trm</td><td colspan=7>Buskabel (= (Neubau und Vorhanden) + Längenzuschlag in % )</td>" + zahl(aquivawko, 1, 0, 1) + "<td>&euro;/Trm=</td><td></td><td>K(GA<sub>Bus</sub>)</td></tr>"));
+                if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td></td><td>Trm</td><td colspan=7>Buskabel (= (Neubau und Vorhanden) + Längenzuschlag in % )</td>" + zahl(buskabelpreisJeTrm, 1, 0, 1) + "<td>&euro;/Trm=</td><td></td><td>K(GA<sub>Bus</sub>)</td></tr>"));
             }
             if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>35a</td><td>" + curProjekt.wvn.getTiefbaumeter().ToString("#,##0.0") + "</td><td>Trm</td><td colspan=7>zusätzliche Tiefbaukosten f. Buskabel</td><td>" + curProjekt.holeZusätzlicheTiefbaukosten(false).ToString() + "<td></td></tr>"));
 
@@ -342,9 +342,9 @@ namespace Alterel.Berichte
 
             // The GA2 price factor scales both the connection unit prices and the attenuation
             // measurement. It defaults to 1.
-            double aquiInterconnection = curProjekt.preisfaktoren.holeFaktor("GA2");
-            if (double.IsNaN(aquiInterconnection))
-                aquiInterconnection = 1;
+            double ga2Faktor = curProjekt.preisfaktoren.holeFaktor("GA2");
+            if (double.IsNaN(ga2Faktor))
+                ga2Faktor = 1;
             // Any bus cable type starting with "Cu" is priced as copper. Every other type is
             // priced as fibre.
             if (pr.wvn.buskabel.StartsWith("Cu"))
@@ -355,12 +355,12 @@ namespace Alterel.Berichte
             {
                 unitValue = Nongui.Stammdaten.getInstance().getValue("GA", "VeSpLWL");
             }
-            unitValue *= aquiInterconnection;
+            unitValue *= ga2Faktor;
 
             if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + anzahlDocks + "</td><td>Stück</td><td colspan=7>Verbindungseinrichtungen</td>" + zahl(unitValue, 1, 0, 1) + "<td>&euro;/=</td>" + zahl(pr.holeKostenVerbindungseinrichtungen(false), 1, 0, 1) + "<td></td></tr>"));
             
             anzahlDocks = pr.getAnzahlVerbindungseinrichtungen();
-            unitValue = aquiInterconnection * Nongui.Stammdaten.getInstance().getValue("GA", "DM");
+            unitValue = ga2Faktor * Nongui.Stammdaten.getInstance().getValue("GA", "DM");
             if (silentMode == "") sw.WriteLine(Nongui.Stammdaten.toHTML("<tr><td>" + (ZeilenNr++) + "</td><td>" + anzahlDocks + "</td><td>Stück</td><td colspan=7>Dämpfungsmessung</td>" + zahl(unitValue, 1, 0, 1) + "<td>&euro;/=</td>" + zahl(pr.holeKostenDämpfungsmessung(false), 1, 0, 1) + "<td></td></tr>"));
 
             #endregion Buskabelkosten

@@ -319,7 +319,7 @@ namespace Alterel.Berichte
     /************************************\
       Begründungstexte WH nach WH/KGs
     \************************************/
-    public static void Begründungstexte3(int sortierung)
+    public static void BegründungstexteWH(int sortierung)
     {
       string fileName = starten(8);
       sw.WriteLine(Stammdaten.toHTML("<h1>Begründungstexte WH</h1>"));

@@ -592,12 +592,12 @@ namespace Alterel.Berichte
                      + "<td></td>");
             // NaN.ToString gives a text rather than a number, so it is replaced by "0" after the
             // format call.
-            String tmp2Str=
+            String zuschlagText=
                 curProjekt.wvn.zuschlag.ToString("0");
             if (double.IsNaN(curProjekt.wvn.zuschlag)) {
-                tmp2Str="0";
+                zuschlagText="0";
             }
-            sw.Write("<td colspan=5>- Buskabel (Trm WVN + "+tmp2Str+"%)</td>");
+            sw.Write("<td colspan=5>- Buskabel (Trm WVN + "+zuschlagText+"%)</td>");
             sw.Write("<td rowspan=2"
                      + " style=\"text-align: center;"
                      + " white-space: normal\">"
@@ -1484,13 +1484,13 @@ namespace Alterel.Berichte
             // The reason text for "preisfaktoren" is used only to print "Ja" or "Nein"; it must
             // not be null because its Length is read.
             string stmp = curProjekt.begründungen.holeBegründung("preisfaktoren");
-            String tmpStr2;
+            String planungskostenText;
             // A planning cost setting below 2 turns planning costs off: the cell shows "Nein" and
             // both planning amounts stay zero.
             if (curProjekt.planungskosten<2) {
-                tmpStr2="Nein";
+                planungskostenText="Nein";
             } else {
-                tmpStr2
+                planungskostenText
                     =curProjekt.planungskostenAnteil.ToString(
                         "0")+"%";
             }
@@ -1498,14 +1498,14 @@ namespace Alterel.Berichte
                 sw.Write("<td rowspan=3"
                          + " style=\"white-space: normal; vertical-align: "
                          + "top; text-align: center\">"
-                         + "<br><b>Ja</b><br><b>"+tmpStr2+"</b></td>");
+                         + "<br><b>Ja</b><br><b>"+planungskostenText+"</b></td>");
             } else {
                 sw.Write("<td rowspan=3"
                          + " style=\"white-space: normal;"
                          + " vertical-align: top;"
                          + " text-align: center\">"
                          + "<br><b>Nein</b><br><b>"
-                         + tmpStr2+"</b></td>");
+                         + planungskostenText+"</b></td>");
             }
             sw.Write(Stammdaten.toHTML("<td rowspan=3 colspan=3"
                                        + " style=\"white-space: normal; vertical-align: top\">"

@@ -414,14 +414,14 @@ namespace Alterel.Berichte {
 			string a;
 			bool bearbeitet = false;
 			a = Stammdaten.getVorschlagstext("BereichWH");
-			string xxx = kgc.kg;
+			string kgBasis = kgc.kg;
 			// Trailing digits are stripped so that a numbered subgroup such as "422_3" is matched
 			// against the area list by its base key "422_". A key consisting only of digits would
 			// index past the start here.
-			while (char.IsDigit(xxx[xxx.Length - 1]))
-				xxx = xxx.Substring(0, xxx.Length - 1);
+			while (char.IsDigit(kgBasis[kgBasis.Length - 1]))
+				kgBasis = kgBasis.Substring(0, kgBasis.Length - 1);
 			// Cost groups not listed in the BereichWH suggestion text are not part of this report.
-			if (a.IndexOf(xxx) == -1 && !bearbeitet)
+			if (a.IndexOf(kgBasis) == -1 && !bearbeitet)
 					return;
 
 			string[] bst = new string[2];
@@ -914,12 +914,12 @@ namespace Alterel.Berichte {
 					a = Stammdaten.getVorschlagstext("BereichWVN");
 				if (modus == WEA)
 					a = Stammdaten.getVorschlagstext("BereichWEA");
-				string xxx = mn.kg;
-				while (char.IsDigit(xxx[xxx.Length - 1]))
-					xxx = xxx.Substring(0, xxx.Length - 1);
+				string kgBasis = mn.kg;
+				while (char.IsDigit(kgBasis[kgBasis.Length - 1]))
+					kgBasis = kgBasis.Substring(0, kgBasis.Length - 1);
 				// Only cost groups named in the area's suggestion text are reported, unless the
 				// node is flagged as edited.
-				if (a.IndexOf(xxx) == -1 && !bearbeitet)
+				if (a.IndexOf(kgBasis) == -1 && !bearbeitet)
 					return;
 
 				double kost = summenbildungBU(mn);
@@ -1172,7 +1172,7 @@ namespace Alterel.Berichte {
 							double gkwe = curProjekt.bauunterlage.loadWEA("421M_W" + (i+1).ToString(), energie);
 							// The key ends in the 1-based generator number; together with the loop
 							// below this matches keys "..._421M_W1", "..._421M_W2" and so on.
-							tp = new Textpaar(htmlt, curProjekt.begründungen, "WEA_" + energie.ToString() + "_" + xxx + (i+1).ToString(), !double.IsNaN(gkwe));
+							tp = new Textpaar(htmlt, curProjekt.begründungen, "WEA_" + energie.ToString() + "_" + kgBasis + (i+1).ToString(), !double.IsNaN(gkwe));
 							int anz = curProjekt.AnzahlWEReg;
 							if (Projekt.IsEnergieFossil(this.energie))
 								anz = curProjekt.AnzahlWE;
@@ -1180,7 +1180,7 @@ namespace Alterel.Berichte {
 							// The reason gathers the justifications of all generators and then of
 							// all firing systems, in that order.
 							for (int w = 0; w < anz; w++) {
-								string x = curProjekt.begründungen.holeBegründung("WEA_" + energie.ToString() + "_" + xxx + (w+1).ToString());
+								string x = curProjekt.begründungen.holeBegründung("WEA_" + energie.ToString() + "_" + kgBasis + (w+1).ToString());
 								if (x.Length > 0) {
 									begriff = begriff + x + "\r\n";
 								}
@@ -1281,7 +1281,7 @@ namespace Alterel.Berichte {
 							}
 
 							double gkwe = curProjekt.bauunterlage.loadWEA("421M_F" + (i+1).ToString(), energie);
-							tp = new Textpaar(htmlt, curProjekt.begründungen, "WEA_" + energie.ToString() + "_" + xxx + (i+1).ToString(), !double.IsNaN(gkwe));
+							tp = new Textpaar(htmlt, curProjekt.begründungen, "WEA_" + energie.ToString() + "_" + kgBasis + (i+1).ToString(), !double.IsNaN(gkwe));
 							// The RTF is loaded into a scratch RichTextBox to test for visible
 							// text; modules that render empty are not added.
 							System.Windows.Forms.RichTextBox rtt = new System.Windows.Forms.RichTextBox();
@@ -1398,11 +1398,11 @@ namespace Alterel.Berichte {
 					if (mn.kg == "544_MH" || mn.kg == "544_ME") {
 						if (this.messdosenRaus)
 							return;
-						bool auffxx = false;
+						bool feuchteüberwacht = false;
 						for (int i = 0; i < 5; i++)
 							if (curProjekt.wvn.stränge[i].feuchteüberwachung && !curProjekt.wvn.stränge[i].inaktiv)
-								auffxx = true;
-						if (auffxx == false)
+								feuchteüberwacht = true;
+						if (feuchteüberwacht == false)
 							return;
 						htmlt = Stammdaten.getTextbaustein("wvn", "544_MD");
 						this.messdosenRaus = true;
@@ -1422,14 +1422,14 @@ namespace Alterel.Berichte {
 					// over all active strands; TR3 and TR7 are always included.
 					if (mn.kg == "544_TR") {
 						double erdl = 0;
-						double floß = 0;
+						double überErdl = 0;
 						double gebl = 0;
 
 						for (int i = 0; i < 5; i++) {
 							if (!curProjekt.wvn.stränge[i].inaktiv) {
 								foreach (WVNTeilstrecke ts in curProjekt.wvn.stränge[i].teilstrecken) {
 									erdl += ts.getGesamtmeterImErdreich();
-									floß += ts.getGesamtmeterÜberErdreich();
+									überErdl += ts.getGesamtmeterÜberErdreich();
 									gebl += ts.getGesamtmeterImGebäude();
 								}
 							}
@@ -1440,7 +1440,7 @@ namespace Alterel.Berichte {
 							bst = Stammdaten.getTextbaustein("wvn", "544_TR1");
 							htmlt[1] += bst[1] + "\r\n";
 						}
-						if (floß > 0) {
+						if (überErdl > 0) {
 							bst = Stammdaten.getTextbaustein("wvn", "544_TR2");
 							htmlt[1] += bst[1] + "\r\n";
 						}
@@ -2150,11 +2150,11 @@ namespace Alterel.Berichte {
 					ess = Stammdaten.getVorschlagstext("BereichWH");
 				StringBuilder bisher = new StringBuilder("");
 				foreach (kgC k in kgnames) {
-					string xxx = k.kg;
-					while (char.IsDigit(xxx[xxx.Length - 1]))
-						xxx = xxx.Substring(0, xxx.Length - 1);
+					string kgBasis = k.kg;
+					while (char.IsDigit(kgBasis[kgBasis.Length - 1]))
+						kgBasis = kgBasis.Substring(0, kgBasis.Length - 1);
 					if (this.curBereich == "wh") {
-						if (ess.IndexOf(xxx) == -1)
+						if (ess.IndexOf(kgBasis) == -1)
 							continue;
 					}
 					// Cost groups with a zero total are not listed.
@@ -2163,12 +2163,12 @@ namespace Alterel.Berichte {
 					// The key's digits decide the level: second digit 0 is a main group, third
 					// digit 0 a subgroup, otherwise an item. Example: for "422" the parents "400"
 					// and "420" are written once, then "422" indented twice.
-					if (xxx[1] == '0') {
+					if (kgBasis[1] == '0') {
 						paragraph += @"\b " + k.kgt + @"\b0\line";
-					} else if (xxx[2] == '0') {
-						StringBuilder ttmp = new StringBuilder(xxx);
-						ttmp = ttmp.Replace(xxx[1], '0', 1, 1);
-						ttmp = ttmp.Replace(xxx[2], '0', 2, 1);
+					} else if (kgBasis[2] == '0') {
+						StringBuilder ttmp = new StringBuilder(kgBasis);
+						ttmp = ttmp.Replace(kgBasis[1], '0', 1, 1);
+						ttmp = ttmp.Replace(kgBasis[2], '0', 2, 1);
 						// bisher holds written parent keys separated by ";" so each parent heading
 						// appears once.
 						if (bisher.ToString().IndexOf(ttmp.ToString() + ";") == -1) {
@@ -2177,15 +2177,15 @@ namespace Alterel.Berichte {
 						}
 						paragraph += "\t" + k.kgt + @"\line";
 					} else {
-						StringBuilder ttmp = new StringBuilder(xxx);
-						ttmp = ttmp.Replace(xxx[1], '0', 1, 1);
-						ttmp = ttmp.Replace(xxx[2], '0', 2, 1);
+						StringBuilder ttmp = new StringBuilder(kgBasis);
+						ttmp = ttmp.Replace(kgBasis[1], '0', 1, 1);
+						ttmp = ttmp.Replace(kgBasis[2], '0', 2, 1);
 						if (bisher.ToString().IndexOf(ttmp.ToString() + ";") == -1) {
 							paragraph += @"\b " + Stammdaten.getKostengruppenbezeichnung(ttmp.ToString(), 2) + @"\b0\line";
 							bisher.Append(ttmp.ToString() + ";");
 						}
-						ttmp = new StringBuilder(xxx);
-						ttmp = ttmp.Replace(xxx[2], '0', 2, 1);
+						ttmp = new StringBuilder(kgBasis);
+						ttmp = ttmp.Replace(kgBasis[2], '0', 2, 1);
 						if (bisher.ToString().IndexOf(ttmp.ToString() + ";") == -1) {
 							paragraph += "\t" + Stammdaten.getKostengruppenbezeichnung(ttmp.ToString(), 2) + @"\line";
 							bisher.Append(ttmp.ToString() + ";");
@@ -2275,27 +2275,27 @@ namespace Alterel.Berichte {
 		void addKostengruppen(ArrayList kg, MyNode mn) {
 			kgC k;
 
-			foreach (MyNode thingIn in mn.Nodes) {
+			foreach (MyNode kindknoten in mn.Nodes) {
 				bool zusammenrechnen = false;
-				if (thingIn.kg == "412_")
+				if (kindknoten.kg == "412_")
 					zusammenrechnen = true;
-				if (thingIn.kg == "422_")
+				if (kindknoten.kg == "422_")
 					zusammenrechnen = true;
 					
 				// Reaching a 412_ child ends the walk of this level at once, so siblings after it
 				// are skipped.
-				if (thingIn.kg.StartsWith("412_") && thingIn.kg.Length > "412_".Length)
+				if (kindknoten.kg.StartsWith("412_") && kindknoten.kg.Length > "412_".Length)
 					return;
-				if (thingIn.Nodes.Count > 0 && !zusammenrechnen)	
-					this.addKostengruppen(kg, thingIn);
+				if (kindknoten.Nodes.Count > 0 && !zusammenrechnen)	
+					this.addKostengruppen(kg, kindknoten);
 				else {
 					// Only nodes whose text starts with a digit are cost groups; others are
 					// headings.
-					if (char.IsDigit(thingIn.Text, 0)) {
+					if (char.IsDigit(kindknoten.Text, 0)) {
 						k = new kgC(1);
-						k.kg = thingIn.kg;
-						k.kgt = thingIn.Text;
-						double g = (this.summenbildungBU(thingIn));
+						k.kg = kindknoten.kg;
+						k.kgt = kindknoten.Text;
+						double g = (this.summenbildungBU(kindknoten));
 						k.bu[0] = g;
 						int idx;
 						// IndexOf uses kgC.Equals, which compares key and title, so equal cost
@@ -2303,7 +2303,7 @@ namespace Alterel.Berichte {
 						if ((idx = kg.IndexOf(k)) == -1) {
 							kg.Add(k);
 						} else {
-							((kgC)kg[idx]).bu[0] += this.summenbildungBU(thingIn);
+							((kgC)kg[idx]).bu[0] += this.summenbildungBU(kindknoten);
 						}
 					}
 				}
@@ -2318,19 +2318,19 @@ namespace Alterel.Berichte {
 		void addKostengruppenSonstiges(ArrayList kg, MyNode mn, int modus) {
 			kgC k;
 
-			foreach (MyNode thingIn in mn.Nodes) {
+			foreach (MyNode kindknoten in mn.Nodes) {
 				bool zusammenrechnen = false;
-				if (thingIn.kg == "412_")
+				if (kindknoten.kg == "412_")
 					zusammenrechnen = true;
-				if (thingIn.kg == "422_")
+				if (kindknoten.kg == "422_")
 					zusammenrechnen = true;
 					
-				if (thingIn.kg.StartsWith("412_") && thingIn.kg.Length > "412_".Length)
+				if (kindknoten.kg.StartsWith("412_") && kindknoten.kg.Length > "412_".Length)
 					return;
-				if (thingIn.Nodes.Count > 0 && !zusammenrechnen)	
-					this.addKostengruppenSonstiges(kg, thingIn, modus);
+				if (kindknoten.Nodes.Count > 0 && !zusammenrechnen)	
+					this.addKostengruppenSonstiges(kg, kindknoten, modus);
 				else {
-					double gkwe = (this.summenbildungBU(thingIn));
+					double gkwe = (this.summenbildungBU(kindknoten));
 					string a = "";
 					if (modus == WEA)
 						a = Stammdaten.getVorschlagstext("BereichWEA");
@@ -2340,42 +2340,42 @@ namespace Alterel.Berichte {
 						a = Stammdaten.getVorschlagstext("BereichWVN");
 					if (modus == GA)
 						a = Stammdaten.getVorschlagstext("BereichGLT");
-					string xxx = thingIn.kg;
+					string kgBasis = kindknoten.kg;
 
-					while (char.IsDigit(xxx[xxx.Length - 1]))
-						xxx = xxx.Substring(0, xxx.Length - 1);
-					if (a.IndexOf(xxx) == -1 && char.IsDigit(thingIn.Text, 0)) {
+					while (char.IsDigit(kgBasis[kgBasis.Length - 1]))
+						kgBasis = kgBasis.Substring(0, kgBasis.Length - 1);
+					if (a.IndexOf(kgBasis) == -1 && char.IsDigit(kindknoten.Text, 0)) {
 						k = new kgC(1);
-						k.kg = thingIn.kg;
-						k.kgt = thingIn.Text;
+						k.kg = kindknoten.kg;
+						k.kgt = kindknoten.Text;
 						if (modus == WEA)
-							k.begr = "WEA: " + curProjekt.begründungen.holeBegründung("WEA_" + energie.ToString() + "_" + thingIn.kg);
+							k.begr = "WEA: " + curProjekt.begründungen.holeBegründung("WEA_" + energie.ToString() + "_" + kindknoten.kg);
 						if (modus == WH)
-							k.begr = "WH(" + curWH.gebnr + ";" + curWH.whnr.ToString() + "): " + curWH.begründungen.holeBegründung("WH_" + thingIn.kg);
+							k.begr = "WH(" + curWH.gebnr + ";" + curWH.whnr.ToString() + "): " + curWH.begründungen.holeBegründung("WH_" + kindknoten.kg);
 						if (modus == WVN)
-							k.begr = "WVN: " + curProjekt.begründungen.holeBegründung("WVN_" + thingIn.kg);
+							k.begr = "WVN: " + curProjekt.begründungen.holeBegründung("WVN_" + kindknoten.kg);
 						if (modus == GA)
-							k.begr = "GLT: " + curProjekt.begründungen.holeBegründung("GLT_" + thingIn.kg);
+							k.begr = "GLT: " + curProjekt.begründungen.holeBegründung("GLT_" + kindknoten.kg);
 						k.bu[0] = gkwe;
 						// A cost equal to the MPL value needs no justification and is skipped.
 						if (modus == WH || modus == WVN || modus == GA) {
-							if (gkwe == thingIn.mpl)
+							if (gkwe == kindknoten.mpl)
 								continue;
 						}	
 						if (modus == WEA) {
-							if (energie == Energie.HEL && gkwe == thingIn.mplHEL)
+							if (energie == Energie.HEL && gkwe == kindknoten.mplHEL)
 								continue;
-							if (energie == Energie.EG && gkwe == thingIn.mplEG)
+							if (energie == Energie.EG && gkwe == kindknoten.mplEG)
 								continue;
-							if (energie == Energie.KO && gkwe == thingIn.mplKO)
+							if (energie == Energie.KO && gkwe == kindknoten.mplKO)
 								continue;
-							if (energie == Energie.FW && gkwe == thingIn.mplFW)
+							if (energie == Energie.FW && gkwe == kindknoten.mplFW)
 								continue;
-							if (energie == Energie.HPe && gkwe == thingIn.mplHPe)
+							if (energie == Energie.HPe && gkwe == kindknoten.mplHPe)
 								continue;
-							if (energie == Energie.HPeHEL && gkwe == thingIn.mplHPeHEL)
+							if (energie == Energie.HPeHEL && gkwe == kindknoten.mplHPeHEL)
 								continue;
-							if (energie == Energie.HPeEG && gkwe == thingIn.mplHPeEG)
+							if (energie == Energie.HPeEG && gkwe == kindknoten.mplHPeEG)
 								continue;
 
 						}

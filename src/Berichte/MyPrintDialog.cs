@@ -120,7 +120,7 @@ namespace Alterel.Berichte
                 Alterel.Berichte.Berichte.Begründungstexte(this.curProjekt, 1, this.energie);
             // kgZuerst false passes 1, true passes 0.
             if (Alterel.Berichte.Berichte.curBericht == "BegründungstexteWH")
-                Alterel.Berichte.Berichte.Begründungstexte3(!this.kgZuerst ? 1 : 0);
+                Alterel.Berichte.Berichte.BegründungstexteWH(!this.kgZuerst ? 1 : 0);
             if (Alterel.Berichte.Berichte.curBericht == "BegründungstexteWVN")
                 Alterel.Berichte.Berichte.Begründungstexte(this.curProjekt, 3);
             if (Alterel.Berichte.Berichte.curBericht == "BegründungstexteGA")

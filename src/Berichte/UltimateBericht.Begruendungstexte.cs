@@ -751,9 +751,9 @@ namespace Alterel.Berichte
             }
         }
         /// <summary>
-        /// Druckt die Begründungstexte für Energieausweise.
+        /// Druckt die Begründungstexte WH.
         /// </summary>
-        public static void Begründungstexte3(int sortierung)
+        public static void BegründungstexteWH(int sortierung)
         {
             printPageHeader();
             thisPageNumber = 1;

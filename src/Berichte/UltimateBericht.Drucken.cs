@@ -722,15 +722,15 @@ namespace Alterel.Berichte
 					int pn = pageNumber;
 					pageNumber = 0x7ffffff5;
 					if (kgZuerst == true)
-						Begründungstexte3(0);
+						BegründungstexteWH(0);
 					else
-						Begründungstexte3(1);
+						BegründungstexteWH(1);
 					pageNumber = pn;
 				}
 				if (kgZuerst == true)
-					Begründungstexte3(0);
+					BegründungstexteWH(0);
 				else
-					Begründungstexte3(1);
+					BegründungstexteWH(1);
 			}
 			if (bericht == "BegründungstexteWEA" || bericht == "BegründungstexteWVN" || bericht == "BegründungstexteGA" || bericht == "BegründungstexteSonstiges")
 			{

@@ -416,12 +416,12 @@ namespace Alterel.Berichte
                 g.DrawLine(Pens.Black, rectf.X + rectf.Width * 0.08f, oben, rectf.X + rectf.Width * 0.08f, rectf.Y);
                 g.DrawLine(Pens.Black, rectf.X + rectf.Width * 0.5f, oben, rectf.X + rectf.Width * 0.5f, rectf.Y);
 
-                // zzz is 1/6, the width of one station column (50/3 percent), so the lines fall at
+                // sechstel is 1/6, the width of one station column (50/3 percent), so the lines fall at
                 // 66.7 and 83.3 percent.
-                float zzz = 0.166666666666f;
+                float sechstel = 0.166666666666f;
 
-                g.DrawLine(Pens.Black, rectf.X + rectf.Width * 0.5f + rectf.Width * zzz, oben, rectf.X + rectf.Width * 0.5f + rectf.Width * zzz, rectf.Y);
-                g.DrawLine(Pens.Black, rectf.X + rectf.Width * 0.5f + rectf.Width * 2 * zzz, oben, rectf.X + rectf.Width * 0.5f + rectf.Width * 2 * zzz, rectf.Y);
+                g.DrawLine(Pens.Black, rectf.X + rectf.Width * 0.5f + rectf.Width * sechstel, oben, rectf.X + rectf.Width * 0.5f + rectf.Width * sechstel, rectf.Y);
+                g.DrawLine(Pens.Black, rectf.X + rectf.Width * 0.5f + rectf.Width * 2 * sechstel, oben, rectf.X + rectf.Width * 0.5f + rectf.Width * 2 * sechstel, rectf.Y);
 
                 g.DrawLine(Pens.Black, rectf.X + rectf.Width, oben, rectf.X + rectf.Width, rectf.Y);
             }

@@ -368,9 +368,9 @@ namespace Alterel.Nongui {
         /// </summary>
         public double holeKostenPGA(Energie energie, bool MPL, int pos) {
             double erg = 0;
-            double bubo = this.preisfaktoren.holeFaktor("PGA");
-            if (double.IsNaN(bubo))
-                bubo = 1;
+            double pgaFaktor = this.preisfaktoren.holeFaktor("PGA");
+            if (double.IsNaN(pgaFaktor))
+                pgaFaktor = 1;
 
             // District heat is priced as a direct or indirect connection depending on the
             // connection type.
@@ -397,7 +397,7 @@ namespace Alterel.Nongui {
 
                         double erg3 = Stammdaten.holeKostenPGA(getGesamtanlagenleistung(), energie, 1);
                         if (!double.IsNaN(erg3)) {
-                            double erg4 = bubo * erg3;
+                            double erg4 = pgaFaktor * erg3;
                             if (rounding)
                                 erg4 = Stammdaten.Aufrunden(erg4, 100);
                             erg += erg4;
@@ -413,7 +413,7 @@ namespace Alterel.Nongui {
                         // The pellet and oil combination uses the oil row for part 2.
                         double erg3 = Stammdaten.holeKostenPGA(getGesamtanlagenleistung(), energie == Energie.HPeHEL ? Energie.HEL : energie, 2);
                         if (!double.IsNaN(erg3)) {
-                            double erg4 = bubo * erg3;
+                            double erg4 = pgaFaktor * erg3;
                             if (rounding)
                                 erg4 = Stammdaten.Aufrunden(erg4, 100);
                             erg += erg4;
@@ -427,7 +427,7 @@ namespace Alterel.Nongui {
                         double erg2 = 0;
                         erg2 += Stammdaten.holeKostenPGA(getGesamtanlagenleistung(), Energie.HPe, 3);
                         if (!double.IsNaN(erg2)) {
-                            double erg4 = bubo * erg2;
+                            double erg4 = pgaFaktor * erg2;
                             if (rounding)
                                 erg4 = Stammdaten.Aufrunden(erg4, 100);
                             erg += erg4;
@@ -445,7 +445,7 @@ namespace Alterel.Nongui {
                 return erg;
             }
 
-            erg = bubo * Stammdaten.holeKostenPGA(getGesamtanlagenleistung(), energie, pos);
+            erg = pgaFaktor * Stammdaten.holeKostenPGA(getGesamtanlagenleistung(), energie, pos);
 
             // A NaN table value gives a zero fee rather than NaN.
             if (double.IsNaN(erg)) {

@@ -894,10 +894,10 @@ namespace Alterel.Nongui {
         /// <returns></returns>
         public double getKlassischenJahreswärmebedarf(bool MPL)
         {
-          double jodhpur = getJahreswärmebedarf(MPL);
+          double wärmebedarf = getJahreswärmebedarf(MPL);
           if(!double.IsNaN(this.BHKWJahreswärmemenge) && BHKW)
-            jodhpur += this.BHKWJahreswärmemenge;
-          return jodhpur;
+            wärmebedarf += this.BHKWJahreswärmemenge;
+          return wärmebedarf;
         }
 
         public double getJahreswärmebedarf(bool MPL)

@@ -18,38 +18,38 @@ namespace Alterel.Nongui
         /// </summary>
         public double getJahresnutzungsgrad(Energie energie, int seite, Energie energieTeil)
         {
-            double jgthermalrennwert = 0;
+            double jahresnutzungsgrad = 0;
             // Heating oil and district heating are checked before any side logic, so their rates
             // do not depend on the side.
-            double JGran = HELnutzungsgrad;
-            if (double.IsNaN(JGran))
+            double nutzungsgradHEL = HELnutzungsgrad;
+            if (double.IsNaN(nutzungsgradHEL))
             {
-                JGran = Stammdaten.getVorschlagswert("standardJahresnutzungsgradohneHEL");
+                nutzungsgradHEL = Stammdaten.getVorschlagswert("standardJahresnutzungsgradohneHEL");
             }
             if (energie == Energie.HEL)
             {
-                return JGran;
+                return nutzungsgradHEL;
             }
-            double JGbrennwert = FWohne;
-            if (double.IsNaN(JGbrennwert))
+            double nutzungsgradFW = FWohne;
+            if (double.IsNaN(nutzungsgradFW))
             {
-                JGbrennwert = Stammdaten.getVorschlagswert("standardBrennwertnutzungFWohne");
+                nutzungsgradFW = Stammdaten.getVorschlagswert("standardBrennwertnutzungFWohne");
             }
             if (energie == Energie.FW)
             {
-                return JGbrennwert;
+                return nutzungsgradFW;
             }
             // als nächstes Erdgas
             if (energie == Energie.EG)
             {
                 if (seite == 1)
                 {
-                    jgthermalrennwert = EGohne;
-                    if (double.IsNaN(jgthermalrennwert))
+                    jahresnutzungsgrad = EGohne;
+                    if (double.IsNaN(jahresnutzungsgrad))
                     {
-                        jgthermalrennwert = Stammdaten.getVorschlagswert("standardBrennwertnutzungEGohne");
+                        jahresnutzungsgrad = Stammdaten.getVorschlagswert("standardBrennwertnutzungEGohne");
                     }
-                    return jgthermalrennwert;
+                    return jahresnutzungsgrad;
                 }
                 else
                 {
@@ -62,25 +62,25 @@ namespace Alterel.Nongui
                     // The first heat generator is always weighted with the condensing rate "mit",
                     // whatever the side. With shares 60/40 and side 2, the result is EGmit*0.6 +
                     // EGohne*0.4. A zero share sum gives NaN or infinity here.
-                    jgthermalrennwert += EGmit * this.wärmeerzeuger[0].anteil / sum;
+                    jahresnutzungsgrad += EGmit * this.wärmeerzeuger[0].anteil / sum;
                     if (AnzahlWE > 1)
                     {
                         // The second generator takes the rate without condensing use only on side
                         // 2. On any side above 2 it takes the rate with condensing use. The third
                         // generator always takes the rate without.
                         if (seite == 2)
-                            jgthermalrennwert += this.wärmeerzeuger[1].anteil / sum * EGohne;
+                            jahresnutzungsgrad += this.wärmeerzeuger[1].anteil / sum * EGohne;
                         else
-                            jgthermalrennwert += this.wärmeerzeuger[1].anteil / sum * EGmit;
+                            jahresnutzungsgrad += this.wärmeerzeuger[1].anteil / sum * EGmit;
                     }
                     // No more than three generators enter the blend. Any share beyond the third
                     // still counts in the sum, so it only lowers the weights of the first three.
                     if (AnzahlWE > 2)
                     {
-                        jgthermalrennwert = jgthermalrennwert + EGohne * this.wärmeerzeuger[2].anteil / sum;
+                        jahresnutzungsgrad = jahresnutzungsgrad + EGohne * this.wärmeerzeuger[2].anteil / sum;
                     }
 
-                    return jgthermalrennwert;
+                    return jahresnutzungsgrad;
                 }
             }
 
@@ -90,8 +90,8 @@ namespace Alterel.Nongui
             {
                 if (seite == 1)
                 {
-                    jgthermalrennwert = get("JahresnutzungsgradOhneErdgas", energie);
-                    return jgthermalrennwert;
+                    jahresnutzungsgrad = get("JahresnutzungsgradOhneErdgas", energie);
+                    return jahresnutzungsgrad;
                 }
                 else
                 {
@@ -113,15 +113,15 @@ namespace Alterel.Nongui
                         if (!wärmeerzeuger[i].HPe)
                         {
                             if (wärmeerzeuger[i].BWTReg) //WP mit Erdgasbetrieb
-                                jgthermalrennwert += this.wärmeerzeuger[i].anteilReg / sum * get("JahresnutzungsgradMitErdgas", energie);
+                                jahresnutzungsgrad += this.wärmeerzeuger[i].anteilReg / sum * get("JahresnutzungsgradMitErdgas", energie);
                             else //WP ohne Erdgasbetrieb
                             {
                                 double jg = get("JahresnutzungsgradOhneErdgas", energie);
-                                jgthermalrennwert += this.wärmeerzeuger[i].anteilReg / sum * jg;
+                                jahresnutzungsgrad += this.wärmeerzeuger[i].anteilReg / sum * jg;
                             }//end if
                         }
                     }//next
-                    return jgthermalrennwert;
+                    return jahresnutzungsgrad;
                 }
             }
 
@@ -157,24 +157,24 @@ namespace Alterel.Nongui
                     }
                     // Both rates get a default when they are NaN, and all generators use the
                     // resulting values.
-                    jgthermalrennwert += JG_KO2_mit * this.wärmeerzeuger[0].anteil / sum;
+                    jahresnutzungsgrad += JG_KO2_mit * this.wärmeerzeuger[0].anteil / sum;
                     if (AnzahlWE > 1)
                     {
                         if (seite == 2)
-                            jgthermalrennwert += this.wärmeerzeuger[1].anteil / sum * JG_KO2_ohne;
+                            jahresnutzungsgrad += this.wärmeerzeuger[1].anteil / sum * JG_KO2_ohne;
                         else
-                            jgthermalrennwert += this.wärmeerzeuger[1].anteil / sum * JG_KO2_mit;
+                            jahresnutzungsgrad += this.wärmeerzeuger[1].anteil / sum * JG_KO2_mit;
                     }
                     if (AnzahlWE > 2)
                     {
-                        jgthermalrennwert = jgthermalrennwert + JG_KO2_ohne * this.wärmeerzeuger[2].anteil / sum;
+                        jahresnutzungsgrad = jahresnutzungsgrad + JG_KO2_ohne * this.wärmeerzeuger[2].anteil / sum;
                     }
 
-                    return jgthermalrennwert;
+                    return jahresnutzungsgrad;
                 }
             }
             // Reached for any energy type without a branch above. It returns 0.
-            return jgthermalrennwert;
+            return jahresnutzungsgrad;
         }
 
 

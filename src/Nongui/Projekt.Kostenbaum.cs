@@ -364,28 +364,28 @@ namespace Alterel.Nongui
                             // SPE respectively.
                             if (pod.systemauswahl != 2 && pod.systemauswahl != 0)
                             {
-                                string xy1 = "";
-                                string xy2 = "TODO";
+                                string speicherKürzel = "";
+                                string knotenText = "TODO";
                                 if (pod.systemauswahl == 1)
                                 {
-                                    xy1 = "SLS";
-                                    xy2 = "TWE " + (hstat.TWWSysteme.IndexOf(pod) + 1).ToString()
+                                    speicherKürzel = "SLS";
+                                    knotenText = "TWE " + (hstat.TWWSysteme.IndexOf(pod) + 1).ToString()
                                         + " SLS-Speicher, " + pod.gewähltesTWWVolumen + "l";
                                 };
                                 if (pod.systemauswahl == 3)
                                 {
-                                    xy1 = "SPS";
-                                    xy2 = "TWE " + (hstat.TWWSysteme.IndexOf(pod) + 1).ToString()
+                                    speicherKürzel = "SPS";
+                                    knotenText = "TWE " + (hstat.TWWSysteme.IndexOf(pod) + 1).ToString()
                                         + " Speichersystem, " + pod.gewählteSpeichergröße + "l, " + pod.speicherleistung.ToString()
                                         + " kW";
                                 };
                                 if (pod.systemauswahl == 4)
                                 {
-                                    xy1 = "SPE";
-                                    xy2 = "TWE " + (hstat.TWWSysteme.IndexOf(pod) + 1).ToString()
+                                    speicherKürzel = "SPE";
+                                    knotenText = "TWE " + (hstat.TWWSysteme.IndexOf(pod) + 1).ToString()
                                         + " Speichersystem,elektr., " + pod.gewählteSpeichergröße + "l";
                                 };
-                                MyNode ido = new MyNode("412_" + xy1 + pod.id.ToString("N").ToUpper(), xy2);
+                                MyNode ido = new MyNode("412_" + speicherKürzel + pod.id.ToString("N").ToUpper(), knotenText);
                                 ido.mpl = hstat.holeKostenSpeicher(true, pod.id);
                                 ido.mplPossible = true;
                                 wz.Nodes.Add(ido);

@@ -273,8 +273,8 @@ namespace Alterel.Nongui
                 stahl[Energie.HPe] = stahl[Energie.HPeHEL] = stahl[Energie.HPeEG] = stahl[Energie.HEL] = stahl[Energie.EG] = stahl[Energie.KO] = stahl[Energie.FW] = true;
             // Any text that starts with J after trimming counts as yes, whatever its case.
             abgasschalldämpfer = Stammdaten.getVorschlagstext("standardAbgasschalldämpfer").Trim().ToUpper().StartsWith("J");
-            // makeSweet runs last because it needs the kompaktverteiler array created above.
-            makeSweet();
+            // standardwerteErgänzen runs last because it needs the kompaktverteiler array created above.
+            standardwerteErgänzen();
         }
 
         public double GetDefaultBHKWKG310()
@@ -654,7 +654,7 @@ namespace Alterel.Nongui
         /// This fills default values. Only NaN or missing values are replaced, so calling it again
         /// leaves entered values as they are.
         /// </summary>
-        public void makeSweet()
+        public void standardwerteErgänzen()
         {
             if (Double.IsNaN(heizwert[Energie.KHEL]))
                 heizwert[Energie.KHEL] = getWertebereich("HeizwertHEL")[1];

@@ -270,10 +270,10 @@ namespace Alterel.Nongui
 			// GetBuffer returns the whole internal buffer, which can end in unused zero bytes. The
 			// decoded string may also begin with a byte order mark. Cutting from the first '<'
 			// (char 60) to the last '>' (char 62) leaves only the XML text.
-			string foo = System.Text.Encoding.UTF8.GetString(ms.GetBuffer());
-			foo = foo.Substring(foo.IndexOf(Convert.ToChar(60)));
-			foo = foo.Substring(0,foo.LastIndexOf(Convert.ToChar(62))+1);
-			StringReader sr = new StringReader(foo);
+			string xmlText = System.Text.Encoding.UTF8.GetString(ms.GetBuffer());
+			xmlText = xmlText.Substring(xmlText.IndexOf(Convert.ToChar(60)));
+			xmlText = xmlText.Substring(0,xmlText.LastIndexOf(Convert.ToChar(62))+1);
+			StringReader sr = new StringReader(xmlText);
 			XmlTextReader tr = new XmlTextReader(sr);		
 			Projekt p2 = (Projekt)xmls.Deserialize(tr);
 			tr.Close();

@@ -66,7 +66,7 @@ namespace DiWaerme.Tests
         public static Projekt TestProjekt()
         {
             Projekt p = new Projekt();
-            p.makeSweet();
+            p.standardwerteErgänzen();
             p.bezeichnung = "Kaserne Süd";
             Liegenschaft l = p.liegenschaft;
             l.QN = 0.8;

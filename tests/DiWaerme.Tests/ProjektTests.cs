@@ -101,7 +101,7 @@ namespace DiWaerme.Tests
         private Projekt gespeichertesProjekt()
         {
             Projekt p = new Projekt();
-            p.makeSweet();
+            p.standardwerteErgänzen();
             p.bezeichnung = "Schule Nord";
             p.liegenschaft.QN = 0.8;
             p.filename = datei;

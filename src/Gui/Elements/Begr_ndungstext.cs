@@ -39,7 +39,7 @@ namespace Alterel.Gui.Elements
 			// Setting the key re-reads the store, so the checkbox follows the new key.
 			set{
 				kontext = value;
-				checkCheck();
+				häkchenAktualisieren();
 				}
 		}
 		
@@ -74,7 +74,7 @@ namespace Alterel.Gui.Elements
 		/// Mirrors into the hidden checkbox whether a non-empty justification exists under the key.
 		/// Without a store the checkbox keeps its state.
 		/// </summary>
-		public void checkCheck()
+		public void häkchenAktualisieren()
 		{
 			Begründungen b = getBegründungen();
 			string s;
@@ -107,7 +107,7 @@ namespace Alterel.Gui.Elements
 			{
 				b.setzeBegründung(kontext,s.textBoxBegründung.Text);
 			}			
-			checkCheck();
+			häkchenAktualisieren();
 		}
 
 		/// <summary>
@@ -194,7 +194,7 @@ namespace Alterel.Gui.Elements
 		}
 		private void Begründungstext_Load(object sender, System.EventArgs e)
 		{
-			checkCheck();
+			häkchenAktualisieren();
 		}
 
 		private void Begründungstext_Paint(object sender, System.Windows.Forms.PaintEventArgs e)

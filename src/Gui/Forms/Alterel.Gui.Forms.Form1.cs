@@ -117,7 +117,7 @@ namespace Alterel.Gui.Forms
                 inlayAuswahl.Dock = DockStyle.Bottom;
                 Fenster.panel1.Controls.Add(inlayAuswahl);
                 Fenster.projekt = neu;
-                Fenster.projekt.makeSweet();
+                Fenster.projekt.standardwerteErgänzen();
                 Fenster.projekt.filename = filename;
                 Fenster.aktualisieren();
                 Fenster.Text = filename;
@@ -448,7 +448,7 @@ namespace Alterel.Gui.Forms
         public void setAutosaveValue(int v)
         {
             // This makes sure the key and a default value exist before writing.
-            garantyAutosaveValue();
+            ensureAutosaveValue();
             Microsoft.Win32.Registry.CurrentUser
                 .OpenSubKey("Software\\Alterel", true)
                 .SetValue("AutoSaveMinutes", v);
@@ -458,13 +458,13 @@ namespace Alterel.Gui.Forms
         {
             // The ensure step means the value is always present, so the cast to int does not meet
             // the int.MinValue fallback in normal use.
-            garantyAutosaveValue();
+            ensureAutosaveValue();
             return (int)Microsoft.Win32.Registry.CurrentUser
                 .OpenSubKey("Software\\Alterel")
                 .GetValue("AutoSaveMinutes", int.MinValue);
         }
 
-        public void garantyLastPath()
+        public void ensureLastPath()
         {
             Microsoft.Win32.RegistryKey sk;
             // After CreateSubKey the loop opens the key again, so that sk is always a writable
@@ -487,7 +487,7 @@ namespace Alterel.Gui.Forms
 
         public string getLastPath()
         {
-            garantyLastPath();
+            ensureLastPath();
             return (string)Microsoft.Win32.Registry.CurrentUser
                 .OpenSubKey("Software\\Alterel")
                 .GetValue("LastPath", "");
@@ -495,13 +495,13 @@ namespace Alterel.Gui.Forms
 
         public void setLastPath(string v)
         {
-            garantyLastPath();
+            ensureLastPath();
             Microsoft.Win32.Registry.CurrentUser
                 .OpenSubKey("Software\\Alterel", true)
                 .SetValue("LastPath",v);
         }
 
-        public void garantyAutosaveValue()
+        public void ensureAutosaveValue()
         {
             Microsoft.Win32.RegistryKey sk;
             while(true)

@@ -1148,7 +1148,7 @@ namespace Alterel.Gui.Forms
             this.comboBoxAnzahlReg.Size = new System.Drawing.Size(72, 21);
             this.comboBoxAnzahlReg.TabIndex = 68;
             this.comboBoxAnzahlReg.TextStandard = null;
-            this.comboBoxAnzahlReg.SelectedIndexChanged += new System.EventHandler(this.upateRegBereich);
+            this.comboBoxAnzahlReg.SelectedIndexChanged += new System.EventHandler(this.updateRegBereich);
             // 
             // begründungstextAnzahlWEReg
             // 

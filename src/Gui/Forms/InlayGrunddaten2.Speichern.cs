@@ -512,7 +512,7 @@ namespace Alterel.Gui.Forms
             textBoxBHKWJahreskosten.Text = dbl.ToString();
         }
 
-        private void toggleThings()
+        private void freigabenAktualisieren()
         {
             // Skipped while loading so that the enabled states depend on the loaded project and
             // not on intermediate checkbox events.
@@ -572,7 +572,7 @@ namespace Alterel.Gui.Forms
             {
                 x = bhkwProzent;
             }
-            toggleThings();
+            freigabenAktualisieren();
 
             groupBox2.Enabled = checkBoxBHKW.Checked;
             groupBox4.Enabled = !groupBox2.Enabled;
@@ -775,7 +775,7 @@ namespace Alterel.Gui.Forms
             }
         }
 
-        private void upateRegBereich(object sender, EventArgs e)
+        private void updateRegBereich(object sender, EventArgs e)
         {
             // Convert.ToInt32 throws on an empty selection. The result is not used further.
             int x = Convert.ToInt32(comboBoxAnzahlReg.Text);
@@ -794,7 +794,7 @@ namespace Alterel.Gui.Forms
 
         private void checkBoxHPE1_CheckedChanged(object sender, EventArgs e)
         {
-            toggleThings();
+            freigabenAktualisieren();
 
             splitContainer1.Panel2.Enabled = checkBoxBiomasse.Checked;
             if (!checkBoxBiomasse.Checked)
@@ -924,7 +924,7 @@ namespace Alterel.Gui.Forms
         {
             splitContainer1.Panel1.Enabled = checkBoxFossil.Checked;
 
-            toggleThings();
+            freigabenAktualisieren();
         }
 
         private void textBoxAnteilReg1_Validated(object sender, EventArgs e)

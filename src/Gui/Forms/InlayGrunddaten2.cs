@@ -470,13 +470,13 @@ namespace Alterel.Gui.Forms
             this.setSummeAnteilReg();
             this.updateListe(invalidWE);
             
-            // isLoading is cleared before updateListeReg and toggleThings, so those two run as if
+            // isLoading is cleared before updateListeReg and freigabenAktualisieren, so those two run as if
             // after loading, while the earlier calls still run in loading mode.
             this.isLoading = false;
            
             updateListeReg();
             
-            toggleThings();
+            freigabenAktualisieren();
         }
 
         /// <summary>

@@ -1569,16 +1569,16 @@ namespace Alterel.Gui.Forms
 						begründung=(bt.holeBegründung(schl)).Trim();
 					}
 					begründung = begründung.Replace("*showMe*","");
-					int newimread=6;
+					int bildIndex=6;
 					if(begründung.Length == 0)
 					{
-						newimread=6;
+						bildIndex=6;
 					}
 					else
 					{
-						newimread=3;
+						bildIndex=3;
 					}
-					mn.ImageIndex=newimread;
+					mn.ImageIndex=bildIndex;
 				}
 				if (double.IsNaN(bu) && mn.ImageIndex!=6) mn.ImageIndex=2;
 			}
