@@ -256,16 +256,16 @@ public partial class UltimateBericht{
                         // Only the first two entries are printed, because there are just two
                         // storage columns. A trailing ';' yields an empty last element, so "SLS;"
                         // still prints an empty second cell.
-                        string[] foo = baugTyp1Speicher.Split(';');
-                        if( (foo[0]!=null) &&
-                            (foo[0].Trim().Length > 0 )){
+                        string[] typen = baugTyp1Speicher.Split(';');
+                        if( (typen[0]!=null) &&
+                            (typen[0].Trim().Length > 0 )){
                             hoehe=Math.Max(hoehe,
-                            printZelle(foo[0], sp.pos(6), sp.breite(6), 15) );
+                            printZelle(typen[0], sp.pos(6), sp.breite(6), 15) );
                         }
-                        if(foo.Length > 1 )
-                        if( foo[1]!=null ){
+                        if(typen.Length > 1 )
+                        if( typen[1]!=null ){
                             hoehe=Math.Max(hoehe,
-                            printZelle((foo[1]), sp.pos(7), sp.breite(7), 15) );
+                            printZelle((typen[1]), sp.pos(7), sp.breite(7), 15) );
                         }
                     }
 
@@ -410,15 +410,15 @@ public partial class UltimateBericht{
                     if( hst.verfahrenTWW==1 ){ sp0 = ""; }
 
                     if( thisPageNumber == page0 ){
-                        string[] foo = sp1.Split(';');
-                        if( foo[0]!=null ){
+                        string[] typen = sp1.Split(';');
+                        if( typen[0]!=null ){
                             hoehe=Math.Max(hoehe,
-                            printZelle(foo[0], sp.pos(6), sp.breite(6), 15) );
+                            printZelle(typen[0], sp.pos(6), sp.breite(6), 15) );
                         }
-                        if(foo.Length > 1 )
-                        if( foo[1]!=null ){
+                        if(typen.Length > 1 )
+                        if( typen[1]!=null ){
                             hoehe=Math.Max(hoehe,
-                            printZelle((foo[1]), sp.pos(7), sp.breite(7), 15) );
+                            printZelle((typen[1]), sp.pos(7), sp.breite(7), 15) );
                         }
                     }
 
@@ -734,16 +734,16 @@ public partial class UltimateBericht{
                     ik0+= hst.holeKostenVerteiler(true);
 
                     if( thisPageNumber == page0 ){
-                        int foo = 0;
+                        int spalte = 0;
                         foreach( Hausstation.ParamTWWdirekteBestimmung param
                         in hst.TWWSysteme){
                             double wert = hst.holeKostenSpeicher( true, param.id );
                             if( wert != 0 ){
                                 hoehe=Math.Max(hoehe,
-                                printZelle( wert.ToString("#,##0"), sp.pos(6+foo), sp.breite(6+foo), 15 ));
+                                printZelle( wert.ToString("#,##0"), sp.pos(6+spalte), sp.breite(6+spalte), 15 ));
                             }
-                            foo++;
-                            if( foo > 1 ) break;
+                            spalte++;
+                            if( spalte > 1 ) break;
                         }
                     }
                     // The storage total comes from the call without a system id, not from the
@@ -751,7 +751,7 @@ public partial class UltimateBericht{
                     if( ! Double.IsNaN(hst.holeKostenSpeicher(true)) ) ik0+= hst.holeKostenSpeicher(true);
 
                     {
-                        int foo=0;
+                        int spalte=0;
                         {
                             bool foundDLE = false;
                             foreach( Hausstation.ParamTWWdirekteBestimmung param in
@@ -773,15 +773,15 @@ public partial class UltimateBericht{
                                     wert = wertDLE;
                                 }
 
-                                if( ! Double.IsNaN(wert) && wert != 0 && foo <= 1 ){
+                                if( ! Double.IsNaN(wert) && wert != 0 && spalte <= 1 ){
                                     if( thisPageNumber == page0 ){
                                         hoehe=Math.Max(hoehe,
-                                        printZelle( wert.ToString("#,##0"), sp.pos(8+foo), sp.breite(8+foo), 15 ));
+                                        printZelle( wert.ToString("#,##0"), sp.pos(8+spalte), sp.breite(8+spalte), 15 ));
                                     }
                                 }
                                 if( Double.IsNaN(wert) ){ wert = 0; }
                                 ik0+= wert;
-                                foo++;
+                                spalte++;
                             }
                         }
                     }
@@ -834,22 +834,22 @@ public partial class UltimateBericht{
                     ik0a+= hst.holeKostenVerteiler(false);
 
                     if( thisPageNumber == page0 ){
-                        int foo = 0;
+                        int spalte = 0;
                         foreach( Hausstation.ParamTWWdirekteBestimmung param
                         in hst.TWWSysteme){
                             double wert = hst.holeKostenSpeicher( false, param.id );
                             if( wert!= 0 ){
                                 hoehe=Math.Max(hoehe,
-                                printZelle( wert.ToString("#,##0"), sp.pos(6+foo), sp.breite(6+foo), 15 ));
+                                printZelle( wert.ToString("#,##0"), sp.pos(6+spalte), sp.breite(6+spalte), 15 ));
                             }
-                            foo++;
-                            if( foo > 1 ) break;
+                            spalte++;
+                            if( spalte > 1 ) break;
                         }
                     }
                     if( ! Double.IsNaN(hst.holeKostenSpeicher(false)) ) ik0a+= hst.holeKostenSpeicher(false);
 
                     {
-                        int foo=0;
+                        int spalte=0;
                         {
                             bool foundDLE = false;
                             foreach( Hausstation.ParamTWWdirekteBestimmung param in
@@ -871,15 +871,15 @@ public partial class UltimateBericht{
                                 }else{
                                     wert = hst.holeKostenWärmetauscher( false, param.id );
                                 }
-                                if( thisPageNumber == page0 && foo <= 1 ){
+                                if( thisPageNumber == page0 && spalte <= 1 ){
                                     if( ! Double.IsNaN(wert) && wert != 0 ){
                                         hoehe=Math.Max(hoehe,
-                                        printZelle( wert.ToString("#,##0"), sp.pos(8+foo), sp.breite(8+foo), 15 ));
+                                        printZelle( wert.ToString("#,##0"), sp.pos(8+spalte), sp.breite(8+spalte), 15 ));
                                     }
                                 }
                                 if( Double.IsNaN(wert) ){ wert = 0; }
                                 ik0a+= wert;
-                                foo++;
+                                spalte++;
                             }
                         }
                     }
