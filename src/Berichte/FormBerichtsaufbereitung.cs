@@ -425,7 +425,6 @@ namespace Alterel.Berichte {
 					return;
 
 			string[] bst = new string[2];
-			bst = new string[2];
 			// A cost group with a zero total gets no module at all.
 			if (kgc.bu[0] != 0) {
 				bst = Stammdaten.getTextbaustein("wh", kgc.kg);
@@ -2731,7 +2730,6 @@ namespace Alterel.Berichte {
 		private void technischeDaten(int modus){
 			if (modus == WEA || modus == WVN) {
 				string[] htmlt = new string[2];
-				htmlt = new string [2];
 				if (modus == WVN) {
 					htmlt[0] = "Technische Daten zum Erläuterungsbericht WVN";
 					htmlt[1]  = "544 Wärmeversorgungsanlagen - Betriebsdaten des WVN";
