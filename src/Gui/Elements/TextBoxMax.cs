@@ -152,30 +152,10 @@ namespace Alterel.Gui.Elements
         }
         void setMeldung(String m)
         {
-            Control p = this.Parent;
-            // Group boxes, tabs and panels are skipped, as in getAlarmBalken.
-            while (p.GetType() == typeof(GroupBox))
-            {
-                p = p.Parent;
-            }
-            while (p.GetType() == typeof(TabPage))
-            {
-                p = p.Parent;
-            }
-            while (p.GetType() == typeof(TabControl))
-            {
-                p = p.Parent;
-            }
-            while (p.GetType() == typeof(Panel))
-            {
-                p = p.Parent;
-            }
-            foreach (Control c in p.Controls)
-            {
-                if (c.GetType() == typeof(Elements.AlarmBalken))
-                    ((Elements.AlarmBalken)c).Meldung = m;
-            }
-
+            // The bar is found as in getAlarmBalken: group boxes, tabs and panels are skipped.
+            AlarmBalken alb = getAlarmBalken();
+            if (alb != null)
+                alb.Meldung = m;
         }
 
     }

@@ -85,30 +85,10 @@ namespace Alterel.Gui.Elements
         /// <param name="m"></param>
         private void setMeldung(string m)
         {
-            System.Windows.Forms.Control p = Parent;
-            // Group boxes, tab pages, tab controls and panels are skipped, as in getAlarmBalken.
-            while (p.GetType() == typeof(System.Windows.Forms.GroupBox))
-            {
-                p = p.Parent;
-            }
-            while (p.GetType() == typeof(TabPage))
-            {
-                p = p.Parent;
-            }
-            while (p.GetType() == typeof(TabControl))
-            {
-                p = p.Parent;
-            }
-            while (p.GetType() == typeof(Panel))
-            {
-                p = p.Parent;
-            }
-
-            foreach (System.Windows.Forms.Control c in p.Controls)
-            {
-                if (c.GetType() == typeof(Elements.AlarmBalken))
-                    ((Elements.AlarmBalken)c).Meldung = m;
-            }
+            // The bar is found as in getAlarmBalken: group boxes, tabs and panels are skipped.
+            Elements.AlarmBalken alb = getAlarmBalken();
+            if (alb != null)
+                alb.Meldung = m;
         }
 
         /// <summary>
