@@ -26,7 +26,7 @@ namespace Alterel.Berichte
                 case 5: sw.WriteLine(Stammdaten.toHTML("<h1>Begründungstexte Sonstiges, " + energie.ToString() + "</h1>")); break;
             }
             // FWD and FWI keys are stored under FW.
-            if (energie == Energie.FWD || energie == Energie.FWI) energie = Energie.FW;
+            energie = Projekt.trimEnergie(energie);
             string order = "";
             Begründungen begründungen = new Begründungen();
             if (modus == 5)

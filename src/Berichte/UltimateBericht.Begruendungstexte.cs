@@ -227,7 +227,7 @@ namespace Alterel.Berichte
                     // A WEA text belongs to the report only if its key contains the current
                     // energy, e.g. "_fw_".
                     if (b.schlüssel.StartsWith("wea_")
-                        && b.schlüssel.IndexOf(("_" + ((energie == Energie.FWD || energie == Energie.FWI) ? Energie.FW : energie).ToString() + "_").ToLower()) == -1)
+                        && b.schlüssel.IndexOf(("_" + Projekt.trimEnergie(energie).ToString() + "_").ToLower()) == -1)
                     {
                         continue;
                     }
