@@ -570,13 +570,12 @@ namespace Alterel.Berichte
 
             double materialkosten = 0;
 
-            // Like the sum in materialkosten, the displayed KG 412 value skips NaN terms.
-            sw.WriteLine("<tr>" + zahl(9, 1, 2, 1) + "<td>KG 412 TWW-Erwärmung</td><td>&euro;</td><td colspan=" + (6 + anzHK).ToString() + ">=Baugruppenkosten der TWW-Erw&auml;rmung (Zeile 8a)</td><td>=</td>" + zahl((Double.IsNaN(wh.holeKostenSpeicher(false)) ? 0 : wh.holeKostenSpeicher(false)) + (Double.IsNaN(wh.holeKostenWärmetauscher(false)) ? 0 : wh.holeKostenWärmetauscher(false)), 1, 0, 1) + "</tr>");
-             
             if (!Double.IsNaN(wh.holeKostenSpeicher(false)))
                 materialkosten += wh.holeKostenSpeicher(false);
             if (!Double.IsNaN(wh.holeKostenWärmetauscher(false)))
                 materialkosten += wh.holeKostenWärmetauscher(false);
+            // The displayed KG 412 value is the sum in materialkosten so far, which skips NaN terms.
+            sw.WriteLine("<tr>" + zahl(9, 1, 2, 1) + "<td>KG 412 TWW-Erwärmung</td><td>&euro;</td><td colspan=" + (6 + anzHK).ToString() + ">=Baugruppenkosten der TWW-Erw&auml;rmung (Zeile 8a)</td><td>=</td>" + zahl(materialkosten, 1, 0, 1) + "</tr>");
             sw.WriteLine("<tr><td>9a</td><td>KG 412 Mischregelung</td><td>&euro;</td><td colspan=" + (6 + anzHK).ToString() + ">siehe Zusammenstellung der TWW-Mischregelung</td><td>=</td>" + zahl(wh.holeKostenMischregelung(false), 1, 0, 1) + "</tr>");
             materialkosten += wh.holeKostenMischregelung(false);
             kosten = 0;
