@@ -181,8 +181,11 @@ namespace DiWaerme.Tests
             if (Berichte.curBericht == "SonstigeBegründungstexte")
                 dateien.Add(UltimateBericht.Export.file);
             else
-                dateien.Add(((FileStream)typeof(Berichte).GetField("fs", Alle).GetValue(null)).Name);
+                dateien.Add(Exportdatei);
         }
+
+        /// <summary>Die Datei, die Berichte zuletzt geschrieben hat.</summary>
+        internal static string Exportdatei => ((FileStream)typeof(Berichte).GetField("fs", Alle).GetValue(null)).Name;
 
         public string Text(int i)
         {
@@ -534,7 +537,7 @@ namespace DiWaerme.Tests
             catch (Win32Exception) { }
             finally { Berichte.mode = "HTML"; }
 
-            string xls = File.ReadAllText(((FileStream)typeof(Berichte).GetField("fs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Name);
+            string xls = File.ReadAllText(Berichtsumgebung.Exportdatei);
             foreach (string zeile in new[] { "Baugruppen-MPL", "Baugruppen-BU", "Kapitaldienst" })
                 Assert.Matches(zeile + "</td>((?!</tr>)[\\s\\S])*<td>=</td><td [^>]*>[0-9.,]+</td></tr>", xls);
         }
