@@ -2507,7 +2507,7 @@ namespace Alterel.Berichte {
 				return Double.NaN;
 			double kost = double.NaN;
 			if (modus == WEA) {
-				if (kg != "548_" && kg != "444_" && kg != "411_" && kg != "310_" && kg != "310W_" && kg != "310L_" && kg != "481_" && !kg.StartsWith("421L_TS") && kg != "421L_L" && kg != "730_")
+				if (kg != "220_" && kg != "548_" && kg != "444_" && kg != "411_" && kg != "310_" && kg != "310W_" && kg != "310L_" && kg != "481_" && !kg.StartsWith("421L_TS") && kg != "421L_L" && kg != "730_")
 					return Double.NaN;
 				if (kg.StartsWith("421L_TS")) {
 					// The last character is the 1-based conveyor number, turned into a 0-based

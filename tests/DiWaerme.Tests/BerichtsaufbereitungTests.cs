@@ -39,8 +39,12 @@ namespace DiWaerme.Tests
         [Fact]
         public void ErläuterungsberichtWEA_TextbausteinDesEnergieträgersBearbeitenRtfUndBehalten()
         {
-            u = new Berichtsumgebung(Berichtsumgebung.TestProjekt());
+            Projekt p = Berichtsumgebung.TestProjekt();
+            // Nur ein Baukostenzuschuss, kein Hausanschluss: KG 220 kostet ihn (holeKostenErschliessung).
+            p.EGbaukostenzuschuss = 5000;
+            u = new Berichtsumgebung(p);
             string gezeigt = null;
+            string[] schlüssel = null;
             u.Knopf("buttonErläuterungsberichtWEA_Click", f =>
             {
                 if (f is SubformularBerichteVariantenauswahl)
@@ -49,6 +53,7 @@ namespace DiWaerme.Tests
                     Berichtsumgebung.Klick(f, "buttonErstellen_Click");
                     return;
                 }
+                schlüssel = ((FormBerichtsaufbereitung)f).endlosPanel.Controls.OfType<Textpaar>().Select(t => t.begK).ToArray();
                 Textpaar w1 = Textpaar(f, "WEA_EG_421M_W1");
                 gezeigt = w1.textBox1.Text;
                 w1.textBox1.Text = "Zwei Brennwertkessel in Kaskade, Nr. 4711";
@@ -63,6 +68,7 @@ namespace DiWaerme.Tests
             Assert.True(u.seiten.Single() > 1);
             // Der Baustein für Erdgas, nicht der für Heizöl.
             Assert.Contains("Gas-Brennwertkessel", gezeigt);
+            Assert.Contains("WEA_EG_220_", schlüssel);
             Assert.Equal("ErläuterungsberichtWEA", UltimateBericht.bericht);
             string rtf = u.Text(0);
             Assert.EndsWith(".rtf", u.dateien[0]);
