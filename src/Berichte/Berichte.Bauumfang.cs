@@ -71,8 +71,8 @@ namespace Alterel.Berichte
    			sw.WriteLine(Stammdaten.toHTML("<tr><td colspan=2><big><b>4. Gebäudeautomation (GA)</b></big></td><td colspan=3><small><i>KG: 481/482, 483</i></small></td></tr>"));
    			sw.WriteLine(Stammdaten.toHTML("<tr><td colspan=2 align=\"right\"><small><b><i><u>Datenpunkte (KG 481/482) <sup>*</sup>):</u></i></b></small></td><td colspan=3></td></tr>"));
    			sw.WriteLine(Stammdaten.toHTML("<tr><td>- WEA</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("KKVwea")+"</b></td><td>Dp</td><td colspan=2></td></tr>"));
-   			sw.WriteLine(Stammdaten.toHTML("<tr><td>- WH</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("")+"</b></td><td>Dp</td><td colspan=2></td></tr>"));
-   			sw.WriteLine(Stammdaten.toHTML("<tr><td>- WVN</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("")+"</b></td><td>Dp</td><td colspan=2></td></tr>"));
+   			sw.WriteLine(Stammdaten.toHTML("<tr><td>- WH</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("KKVwh")+"</b></td><td>Dp</td><td colspan=2></td></tr>"));
+   			sw.WriteLine(Stammdaten.toHTML("<tr><td>- WVN</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("KKVwvn")+"</b></td><td>Dp</td><td colspan=2></td></tr>"));
    			sw.WriteLine(Stammdaten.toHTML("<tr><td colspan=2 align=\"right\"><small><b><i><u>Zentrale Einrichtungen (KG 483):</u></i></b></small></td><td colspan=2 align=\"right\"><small><b><i><u>weiter nutzbar:</u></i></b></small></td><td></td></tr>"));
    			sw.WriteLine(Stammdaten.toHTML("<tr><td>- Inselzentrale</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("KKVinselzentrale")+"</b></td><td>St</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("KKinselzentrale")+"</b></td><td>St</td></tr>"));
    			sw.WriteLine(Stammdaten.toHTML("<tr><td>- Dezentrale Bedienstation</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("KKVbedienstation")+"</b></td><td>St</td><td align=\"right\"><b>"+curProjekt.begründungen.holeBegründung("KKdezentraleBedienstation")+"</b></td><td>St</td></tr>"));

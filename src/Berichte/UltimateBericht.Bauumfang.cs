@@ -607,7 +607,7 @@ namespace Alterel.Berichte
 
                 g.DrawString("- WH", mLA, blackA, rectTextA.X, yPos, sfA);
                 sfA.Alignment = StringAlignment.Far;
-                g.DrawString(curProjekt.begründungen.holeBegründung(""), mLBoldA, blackA, rectTextA.X + rectTextA.Width * 0.52f, yPos, sfA);
+                g.DrawString(curProjekt.begründungen.holeBegründung("KKVwh"), mLBoldA, blackA, rectTextA.X + rectTextA.Width * 0.52f, yPos, sfA);
                 sfA.Alignment = StringAlignment.Near;
                 g.DrawString("Dp", mLA, blackA, rectTextA.X + rectTextA.Width * 0.52f, yPos, sfA);
                 sfA.Alignment = StringAlignment.Near;
@@ -615,7 +615,7 @@ namespace Alterel.Berichte
 
                 g.DrawString("- WVN", mLA, blackA, rectTextA.X, yPos, sfA);
                 sfA.Alignment = StringAlignment.Far;
-                g.DrawString(curProjekt.begründungen.holeBegründung(""), mLBoldA, blackA, rectTextA.X + rectTextA.Width * 0.52f, yPos, sfA);
+                g.DrawString(curProjekt.begründungen.holeBegründung("KKVwvn"), mLBoldA, blackA, rectTextA.X + rectTextA.Width * 0.52f, yPos, sfA);
                 sfA.Alignment = StringAlignment.Near;
                 g.DrawString("Dp", mLA, blackA, rectTextA.X + rectTextA.Width * 0.52f, yPos, sfA);
                 sfA.Alignment = StringAlignment.Near;

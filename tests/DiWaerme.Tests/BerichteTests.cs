@@ -642,11 +642,13 @@ namespace DiWaerme.Tests
                 if (!(f is SubformularBauumfang)) { Berichtsumgebung.Klick(f, "button1_Click"); return; }
                 feld(f, "KKVtyp1T").Text = "2";
                 feld(f, "KKVtyp1W").Text = "1";
+                feld(f, "KKVwvn").Text = "24";
                 Berichtsumgebung.Klick(f, "buttonOk_Click");
             });
             Assert.True(p.Modified);
-            Assert.Equal(3, p.begründungen.Count);
+            Assert.Equal(4, p.begründungen.Count);
             Assert.Contains("<td>- Trassenmeter</td><td align=\"right\"><b>850</b></td><td>lfdm</td>", u.Text(0));
+            Assert.Contains("<td>- WVN</td><td align=\"right\"><b>24</b></td><td>Dp</td>", u.Text(0));
             Assert.Matches("Typ 1 [^<]*</td>((?!</tr>).)*<b>2</b></td><td>St</td><td align=\"right\"><b>1</b></td><td>St</td></tr>", u.Text(0));
         }
 

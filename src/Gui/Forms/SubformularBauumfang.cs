@@ -50,6 +50,8 @@ namespace Alterel.Gui.Forms
         private static readonly string[][] zeilenGA = {
             new[] { null, "Datenpunkte (KG 481/482) *):" },
             new[] { "- WEA", "KKVwea", "Dp" },
+            new[] { "- WH", "KKVwh", "Dp" },
+            new[] { "- WVN", "KKVwvn", "Dp" },
             new[] { null, "Zentrale Einrichtungen (KG 483):", "weiter nutzbar:" },
             new[] { "- Inselzentrale", "KKVinselzentrale", "St", "KKinselzentrale", "St" },
             new[] { "- Dezentrale Bedienstation", "KKVbedienstation", "St", "KKdezentraleBedienstation", "St" },
