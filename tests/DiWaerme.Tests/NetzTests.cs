@@ -365,6 +365,15 @@ namespace DiWaerme.Tests
             Projekt wieder = speichernUndLaden();
             Assert.Equal(2, wieder.kompaktverteiler[0].anzahlVS);
             Assert.Equal(40, wieder.kompaktverteiler[0].verteilerstränge[1].prozent);
+
+            // Zurück auf einen Strang: er trägt die ganze Leistung, auch im Förderstrom.
+            verteilerstränge(f =>
+            {
+                ((ComboBox)feld(f, "comboBoxAnzahl")).Text = "1";
+                klick(f, "buttonDoll_Click");
+            });
+            Assert.Equal(100, kv.verteilerstränge[0].prozent);
+            Assert.Equal(Stammdaten.getFörderstrom(30, leistung * 1000), kv.verteilerstränge[0].förderstrom, 0.01);
         }
 
         [Fact]

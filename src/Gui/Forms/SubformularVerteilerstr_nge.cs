@@ -1470,6 +1470,7 @@ namespace Alterel.Gui.Forms
 				textBoxRelLeistungVS1.Text = "100";
 				textBoxRelLeistungVS1.ReadOnly = true;
 				textBoxAbsLeistungVS1.ReadOnly = true;
+				calcAbsolut();
 			}
 			if ( comboBoxAnzahl.Text == "2" )
 			{
