@@ -177,6 +177,26 @@ namespace DiWaerme.Tests
         }
 
         [Fact]
+        public void SeiteEinrichtenBehältDieGewähltenRänder()
+        {
+            // Links 10 mm (Monos Dialog rechnet mm in 1/100 Zoll um) und OK; erneut geöffnet zeigt
+            // der Dialog sie wieder, Abbrechen lässt sie stehen.
+            mitDialog(() => menü("menuItemPageSetup_Click"), istDateidialog, f =>
+            {
+                f.Controls.Find("textbox_left", true)[0].Text = "10";
+                ((Button)f.Controls.Find("button_ok", true)[0]).PerformClick();
+            });
+            string links = null;
+            mitDialog(() => menü("menuItemPageSetup_Click"), istDateidialog, f =>
+            {
+                links = f.Controls.Find("textbox_left", true)[0].Text;
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Assert.Equal("10", links);
+            Assert.Equal(39, hauptfenster.printDoc.DefaultPageSettings.Margins.Left);
+        }
+
+        [Fact]
         public void GeöffneteDateiWirdKeinZweitesMalGeöffnet()
         {
             MdiProjekt fenster = neuesProjekt("Sperre");

@@ -703,12 +703,10 @@ namespace Alterel.Gui.Forms
         private void menuItemPageSetup_Click(object sender, System.EventArgs e)
         {
             PageSetupDialog pageSetupDialog = new PageSetupDialog();
-            // The margins of the page-setup dialog's document are set to the stored margins times
-            // 2.54, so 100 becomes 254, before the dialog shows them.
-            printDoc.DefaultPageSettings.Margins.Left = Convert.ToInt32(printDocument.DefaultPageSettings.Margins.Left * 2.54);
-            printDoc.DefaultPageSettings.Margins.Right = Convert.ToInt32(printDocument.DefaultPageSettings.Margins.Right * 2.54);
-            printDoc.DefaultPageSettings.Margins.Top = Convert.ToInt32(printDocument.DefaultPageSettings.Margins.Top * 2.54);
-            printDoc.DefaultPageSettings.Margins.Bottom = Convert.ToInt32(printDocument.DefaultPageSettings.Margins.Bottom * 2.54);
+            // The dialog edits the margins of printDoc itself, so chosen margins stay and Cancel
+            // leaves them as they were. Shown in millimetres, they are converted to and from
+            // 1/100 inch by the dialog (EnableMetric; Mono's dialog always converts).
+            pageSetupDialog.EnableMetric = true;
 
             pageSetupDialog.Document = printDoc;
             pageSetupDialog.ShowDialog(this);
