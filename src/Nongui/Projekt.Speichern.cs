@@ -16,14 +16,20 @@ namespace Alterel.Nongui
         public double BHKWDatenpunkte = Double.NaN;
         public double BHKWEinsparungen = Double.NaN;
         /// <summary>
-        /// These per-carrier width fields are read from files before format 4 and merged in
-        /// updateProjekt.
+        /// These per-carrier width fields are read from files before format 6 and merged in
+        /// updateProjekt. They are public so that XmlSerializer reads them; the ShouldSerialize
+        /// methods keep them out of saved files.
         /// </summary>
-        private Energiewert<double> BreiteBHKWZuAb = new Energiewert<double>();
-        private double HELBreiteBHKWZuAb = double.NaN;
-        private double EGBreiteBHKWZuAb = double.NaN;
-        private double KOBreiteBHKWZuAb = double.NaN;
-        private double FWBreiteBHKWZuAb = double.NaN;
+        public Energiewert<double> BreiteBHKWZuAb = new Energiewert<double>();
+        public double HELBreiteBHKWZuAb = double.NaN;
+        public double EGBreiteBHKWZuAb = double.NaN;
+        public double KOBreiteBHKWZuAb = double.NaN;
+        public double FWBreiteBHKWZuAb = double.NaN;
+        public bool ShouldSerializeBreiteBHKWZuAb() { return false; }
+        public bool ShouldSerializeHELBreiteBHKWZuAb() { return false; }
+        public bool ShouldSerializeEGBreiteBHKWZuAb() { return false; }
+        public bool ShouldSerializeKOBreiteBHKWZuAb() { return false; }
+        public bool ShouldSerializeFWBreiteBHKWZuAb() { return false; }
         public double BHKWGesamtinvestitionskosten = double.NaN;
         public double BHKWKG310 = double.NaN;
         public double BHKWKG421 = double.NaN;

@@ -172,6 +172,25 @@ namespace DiWaerme.Tests
             Assert.False(gesperrt(datei));
         }
 
+        [Fact]
+        public void Laden_AlteDateiformateBehaltenDenBreitenzuschlagBHKW()
+        {
+            gespeichertesProjekt().beenden();
+            string xml = File.ReadAllText(datei);
+            // Das heutige Format schreibt die alten Felder nicht.
+            Assert.DoesNotContain("BreiteBHKWZuAb>", xml);
+            // Format 3 hielt ein Feld je Energieträger, Format 5 den Energiewert BreiteBHKWZuAb.
+            foreach (string alt in new[] { "<dateiformat>3</dateiformat><EGBreiteBHKWZuAb>2.5</EGBreiteBHKWZuAb>",
+                "<dateiformat>5</dateiformat><BreiteBHKWZuAb><dick><item><key><Energie>EG</Energie></key><value><double>2.5</double></value></item></dick></BreiteBHKWZuAb>" })
+            {
+                File.WriteAllText(datei, xml.Replace("<dateiformat>6</dateiformat>", alt));
+                bool gemeldet;
+                Projekt q = ohneMeldung(() => Projekt.load(datei), out gemeldet);
+                q.beenden();
+                Assert.Equal(2.5, q.get("BreiteBHKWZuAb", Energie.EG));
+            }
+        }
+
         /// <summary>
         /// Projekt mit 0,8 MW Gesamtanlagenleistung (Wärmebedarf 0,8 MW, Verlustfaktor 1).
         /// </summary>
