@@ -204,7 +204,7 @@ namespace Alterel.Nongui
 
                     bool mehrkessel = isMehrkessel(energie);
                     bool AS = abgasschalldämpfer;
-                    if (wärmeerzeuger[nr].HPe && !IsEnergieFossil(energie))
+                    if (wärmeerzeuger[nr] != null && wärmeerzeuger[nr].HPe && !IsEnergieFossil(energie))
                         AS = false;
 
                     bool schalldämmhaube = Stammdaten.getVorschlagstext("standardSchalldämmhaube").ToUpper().StartsWith("J");
@@ -215,22 +215,22 @@ namespace Alterel.Nongui
                     // is taken without a silencer (AS2) and the supplied value is added instead,
                     // so the silencer is not counted twice.
                     double asKosten = bu.holeKostenWEA("421M_A" + (nr + 1).ToString(), energie, this);
-                    if (energie == Energie.HPeHEL && !wärmeerzeuger[nr].HPe)
+                    if (energie == Energie.HPeHEL && (wärmeerzeuger[nr] == null || !wärmeerzeuger[nr].HPe))
                         energie = Energie.HEL;
-                    if (energie == Energie.HPeEG && !wärmeerzeuger[nr].HPe)
+                    if (energie == Energie.HPeEG && (wärmeerzeuger[nr] == null || !wärmeerzeuger[nr].HPe))
                         energie = Energie.EG;
 
                     bool raus = false;
                     bool AS2 = AS;
 
-                    if (!double.IsNaN(asKosten) || energie == Energie.HPe || (!IsEnergieFossil(energie) && wärmeerzeuger[nr].HPe))
+                    if (!double.IsNaN(asKosten) || energie == Energie.HPe || (!IsEnergieFossil(energie) && wärmeerzeuger[nr] != null && wärmeerzeuger[nr].HPe))
                     {
                         AS2 = false;
                     }
 
                     // raus is always false here, so this is the table price without condensing
                     // technology. That cost is carried separately in mehrkosten.
-                    wei = Stammdaten.holeKostenWaermeerzeuger(AS2, wärmeerzeuger[nr].elektrofilteranlage, schalldämmhaube, temp, energie, raus, mehrkessel);
+                    wei = Stammdaten.holeKostenWaermeerzeuger(AS2, wärmeerzeuger[nr] != null ? wärmeerzeuger[nr].elektrofilteranlage : new Wärmeerzeuger().elektrofilteranlage, schalldämmhaube, temp, energie, raus, mehrkessel);
 
                     if (!double.IsNaN(asKosten))
                         wei += asKosten;

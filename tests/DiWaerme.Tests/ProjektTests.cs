@@ -224,6 +224,9 @@ namespace DiWaerme.Tests
             Assert.Equal(45000 + 8000 + 5000, summe);
             // Mit Wasseraufbereitung kommt der Zuschlag BWT hinzu.
             Assert.Equal(45000 + 4500, p.holeKostenWärmeerzeuger(0, Energie.HEL, true, true, p.bauunterlage));
+            // Ohne Eintrag für den Wärmeerzeuger und ohne Bauunterlage trägt er die ganze Leistung.
+            p.wärmeerzeuger[0] = null;
+            Assert.Equal(45000, p.holeKostenWärmeerzeuger(0, Energie.HEL, false, false, p.bauunterlage));
         }
 
         [Fact]
