@@ -527,11 +527,21 @@ namespace Alterel.Berichte {
                             vvalue = xx.ToString("0.00");
 
                         } else {
-                            xx = Stammdaten.getVorschlagswert("standardAnteil3WE1");
+                            xx = 0;
+                            if (curProjekt.BHKW) {
+                                xx = curProjekt.BHKWJahreswärmemenge;
+                                if (double.IsNaN(xx))
+                                    xx = Stammdaten.getVorschlagswert("minBHKWJahreswärmemenge");
+                                xx = 100 * xx / curProjekt.getJahreswärmebedarf(true);
+                            }
+
+                            // The same split with the non-regenerative defaults.
+                            if (j == 0) xx = Stammdaten.getVorschlagswert("standardAnteil3WE1") - xx;
+                            if (j == 1) xx = Stammdaten.getVorschlagswert("standardAnteil3WE2");
+                            if (j == 2) xx = 100 - Stammdaten.getVorschlagswert("standardAnteil3WE1") -
+                                Stammdaten.getVorschlagswert("standardAnteil3WE2");
                             vvalue = xx.ToString("0.00");
                         }
-                        // In the non-regenerative case all three generators get the same default
-                        // share standardAnteil3WE1.
                         jahresWärmeMenge[j] = xx;
                     }
 

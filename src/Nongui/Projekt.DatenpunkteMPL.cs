@@ -819,6 +819,21 @@ namespace Alterel.Nongui {
                       anteil = Stammdaten.getVorschlagswert("standardAnteil3WE2Reg");
                     if (i == 2)
                       anteil = 100 - Stammdaten.getVorschlagswert("standardAnteil3WE1Reg") - Stammdaten.getVorschlagswert("standardAnteil3WE2Reg");
+                  } else {
+                    // Normal.
+                    anteil = 0;
+                    if (this.BHKW) {
+                      anteil = this.BHKWJahreswärmemenge;
+                      if (double.IsNaN(anteil))
+                        anteil = Stammdaten.getVorschlagswert("minBHKWJahreswärmemenge");
+                      anteil = 100.0 * anteil / this.getJahreswärmebedarf(true);
+                    }
+                    if (i == 0)
+                      anteil = Stammdaten.getVorschlagswert("standardAnteil3WE1") - anteil;
+                    if (i == 1)
+                      anteil = Stammdaten.getVorschlagswert("standardAnteil3WE2");
+                    if (i == 2)
+                      anteil = 100 - Stammdaten.getVorschlagswert("standardAnteil3WE1") - Stammdaten.getVorschlagswert("standardAnteil3WE2");
                   }
                   anteile[i] = anteil;
                 } // end WE == 3.

@@ -380,6 +380,24 @@ namespace DiWaerme.Tests
             Assert.Matches("Lagerkapazit&auml;t</td>((?!</tr>).)*>" + volumen + "</td><td [^>]*><b>" + volumen + "</b></td>", u.Text(0));
         }
 
+        [Fact]
+        public void BerechnungsprotokollWEA_VorgabeanteileDreierFossilerWärmeerzeuger()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.AnzahlWE = 3;
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonBerechnungsprotokollWEA_Click", f =>
+            {
+                Berichtsumgebung.Wähle(f, "listViewSeiten", "Allgemeine Berechnungsgrunddaten");
+                Berichtsumgebung.Klick(f, "buttonErstellen_Click");
+            });
+
+            Assert.Empty(u.meldungen);
+            // Vorgaben 40/35/25 %, wie die Grunddaten sie vorschlagen.
+            Assert.Matches("q2</td>((?!</tr>).)*<td [^>]*>35,00</td>", u.Text(0));
+            Assert.Matches("q3</td>((?!</tr>).)*<td [^>]*>25,00</td>", u.Text(0));
+        }
+
         /// <summary>
         /// Mit aktivem Kompaktverteiler öffnet die Zeile "Pumpentechnik Fernwärme" das Blatt
         /// Pumpentechnik, nicht das Berechnungsprotokoll Fernwärme.

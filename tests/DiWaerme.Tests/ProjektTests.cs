@@ -230,6 +230,22 @@ namespace DiWaerme.Tests
         }
 
         [Fact]
+        public void JahresWärmemengeMPL_DreiFossileWärmeerzeugerMitBHKW()
+        {
+            Projekt p = projekt08MW();
+            p.AnzahlWE = 3;
+            for (int i = 0; i < 3; i++)
+                p.wärmeerzeuger[i] = new Wärmeerzeuger();
+            p.BHKW = true;
+            p.BHKWJahreswärmemenge = 100;
+            double q = p.getJahreswärmebedarf(true);
+            // Vorgaben 40/35/25 %; der erste Wärmeerzeuger trägt den Abzug der BHKW-Wärme.
+            Assert.Equal(0.40 * q - 100, p.getJahresWärmemenge(0, Energie.EG, true), 6);
+            Assert.Equal(0.35 * q, p.getJahresWärmemenge(1, Energie.EG, true), 6);
+            Assert.Equal(0.25 * q, p.getJahresWärmemenge(2, Energie.EG, true), 6);
+        }
+
+        [Fact]
         public void Annuität_OhneZinsUndMitUndefiniertemZeitraum()
         {
             // Ohne Zins verteilt sich die Investition gleichmäßig auf die Jahre.
