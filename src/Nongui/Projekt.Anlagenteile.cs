@@ -952,7 +952,7 @@ namespace Alterel.Nongui
 
             if (energie == Energie.HPe || energie == Energie.HPeHEL || energie == Energie.HPeEG)
             {
-                temp = holeKostenPelletsförderanlage(0, energie, MPL ? Wert.MPL : Wert.BUein);
+                temp = holeKostenPelletsförderanlage(0, energie, MPL ? Wert.MPL : Wert.BUein, bu);
                 if (!double.IsNaN(temp))
                     kosten += temp;
             }
@@ -964,13 +964,13 @@ namespace Alterel.Nongui
             // Extra conveyors for units 1 and 2 are added only for pure pellet plants (HPe).
             if (AnzahlWE >= 2 && energie == Energie.HPe)
             {
-                temp = holeKostenPelletsförderanlage(1, energie, MPL ? Wert.MPL : Wert.BUein);
+                temp = holeKostenPelletsförderanlage(1, energie, MPL ? Wert.MPL : Wert.BUein, bu);
                 if (!double.IsNaN(temp))
                     kosten += temp;
             }
             if (AnzahlWE >= 3 && energie == Energie.HPe)
             {
-                temp = holeKostenPelletsförderanlage(2, energie, MPL ? Wert.MPL : Wert.BUein);
+                temp = holeKostenPelletsförderanlage(2, energie, MPL ? Wert.MPL : Wert.BUein, bu);
                 if (!double.IsNaN(temp))
                     kosten += temp;
             }

@@ -486,7 +486,7 @@ namespace Alterel.Nongui
                 case Energie.HPe:
                     if (energie == Energie.HPe)
                     {
-                        hilf = holeKostenBaukonstruktionLager(energie, MPL);
+                        hilf = holeKostenBaukonstruktionLager(energie, MPL, bu);
                     }
                     else
                     {
@@ -503,7 +503,7 @@ namespace Alterel.Nongui
                         }
                         if (hilfslager == Lager.GFKHochsilo)
                         {
-                            hilf+= holeKostenLagerbehälter(energie, MPL, Energie.HPe);
+                            hilf+= holeKostenLagerbehälter(energie, MPL, bu, Energie.HPe);
                         }
                     }
 

@@ -486,9 +486,9 @@ namespace Alterel.Nongui
                 }
                 if (wärmeerzeuger[0].elektrofilteranlage)
                 {
-                    wert = holeKostenElektrofilteranlage(0, MPL, energie);
+                    wert = holeKostenElektrofilteranlage(0, MPL, energie, bu);
                     if (wert == 0 && forceMPLvalueOriginal)
-                        wert = holeKostenElektrofilteranlage(0, false, energie);
+                        wert = holeKostenElektrofilteranlage(0, false, energie, bu);
                     if (rounding)
                         wert = Stammdaten.Aufrunden(wert, 100);
                     d += wert;
@@ -504,9 +504,9 @@ namespace Alterel.Nongui
                     }
                     if (wärmeerzeuger[1].elektrofilteranlage)
                     {
-                        wert = holeKostenElektrofilteranlage(1, MPL, energie);
+                        wert = holeKostenElektrofilteranlage(1, MPL, energie, bu);
                         if (wert == 0 && forceMPLvalueOriginal)
-                            wert = holeKostenElektrofilteranlage(1, false, energie);
+                            wert = holeKostenElektrofilteranlage(1, false, energie, bu);
                         if (rounding)
                             wert = Stammdaten.Aufrunden(wert, 100);
                         d += wert;
@@ -525,9 +525,9 @@ namespace Alterel.Nongui
                     }
                     if (wärmeerzeuger[2].elektrofilteranlage)
                     {
-                        wert = holeKostenElektrofilteranlage(2, MPL, energie);
+                        wert = holeKostenElektrofilteranlage(2, MPL, energie, bu);
                         if (wert == 0 && forceMPLvalueOriginal)
-                            wert = holeKostenElektrofilteranlage(2, false, energie);
+                            wert = holeKostenElektrofilteranlage(2, false, energie, bu);
                         if (rounding)
                             wert = Stammdaten.Aufrunden(wert, 100);
                         d += wert;

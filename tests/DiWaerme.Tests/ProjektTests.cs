@@ -230,6 +230,18 @@ namespace DiWaerme.Tests
         }
 
         [Fact]
+        public void Energieträgerlager_FörderanlageAusDerÜbergebenenBauunterlage()
+        {
+            Projekt p = projekt08MW();
+            p.AnzahlWEReg = 1;
+            p.wärmeerzeuger[0] = new Wärmeerzeuger();
+            // Die Auswahl bearbeitet bis OK eine Kopie der Bauunterlage.
+            TextZahlContainer bu = new TextZahlContainer();
+            bu.saveWEA("421L_TS1", Energie.HPe, 1234);
+            Assert.Equal(1234, p.holeKostenEnergieträgerlager(Energie.HPe, false, bu, Energie.HPe, false));
+        }
+
+        [Fact]
         public void JahresWärmemengeMPL_DreiFossileWärmeerzeugerMitBHKW()
         {
             Projekt p = projekt08MW();
