@@ -668,8 +668,8 @@ namespace Alterel.Berichte
             // The measurement uses the same width and alignment as the drawing, so the height
             // taken matches the drawn text.
             sizeF = g.MeasureString(text, f, Convert.ToInt32(rectf.Width), sf);
-            // A block is never split. It either fits completely into the remaining height or moves
-            // to the next page as a whole.
+            // A block is not split while it fits an empty page. It either fits completely into the
+            // remaining height or moves to the next page as a whole.
             if (sizeF.Height <= rectf.Height)
             {
                 if (thisPageNumber == pageNumber)
@@ -686,6 +686,19 @@ namespace Alterel.Berichte
                 printPageHeader();
                 thisPageNumber++;
 
+                // A block taller than the empty page is split: the page takes the whole lines that
+                // fit, the rest continues on the next page.
+                if (sizeF.Height > rectf.Height)
+                {
+                    int zeichen, zeilen;
+                    sf.FormatFlags |= StringFormatFlags.LineLimit;
+                    g.MeasureString(text, f, rectf.Size, sf, out zeichen, out zeilen);
+                    if (thisPageNumber == pageNumber)
+                        g.DrawString(text.Substring(0, zeichen), f, brush, rectf, sf);
+                    text = text.Substring(zeichen);
+                    rectf.Y += rectf.Height;
+                    rectf.Height = 0;
+                }
                 printTextblock(text, size, style);
             }
         }

@@ -167,5 +167,22 @@ namespace DiWaerme.Tests
             Assert.Contains("<p><b>Kapitaldienst:</b><br>", u.Text(0));
             Assert.Contains("Zinssatz nach Vorgabe der Bauverwaltung.", u.Text(0));
         }
+
+        /// <summary>
+        /// Ein Absatz, höher als eine leere Seite, läuft über die Seiten weiter, statt dass
+        /// printTextblock ihn Seite um Seite neu versucht, bis der Stapel überläuft.
+        /// </summary>
+        [Fact]
+        public void SonstigeBegründungstexte_AbsatzLängerAlsEineSeite()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.begründungen.setzeBegründung("kapitaldienst", string.Concat(Enumerable.Repeat("Zinssatz nach Vorgabe der Bauverwaltung. ", 300)));
+            u = new Berichtsumgebung(p);
+            u.Knopf("buttonSonstigeBegründungstexte_Click", null);
+
+            Assert.Empty(u.meldungen);
+            Assert.True(u.seiten.Single() > 2);
+            Assert.Equal(UltimateBericht.maxPageNumber, u.seiten[0]);
+        }
     }
 }
