@@ -104,7 +104,9 @@ namespace Alterel.Berichte
         /// </summary>
         public static void BerechnungsprotokollWVN()
         {
-            thisPageNumber = 1;
+            // printPageHeader draws this report's header on the page after thisPageNumber, here
+            // page 1.
+            thisPageNumber = 0;
             printPageHeader();
             // Set again after the page header so the page checks below compare against page 1.
             thisPageNumber = 1;

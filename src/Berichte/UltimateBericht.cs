@@ -74,6 +74,14 @@ namespace Alterel.Berichte
 
             anzahlWE = curProjekt.getAnzahlWE(energie);
 
+            // A page break calls this before it raises thisPageNumber, so the header is drawn for
+            // the page being closed while rectf is laid out for the next one. The strand report's
+            // header differs from page 2 on (column header), so it is drawn on the page it lays
+            // out, one above thisPageNumber (its opening call sets 0), and the counter is restored
+            // at the end.
+            if (bericht == "BerechnungsprotokollWVN")
+                thisPageNumber++;
+
             // maxPageNumber only grows with the pages laid out so far, so the total in "Seite x/y"
             // reflects the furthest page reached up to this point.
             if (thisPageNumber > maxPageNumber)
@@ -562,12 +570,14 @@ namespace Alterel.Berichte
 
             // From the second page on, the strand report repeats its column header, one fmm below
             // the page header.
-            if (bericht == "BerechnungsprotokollWVN" && pageNumber > 1)
+            if (bericht == "BerechnungsprotokollWVN" && thisPageNumber > 1)
             {
                 rectf.Y += 1 * fmm;
                 rectf.Height -= 1 * fmm;
                 BerechnungsprotokollWVNKopf();
             }
+            if (bericht == "BerechnungsprotokollWVN")
+                thisPageNumber--;
         }
 
         /// <summary>

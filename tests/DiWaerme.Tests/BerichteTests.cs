@@ -576,6 +576,28 @@ namespace DiWaerme.Tests
             Assert.Contains("<td>30</td>", xls);
         }
 
+        /// <summary>
+        /// Ein Strang über drei Seiten: die Vorschau druckt auch die letzte Seite, und jeder
+        /// Durchgang legt die Seiten gleich aus (Tabellenkopf ab Seite 2), so dass die Summenzeilen
+        /// (oben) immer an derselben Stelle stehen: keine Zeile doppelt, keine verloren.
+        /// </summary>
+        [Fact]
+        public void BerechnungsprotokollWVN_StrangÜberDreiSeiten()
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            for (int i = 3; i < 150; i++)
+                p.wvn.stränge[0].teilstrecken.Add(new WVNTeilstrecke { nr = i, art = "H (Hauptleitung)", typ = "Fernheizkabel/NEU-KMR", neubau = true, imErdreich = 10 });
+            u = new Berichtsumgebung(p);
+            List<float> summenzeilen = new List<float>();
+            u.haupt.printDoc.PrintPage += (s, e) => summenzeilen.Add(UltimateBericht.oben);
+            u.Knopf("buttonBerechnungsprotokollWVN_Click", f => Berichtsumgebung.Klick(f, "buttonErstellen_Click"));
+
+            Assert.Empty(u.meldungen);
+            Assert.Equal(new[] { 3 }, u.seiten);
+            Assert.Equal(3, UltimateBericht.maxPageNumber);
+            Assert.Single(summenzeilen.Distinct());
+        }
+
         [Fact]
         public void Kostenkontrollblätter_BaukostenAlsExcelZusammenfassungAlsWord()
         {
