@@ -104,7 +104,7 @@ namespace Alterel.Berichte
                 rectTextA.Y = rectTextA.Y + sizeA.Height;
                 rectTextA.Height = rectTextA.Height - sizeA.Height;
 
-                txtBaumassnahme = txtRest.Replace(txtBaumassnahme, "").Trim();
+                txtBaumassnahme = txtRest.Substring(txtRest.IndexOf(txtBaumassnahme, StringComparison.Ordinal) + txtBaumassnahme.Length).Trim();
                 txtRest = txtBaumassnahme;
                 while (txtBaumassnahme.Length > 0)
                 {
@@ -118,7 +118,7 @@ namespace Alterel.Berichte
                     rectTextA.Y = rectTextA.Y + sizeA.Height;
                     rectTextA.Height = rectTextA.Height - sizeA.Height;
 
-                    txtBaumassnahme = txtRest.Replace(txtBaumassnahme, "").Trim();
+                    txtBaumassnahme = txtRest.Substring(txtRest.IndexOf(txtBaumassnahme, StringComparison.Ordinal) + txtBaumassnahme.Length).Trim();
                     txtRest = txtBaumassnahme;
                 }
 
@@ -792,7 +792,7 @@ namespace Alterel.Berichte
                 rectTextA.Y = rectTextA.Y + sizeA.Height;
                 rectTextA.Height = rectTextA.Height - sizeA.Height;
 
-                txtBaumassnahme = txtRest.Replace(txtBaumassnahme, "").Trim();
+                txtBaumassnahme = txtRest.Substring(txtRest.IndexOf(txtBaumassnahme, StringComparison.Ordinal) + txtBaumassnahme.Length).Trim();
                 txtRest = txtBaumassnahme;
                 while (txtBaumassnahme.Length > 0)
                 {
@@ -805,7 +805,7 @@ namespace Alterel.Berichte
                     rectTextA.Y = rectTextA.Y + sizeA.Height;
                     rectTextA.Height = rectTextA.Height - sizeA.Height;
 
-                    txtBaumassnahme = txtRest.Replace(txtBaumassnahme, "").Trim();
+                    txtBaumassnahme = txtRest.Substring(txtRest.IndexOf(txtBaumassnahme, StringComparison.Ordinal) + txtBaumassnahme.Length).Trim();
                     txtRest = txtBaumassnahme;
                 }
 

@@ -654,6 +654,38 @@ namespace DiWaerme.Tests
             Assert.Equal(summe(0, 1), summe(1, 1));
         }
 
+        /// <summary>Zeilen der ersten Seite der Zusammenfassung, die eine Rahmenlinie ganz durchzieht.</summary>
+        private static int[] rahmenlinien(string titel)
+        {
+            Projekt p = Berichtsumgebung.TestProjekt();
+            p.bezeichnung = titel;
+            Berichte.bericht = UltimateBericht.bericht = "KostenkontrollblätterZusammenfassung";
+            UltimateBericht.curProjekt = p;
+            UltimateBericht.energie = Energie.HEL;
+            UltimateBericht.startPage = UltimateBericht.endPage = 0;
+            using (Bitmap seite = new Bitmap(827, 1169))
+            using (Graphics g = Graphics.FromImage(seite))
+            {
+                g.Clear(Color.White);
+                UltimateBericht.printDoc_BeginPrint(null, new PrintEventArgs());
+                UltimateBericht.printDoc_PrintPage(null, new PrintPageEventArgs(g, new Rectangle(100, 100, 627, 969), new Rectangle(0, 0, 827, 1169), new PageSettings()));
+                return Enumerable.Range(0, seite.Height).Where(y => Enumerable.Range(60, 700).Count(x => seite.GetPixel(x, y).GetBrightness() < 0.5) > 600).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Zusammenfassung: ein mehrzeiliger Projekttitel, der eine Wendung wiederholt, wird ganz
+        /// gedruckt, auf so vielen Zeilen wie ein gleich langer ohne Wiederholung (die Rahmen
+        /// darunter liegen gleich).
+        /// </summary>
+        [Fact]
+        public void Kostenkontrollblätter_ZusammenfassungMitWiederholtemTitel()
+        {
+            Func<int, string> abschnitt = i => "Sanierung der Heizzentrale und des Netzes, Abschnitt " + i;
+            Assert.Equal(rahmenlinien(string.Join(" ", Enumerable.Range(1, 6).Select(abschnitt))),
+                rahmenlinien(string.Join(" ", Enumerable.Repeat(abschnitt(1), 6))));
+        }
+
         /// <summary>
         /// Die Einträge der Zusammenfassung (Begründungstexte KK…) vor ihrer Vorschau: Abbrechen
         /// kehrt zum Dialog zurück und schreibt nichts; OK schreibt nur die geänderten Felder, die
