@@ -204,7 +204,9 @@ namespace Alterel.Nongui
 
                     bool mehrkessel = isMehrkessel(energie);
                     bool AS = abgasschalldämpfer;
-                    if (wärmeerzeuger[nr] != null && wärmeerzeuger[nr].HPe && !IsEnergieFossil(energie))
+                    // A unit slot without entry counts as not HPe.
+                    bool hpe = wärmeerzeuger[nr] != null && wärmeerzeuger[nr].HPe;
+                    if (hpe && !IsEnergieFossil(energie))
                         AS = false;
 
                     bool schalldämmhaube = Stammdaten.getVorschlagstext("standardSchalldämmhaube").ToUpper().StartsWith("J");
@@ -215,15 +217,15 @@ namespace Alterel.Nongui
                     // is taken without a silencer (AS2) and the supplied value is added instead,
                     // so the silencer is not counted twice.
                     double asKosten = bu.holeKostenWEA("421M_A" + (nr + 1).ToString(), energie, this);
-                    if (energie == Energie.HPeHEL && (wärmeerzeuger[nr] == null || !wärmeerzeuger[nr].HPe))
+                    if (energie == Energie.HPeHEL && !hpe)
                         energie = Energie.HEL;
-                    if (energie == Energie.HPeEG && (wärmeerzeuger[nr] == null || !wärmeerzeuger[nr].HPe))
+                    if (energie == Energie.HPeEG && !hpe)
                         energie = Energie.EG;
 
                     bool raus = false;
                     bool AS2 = AS;
 
-                    if (!double.IsNaN(asKosten) || energie == Energie.HPe || (!IsEnergieFossil(energie) && wärmeerzeuger[nr] != null && wärmeerzeuger[nr].HPe))
+                    if (!double.IsNaN(asKosten) || energie == Energie.HPe || (!IsEnergieFossil(energie) && hpe))
                     {
                         AS2 = false;
                     }
