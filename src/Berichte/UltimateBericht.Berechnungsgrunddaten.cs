@@ -507,41 +507,25 @@ namespace Alterel.Berichte {
 
                     if (n == 3) {
 
-                        if (regenerativ) {
-                            xx = 0;
-                            if (curProjekt.BHKW) {
-                                xx = curProjekt.BHKWJahreswärmemenge;
-                                if (double.IsNaN(xx))
-                                    xx = Stammdaten.getVorschlagswert("minBHKWJahreswärmemenge");
-                                xx = 100 * xx / curProjekt.getJahreswärmebedarf(true);
-                            }
-
-                            // For three regenerative generators only the first carries the BHKW
-                            // deduction. The third takes 100 minus the first two defaults, so the
-                            // three do not necessarily sum to 100 once a BHKW is present.
-                            if (j == 0) xx = Stammdaten.getVorschlagswert("standardAnteil3WE1Reg") - xx;
-                            if (j == 1) xx = Stammdaten.getVorschlagswert("standardAnteil3WE2Reg");
-                            if (j == 2) xx = 100 - Stammdaten.getVorschlagswert("standardAnteil3WE1Reg") -
-                                Stammdaten.getVorschlagswert("standardAnteil3WE2Reg");
-
-                            vvalue = xx.ToString("0.00");
-
-                        } else {
-                            xx = 0;
-                            if (curProjekt.BHKW) {
-                                xx = curProjekt.BHKWJahreswärmemenge;
-                                if (double.IsNaN(xx))
-                                    xx = Stammdaten.getVorschlagswert("minBHKWJahreswärmemenge");
-                                xx = 100 * xx / curProjekt.getJahreswärmebedarf(true);
-                            }
-
-                            // The same split with the non-regenerative defaults.
-                            if (j == 0) xx = Stammdaten.getVorschlagswert("standardAnteil3WE1") - xx;
-                            if (j == 1) xx = Stammdaten.getVorschlagswert("standardAnteil3WE2");
-                            if (j == 2) xx = 100 - Stammdaten.getVorschlagswert("standardAnteil3WE1") -
-                                Stammdaten.getVorschlagswert("standardAnteil3WE2");
-                            vvalue = xx.ToString("0.00");
+                        // Regenerative and other generators take their own defaults.
+                        string reg = regenerativ ? "Reg" : "";
+                        xx = 0;
+                        if (curProjekt.BHKW) {
+                            xx = curProjekt.BHKWJahreswärmemenge;
+                            if (double.IsNaN(xx))
+                                xx = Stammdaten.getVorschlagswert("minBHKWJahreswärmemenge");
+                            xx = 100 * xx / curProjekt.getJahreswärmebedarf(true);
                         }
+
+                        // For three generators only the first carries the BHKW deduction. The
+                        // third takes 100 minus the first two defaults, so the three do not
+                        // necessarily sum to 100 once a BHKW is present.
+                        if (j == 0) xx = Stammdaten.getVorschlagswert("standardAnteil3WE1" + reg) - xx;
+                        if (j == 1) xx = Stammdaten.getVorschlagswert("standardAnteil3WE2" + reg);
+                        if (j == 2) xx = 100 - Stammdaten.getVorschlagswert("standardAnteil3WE1" + reg) -
+                            Stammdaten.getVorschlagswert("standardAnteil3WE2" + reg);
+
+                        vvalue = xx.ToString("0.00");
                         jahresWärmeMenge[j] = xx;
                     }
 

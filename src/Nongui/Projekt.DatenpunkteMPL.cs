@@ -802,39 +802,23 @@ namespace Alterel.Nongui {
                   anteile[i] = anteil;
                 }
                 if (wenrAnzahl == 3) {
-                  if (energieFossil) {
-                    // Reg.
-                    anteil = 0;
-                    if (this.BHKW) {
-                      anteil = this.BHKWJahreswärmemenge;
-                      if (double.IsNaN(anteil))
-                        anteil = Stammdaten.getVorschlagswert("minBHKWJahreswärmemenge");
-                      // Only this branch divides by the non-standard demand,
-                      // getJahreswärmebedarf(false). The others use the standard values.
-                      anteil = 100.0 * anteil / this.getJahreswärmebedarf(false);
-                    }
-                    if (i == 0)
-                      anteil = Stammdaten.getVorschlagswert("standardAnteil3WE1Reg") - anteil;
-                    if (i == 1)
-                      anteil = Stammdaten.getVorschlagswert("standardAnteil3WE2Reg");
-                    if (i == 2)
-                      anteil = 100 - Stammdaten.getVorschlagswert("standardAnteil3WE1Reg") - Stammdaten.getVorschlagswert("standardAnteil3WE2Reg");
-                  } else {
-                    // Normal.
-                    anteil = 0;
-                    if (this.BHKW) {
-                      anteil = this.BHKWJahreswärmemenge;
-                      if (double.IsNaN(anteil))
-                        anteil = Stammdaten.getVorschlagswert("minBHKWJahreswärmemenge");
-                      anteil = 100.0 * anteil / this.getJahreswärmebedarf(true);
-                    }
-                    if (i == 0)
-                      anteil = Stammdaten.getVorschlagswert("standardAnteil3WE1") - anteil;
-                    if (i == 1)
-                      anteil = Stammdaten.getVorschlagswert("standardAnteil3WE2");
-                    if (i == 2)
-                      anteil = 100 - Stammdaten.getVorschlagswert("standardAnteil3WE1") - Stammdaten.getVorschlagswert("standardAnteil3WE2");
+                  // Reg. defaults for energieFossil, the normal ones otherwise.
+                  string reg = energieFossil ? "Reg" : "";
+                  anteil = 0;
+                  if (this.BHKW) {
+                    anteil = this.BHKWJahreswärmemenge;
+                    if (double.IsNaN(anteil))
+                      anteil = Stammdaten.getVorschlagswert("minBHKWJahreswärmemenge");
+                    // Only the Reg. case divides by the non-standard demand,
+                    // getJahreswärmebedarf(false). The others use the standard values.
+                    anteil = 100.0 * anteil / this.getJahreswärmebedarf(!energieFossil);
                   }
+                  if (i == 0)
+                    anteil = Stammdaten.getVorschlagswert("standardAnteil3WE1" + reg) - anteil;
+                  if (i == 1)
+                    anteil = Stammdaten.getVorschlagswert("standardAnteil3WE2" + reg);
+                  if (i == 2)
+                    anteil = 100 - Stammdaten.getVorschlagswert("standardAnteil3WE1" + reg) - Stammdaten.getVorschlagswert("standardAnteil3WE2" + reg);
                   anteile[i] = anteil;
                 } // end WE == 3.
               } // end if BWT.
